@@ -1,0 +1,98 @@
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Runtime.Serialization;
+
+namespace Manager.Entity.Alliances
+{
+    /// <summary>
+    /// Summary of an alliance as shown to other players.
+    /// </summary>
+    [DataContract]
+    public class AllianceNote
+    {
+        [DataMember(Name = "i")]
+        public int ID { get; set; }
+
+        [DataMember(Name = "g")]
+        public int SegmentId { get; set; }
+
+        [DataMember(Name = "v")]
+        public int Revision { get; set; }
+
+        /// <summary>
+        /// Long, while other user ids in these records are int.
+        /// </summary>
+        [DataMember(Name = "o")]
+        public long OwnerUserId { get; set; }
+
+        [DataMember(Name = "a")]
+        public string Name { get; set; }
+
+        [DataMember(Name = "s")]
+        public string ShortName { get; set; }
+
+        [DataMember(Name = "f")]
+        public string Logo { get; set; }
+
+        [DataMember(Name = "m")]
+        public int MembersCount { get; set; }
+
+        /// <summary>
+        /// Starts at -1 so a note without "r" keeps -1 instead of 0.
+        /// </summary>
+        private int _requiredMemberLevel = -1;
+        /// <summary>
+        /// Gets the user level to visualize this alliance tower.
+        /// </summary>
+        [DataMember(Name = "r")]
+        public int RequiredMemberLevel
+        {
+            get
+            {
+                return _requiredMemberLevel;
+            }
+            set
+            {
+                _requiredMemberLevel = value;
+            }
+        }
+
+        /// <summary>
+        /// Ids of achievement types this alliance completed.
+        /// </summary>
+        [DataMember(Name = "t")]
+        public IEnumerable<int> CompletedAchievementTypeIds { get; set; }
+
+        /// <summary>
+        /// Количество участников, впущенных в альянс мобилизаторами
+        /// </summary>
+        [DataMember(Name = "x")]
+        public int MembersAddedByMobilizersCnt { get; set; }
+
+        /// <summary>
+        /// AllianceAcademyData
+        /// </summary>
+        [DataMember(Name = "y")]
+        public AllianceAcademyData AcademyData { get; set; }
+
+        /// <summary>
+        /// Language also sent in search results.
+        /// </summary>
+        [DataMember(Name = "n")]
+        public AllianceLanguage Language { get; set; }
+
+        [DataMember(Name = "h")]
+        public double DeletionTime { get; set; }
+
+        /// <summary>
+        /// Sent under the two letter key "ac".
+        /// </summary>
+        [DataMember(Name = "ac")]
+        public int AllianceCityId { get; set; }
+    }
+
+    /// <summary>
+    /// Typed collection of alliance notes.
+    /// </summary>
+    public class AllianceNoteCollection : Collection<AllianceNote> { }
+}

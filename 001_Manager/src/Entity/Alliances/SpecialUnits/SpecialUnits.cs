@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace Manager.Entity.Alliances.SpecialUnits
+{
+	/// <summary>
+	/// Plain list of ints under a DataContract marker.
+	/// </summary>
+	[DataContract]
+	public class SpecialUnits : List<int>
+	{
+	}
+}

@@ -1,0 +1,69 @@
+using Manager.Entity.Scene.Objects.Info;
+
+using System;
+using System.Runtime.Serialization;
+using Manager.Entity.Mines;
+using Manager.Entity.Users;
+using Manager.Entity.Location.AllianceCity;
+using Manager.Entity.Location.Mines;
+
+namespace Manager.Entity.Location {
+    [Serializable, DataContract]
+    public class LocationNote : BaseNote {
+        [DataMember(Name = "v")]
+        public uint Revision { get; set; }
+
+        [DataMember(Name = "c")]
+        public int OccupantAllianceId { get; set; }
+
+        [DataMember(Name = "d")]
+        public double OccupationStartTime { get; set; }
+
+        [DataMember(Name = "n")]
+        public LocationNoteMineData MineInfo { get; set; }
+
+        [DataMember(Name = "t")]
+        public LocationNoteTowerData TowerInfo { get; set; }
+
+        [DataMember(Name = "l")]
+        public LocationCityData AllianceCityInfo { get; set; }
+
+        [DataMember(Name = "f")]
+        public bool Finalized { get; set; }
+
+        /// <summary>
+        /// The stop time is TimeFound plus the lifetime converted from days to milliseconds. For
+        /// example, 3 days gives TimeFound + 259,200,000. The result is 0 when there is no mine
+        /// info.
+        /// </summary>
+        public double GetMineStopTime() {
+            if (MineInfo == null)
+                return 0;
+            // The 24d literal forces double arithmetic. Without it, the product of the day count
+            // and the other whole-number factors could overflow int.
+            return (MineInfo.TimeFound + MineInfo.TimeToLiveDays * 24d * 60 * 60 * 1000);
+        }
+
+        public bool IsMine => MineInfo != null;
+        /// <summary>
+        /// A NaN Resources value marks a plain mine. Any real number, including 0, marks a storage.
+        /// </summary>
+        public bool IsStorage() { return (MineInfo != null) && (!double.IsNaN(MineInfo.Resources)); }
+        public bool IsAllianceCity() { return AllianceCityInfo != null; }
+
+        /// <summary>
+        /// These pass-throughs throw a NullReferenceException when MineInfo is null. Check IsMine
+        /// before calling them.
+        /// </summary>
+        public MineTypeId MineTypeId => MineInfo.TypeId;
+        public double ResourceTotal => MineInfo.ResourceTotal;
+
+        public int MaxArtifactIssueCost => MineInfo.MaxArtifactIssueCost;
+
+        public double TimeFound => MineInfo.TimeFound;
+        public double TimeToLiveDays => MineInfo.TimeToLiveDays;
+        public double CollectedResourceLimit => MineInfo.CollectedResourceLimit;
+        public double CollectionTimeDelayHours => MineInfo.CollectionTimeDelayHours;
+        public bool MapPosInitialized() { return MapPos != null; }
+    }
+}

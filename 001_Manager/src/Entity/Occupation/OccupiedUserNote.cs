@@ -1,0 +1,22 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace Manager.Entity.Occupation
+{
+    /// <summary>
+    /// Marked both Serializable and DataContract, so it can be used with either serializer.
+    /// </summary>
+    [Serializable]
+    [DataContract]
+    public class OccupiedUserNote
+    {
+        [DataMember(Name = "i")]
+        public int UserId { get; set; }
+
+        [DataMember(Name = "l")]
+        public int Level { get; set; }
+
+        [DataMember(Name = "v")]
+        public double LastVisitDate { get; set; }
+    }
+}

@@ -1,0 +1,166 @@
+namespace Manager.Entity.Scene.Types.Info {
+	/// <summary>
+	/// Technology codes. Listing order does not follow the numbers, so pick new codes by checking
+	/// the highest value in use, not the last line.
+	/// </summary>
+	public enum TechnologyTypeId {
+		TechIdCommandCenter = 1050,
+		TechIdParade = 1051,
+		TechIdTradeGate = 1052,
+		TechIdTroopsAmount = 1098,
+		TechIdArmySize = 1099,
+		/// <summary>
+		/// This shares 1054 with TechIdChamberOfCommerce. Casting 1054 cannot tell the two apart,
+		/// and ToString or Enum.GetName returns only one of the two names for it.
+		/// </summary>
+		TechIdContraband = 1054,
+		TechIdTransportService = 1053,
+		TechIdChamberOfCommerce = 1054,
+		TechIdFinancialCorporation = 1055,
+		TechIdMatallurgicalComplex = 1056,
+		TechIdUraniumPreparationFactory = 1057,
+		TechIdBarracks = 1058,
+		TechIdCyberDog = 1059,
+		TechIdQuarters = 1060,
+		TechIdFury = 1061,
+		TechIdMotorizedInfantryFactory = 1062,
+		TechIdScorpio = 1078,
+		TechIdArmouredUnitsFactory = 1063,
+		TechIdElephant = 1079,
+		TechIdArtillerySystemsCenter = 1065,
+		TechIdVulcano = 1068,
+		TechIdArtillerySystemsCenterAdv = 1066,
+		TechIdMars = 1069,
+		TechIdEmbrasureSystems = 1072,
+		TechIdEmbrasureSystems2 = 1073,
+		TechIdEmbrasureSystems3 = 1074,
+		TechIdEmbrasureSystems4 = 1075,
+		TechIdEmbrasureSystems5 = 1089,
+		TechIdEmbrasureSystems6 = 1100,
+		/// <summary>
+		/// This shares 1101 with BuildingTypeId.NdCommandCenterElven, but the two enums are
+		/// separate code spaces.
+		/// </summary>
+		TechMicroroboticDrill = 1101,
+		TechIdAirbase = 1076,
+		TechIdAerospaceComplex = 1070,
+		TechIdPhotonCesar = 1071,
+		TechIdNike = 1080,
+		TechReconInStrength = 1086,
+		TechIdIncubatorTroops1 = 1090,
+		TechIdIncubatorTroops2 = 1091,
+		/// <summary>
+		/// Future technologies run from 1225 with no gaps. Each troop class takes nine codes in the
+		/// same order: base, offence, defence, resurrection price, resurrection capacity, then
+		/// special ability offence, defence and their two probabilities. For example, infantry is
+		/// 1225–1233 and armored is 1234–1242.
+		/// </summary>
+		FutureTechInfantry = 1225,
+		FutureTechInfantryOffence = 1226,
+		FutureTechInfantryDefence = 1227,
+		FutureTechInfantryResurrectionPrice = 1228,
+		FutureTechInfantryResurrectionCapacity = 1229,
+		FutureTechInfantrySpecialAbilityOffence = 1230,
+		FutureTechInfantrySpecialAbilityDefence = 1231,
+		FutureTechInfantrySpecialAbilityOffenceProbability = 1232,
+		FutureTechInfantrySpecialAbilityDefenceProbability = 1233,
+		FutureTechArmored = 1234,
+		FutureTechArmoredOffence = 1235,
+		FutureTechArmoredDefence = 1236,
+		FutureTechArmoredResurrectionPrice = 1237,
+		FutureTechArmoredResurrectionCapacity = 1238,
+		FutureTechArmoredSpecialAbilityOffence = 1239,
+		FutureTechArmoredSpecialAbilityDefence = 1240,
+		FutureTechArmoredSpecialAbilityOffenceProbability = 1241,
+		FutureTechArmoredSpecialAbilityDefenceProbability = 1242,
+		FutureTechArtillery = 1243,
+		FutureTechArtilleryOffence = 1244,
+		FutureTechArtilleryDefence = 1245,
+		FutureTechArtilleryResurrectionPrice = 1246,
+		FutureTechArtilleryResurrectionCapacity = 1247,
+		FutureTechArtillerySpecialAbilityOffence = 1248,
+		FutureTechArtillerySpecialAbilityDefence = 1249,
+		FutureTechArtillerySpecialAbilityOffenceProbability = 1250,
+		FutureTechArtillerySpecialAbilityDefenceProbability = 1251,
+		FutureTechFuturePlasmaProduction = 1252,
+		FutureTechAir = 1253,
+		FutureTechAirOffence = 1254,
+		FutureTechAirDefence = 1255,
+		FutureTechAirResurrectionPrice = 1256,
+		FutureTechAirResurrectionCapacity = 1257,
+		FutureTechAirSpecialAbilityOffence = 1258,
+		FutureTechAirSpecialAbilityDefence = 1259,
+		FutureTechAirSpecialAbilityOffenceProbability = 1260,
+		FutureTechAirSpecialAbilityDefenceProbability = 1261,
+		FutureTechPerimeter1 = 1262,
+		FutureTechPerimeter2 = 1263,
+		FutureTechPerimeter3 = 1264,
+		FutureTechPerimeter4 = 1265,
+		/// <summary>
+		/// Trap technologies come in sets of three per trap kind: power, max count and build time.
+		/// Tier 1 uses 1266–1280 and tier 2 uses 1282–1296.
+		/// </summary>
+		PowerUniversalTraps1 = 1266,
+		MaxCountUniversalTraps1 = 1267,
+		TimeToBuildUniversalTraps1 = 1268,
+		PowerTrapsInfantry1 = 1269,
+		MaxCountTrapsInfantry1 = 1270,
+		TimeToBuildTrapsInfantry1 = 1271,
+		PowerTrapsArmored1 = 1272,
+		MaxCountTrapsArmored1 = 1273,
+		TimeToBuildTrapsArmored1 = 1274,
+		PowerTrapsArtillery1 = 1275,
+		MaxCountTrapsArtillery1 = 1276,
+		TimeToBuildTrapsArtillery1 = 1277,
+		PowerTrapsAir1 = 1278,
+		MaxCountTrapsAir1 = 1279,
+		TimeToBuildTrapsAir1 = 1280,
+		/// <summary>
+		/// This single code separates the tier 1 and tier 2 trap sets.
+		/// </summary>
+		PassToMark2 = 1281,
+		PowerUniversalTraps2 = 1282,
+		MaxCountUniversalTraps2 = 1283,
+		TimeToBuildUniversalTraps2 = 1284,
+		PowerTrapsInfantry2 = 1285,
+		MaxCountTrapsInfantry2 = 1286,
+		TimeToBuildTrapsInfantry2 = 1287,
+		PowerTrapsArmored2 = 1288,
+		MaxCountTrapsArmored2 = 1289,
+		TimeToBuildTrapsArmored2 = 1290,
+		PowerTrapsArtillery2 = 1291,
+		MaxCountTrapsArtillery2 = 1292,
+		TimeToBuildTrapsArtillery2 = 1293,
+		PowerTrapsAir2 = 1294,
+		MaxCountTrapsAir2 = 1295,
+		TimeToBuildTrapsAir2 = 1296,
+		/// <summary>
+		/// The special unit suffixes 1, 2, 3, 4, 9, 10, 13 and 14 follow TroopsTypeId.SpecialUnitN
+		/// names. Each group of eight codes keeps that suffix order.
+		/// </summary>
+		TechIdPowerSpecialUnit1 = 1297,
+		TechIdPowerSpecialUnit2 = 1298,
+		TechIdPowerSpecialUnit3 = 1299,
+		TechIdPowerSpecialUnit4 = 1300,
+		TechIdPowerSpecialUnit9 = 1301,
+		TechIdPowerSpecialUnit10 = 1302,
+		TechIdPowerSpecialUnit13 = 1303,
+		TechIdPowerSpecialUnit14 = 1304,
+		TechIdConstructionSpeedSpecialUnit1 = 1305,
+		TechIdConstructionSpeedSpecialUnit2 = 1306,
+		TechIdConstructionSpeedSpecialUnit3 = 1307,
+		TechIdConstructionSpeedSpecialUnit4 = 1308,
+		TechIdConstructionSpeedSpecialUnit9 = 1309,
+		TechIdConstructionSpeedSpecialUnit10 = 1310,
+		TechIdConstructionSpeedSpecialUnit13 = 1311,
+		TechIdConstructionSpeedSpecialUnit14 = 1312,
+		TechIdSpeedSpecialUnit1 = 1313,
+		TechIdSpeedSpecialUnit2 = 1314,
+		TechIdSpeedSpecialUnit3 = 1315,
+		TechIdSpeedSpecialUnit4 = 1316,
+		TechIdSpeedSpecialUnit9 = 1317,
+		TechIdSpeedSpecialUnit10 = 1318,
+		TechIdSpeedSpecialUnit13 = 1319,
+		TechIdSpeedSpecialUnit14 = 1320,
+	}
+}

@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+ 
+namespace Manager.Entity.SpecialOfferTriggers
+{
+    [DataContract]
+    public class UserTriggersData
+    {
+    }
+}

@@ -1,0 +1,17 @@
+using System.Runtime.Serialization;
+
+namespace Manager.Entity
+{
+	[DataContract]
+	public class UpgradeItems
+	{
+		[DataMember(Name = "i")]
+		public int BuildingUpgrades { get; set; }
+
+		[DataMember(Name = "i")]
+		public int TechnologyUpgrades { get; set; }
+
+		[DataMember(Name = "i")]
+		public int TechnologyUpgradesHigherLevel { get; set; }
+	}
+}

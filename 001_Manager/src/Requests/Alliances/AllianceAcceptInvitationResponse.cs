@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace Manager.Requests.Alliances
+{
+	[DataContract]
+	public class AllianceAcceptInvitationResponse : BaseResponse
+	{
+	}
+}

@@ -1,0 +1,10 @@
+using System.Runtime.Serialization;
+
+
+namespace Manager.Requests.BlackMarket
+{
+	[DataContract]
+	public class BlackMarketBuyItemResponse : BaseResponse
+	{
+	}
+}

@@ -1,0 +1,11 @@
+using System.Runtime.Serialization;
+
+namespace Manager.Requests.BlackMarket
+{
+	[DataContract]
+	public class RemoveAllExpiredItemsResponse : BaseResponse
+	{
+		[DataMember(Name = "o")]
+		public RemoveAllExpiredItemsResponseEntity Item { get; set; }
+	}
+}

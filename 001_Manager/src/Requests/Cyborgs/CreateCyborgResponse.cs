@@ -1,0 +1,14 @@
+using System.Runtime.Serialization;
+using Manager.Entity;
+using Manager.Entity.Users.Universities;
+
+namespace Manager.Requests.Cyborgs
+{
+    /// <summary>
+    /// Carries only the base response fields.
+    /// </summary>
+    [DataContract]
+    public class CreateCyborgResponse : BaseResponse
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace Manager.Requests.Generals
+{
+	[DataContract]
+	public class RaiseGeneralInRankResponse : BaseResponse
+	{
+	}
+}

@@ -1,0 +1,13 @@
+using System.Runtime.Serialization;
+using Manager.Entity.Batch;
+
+namespace Manager.Requests.Gifts
+{
+    /// <summary>
+    /// Has no parameters. It claims the daily bank gift.
+    /// </summary>
+    [DataContract]
+    public class ClaimDailyBankGiftRequest : BaseRequest
+    {
+    }
+}

@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using Manager.Entity.Map;
+using Manager.Entity.Users;
+
+namespace Manager.Requests.Map
+{
+    /// <summary>
+    /// Lists the map blocks the client is tracking.
+    /// </summary>
+    [DataContract]
+    public class MapRefreshInput
+    {
+        public List<MapTrackingBlock> TrackedBlocks { get; set; }
+    }
+}

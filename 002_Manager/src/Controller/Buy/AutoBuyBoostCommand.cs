@@ -1,0 +1,17 @@
+/*
+ * Declares a command for buying boosts automatically.
+ */
+using Manager.Entity.BoostItems;
+using Manager.Entity;
+using PureMVC.Interfaces;
+
+namespace Manager.Controller.Buy
+{
+    public class AutoBuyBoostCommand : BaseExtendedLogicCommand
+    {
+		/// <summary>
+		/// Static, so every instance shares this one flag.
+		/// </summary>
+		private static bool Processing = false;
+    }
+}

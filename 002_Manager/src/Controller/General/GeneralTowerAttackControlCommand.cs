@@ -1,0 +1,13 @@
+/*
+ * Declares a tower attack command whose only members are inherited from
+ * BaseRequestResponseCommand.
+ */
+using Manager.Entity;
+using Manager.Entity.Alliances.GeneralsTower;
+using PureMVC.Interfaces;
+using Manager.Entity.Ratings;
+
+namespace Manager.Controller.General {
+  public class GeneralTowerAttackControlCommand : BaseRequestResponseCommand {
+  }
+}

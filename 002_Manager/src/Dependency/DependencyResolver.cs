@@ -1,0 +1,119 @@
+/*
+ * Builds one static Autofac container that maps the DAO, repository, business-object and service
+ * interfaces to their concrete classes. It also registers the request and response models as
+ * themselves. RegisterDependency must run once before Resolve or BeginLifetimeScope, because both
+ * read the static container field. Commands and other callers then get their dependencies through
+ * Resolve.
+ */
+using Autofac;
+
+using System.Windows.Forms;
+
+using Manager.Controller;
+using Manager.Domain.WebService.Request;
+using Manager.Domain.WebService.Response;
+using Manager.Model.Proxy;
+using Manager.Services;
+using Manager.Services.DAO;
+using Manager.Services.DAO.Interface;
+using Manager.Services.DAO.SQLite;
+using Manager.Services.Data;
+using Manager.Services.Repositories;
+using Manager.Services.Repositories.Interface;
+using Manager.Services.BO;
+using Manager.Services.BO.Interface;
+using Manager.Services.Licence;
+using Manager.Services.Settings;
+using Manager.Services.Settings.Interface;
+
+using PureMVC.Interfaces;
+
+namespace Manager.Dependency
+{
+    public class DependencyResolver
+    {
+        /// <summary>
+        /// This field is set only by RegisterDependency and stays null until then, so calling
+        /// Resolve or BeginLifetimeScope first fails.
+        /// </summary>
+        private static IContainer _container;
+
+        /// <summary>
+        /// Calling this again builds a new container and replaces the old one, but callers keep any
+        /// instances they already resolved.
+        /// </summary>
+        public static void RegisterDependency()
+        {
+            // Every registration uses Autofac's default lifetime, so each Resolve creates a new
+            // instance. The request and response models are registered without As, so they are
+            // resolved by their concrete class.
+            var builder = new ContainerBuilder();
+
+            // DAO
+            builder.RegisterType<AccountDAO>().As<IAccountDAO>();
+            builder.RegisterType<PresetDAO>().As<IPresetDAO>();
+            builder.RegisterType<SectorDAO>().As<ISectorDAO>();
+            builder.RegisterType<SectorHistoryDAO>().As<ISectorHistoryDAO>();
+            builder.RegisterType<SettingsDAO>().As<ISettingsDAO>();
+            builder.RegisterType<StatusDAO>().As<IStatusDAO>();
+
+            // Repositories
+            builder.RegisterType<AccountRepository>().As<IAccountRepository>();
+            builder.RegisterType<PresetRepository>().As<IPresetRepository>();
+            builder.RegisterType<SectorHistoryRepository>().As<ISectorHistoryRepository>();
+            builder.RegisterType<SectorRepository>().As<ISectorRepository>();
+            builder.RegisterType<SettingsRepository>().As<ISettingsRepository>();
+            builder.RegisterType<StatusRepository>().As<IStatusRepository>();
+
+            // Request/Response
+            builder.RegisterType<LoginRequest>();
+            builder.RegisterType<PingRequest>();
+            builder.RegisterType<SectorHistoryRequest>();
+            builder.RegisterType<SearchSectorsRequest>();
+            builder.RegisterType<SendLogRequest>();
+            builder.RegisterType<UpdateMapRequest>();
+            builder.RegisterType<LoginResponse>();
+            builder.RegisterType<PingResponse>();
+            builder.RegisterType<SectorHistoryResponse>();
+            builder.RegisterType<SearchSectorsResponse>();
+            builder.RegisterType<SendLogResponse>();
+            builder.RegisterType<UpdateMapResponse>();            
+
+            // BO
+            builder.RegisterType<AccountBO>().As<IAccountBO>();
+            builder.RegisterType<SectorHistoryBO>().As<ISectorHistoryBO>();
+            builder.RegisterType<PresetBO>().As<IPresetBO>();
+            builder.RegisterType<SectorBO>().As<ISectorBO>();
+            builder.RegisterType<SettingsBO>().As<ISettingsBO>();
+            builder.RegisterType<WebServiceBO>().As<IWebServiceBO>();
+            builder.RegisterType<StatusBO>().As<IStatusBO>();
+
+            // Services
+            builder.RegisterType<LicenceService>().As<ILicenceService>();
+            builder.RegisterType<SensorService>().As<ISensorService>();
+            builder.RegisterType<SettingsService>().As<ISettingsService>();
+
+            // The registrations are fixed once Build runs, so adding a type needs a new line
+            // above.
+            _container = builder.Build();
+        }
+
+        /// <summary>
+        /// Resolves from the root container and throws if T has no registration.
+        /// </summary>
+        public static T Resolve<T>()
+        {
+            return _container.Resolve<T>();
+        }
+
+        /// <summary>
+        /// Returns a child scope that the caller owns and must dispose, and instances resolved
+        /// through it are released with it.
+        /// </summary>
+        public static ILifetimeScope BeginLifetimeScope()
+        {
+            return _container.BeginLifetimeScope();
+        }
+
+    }
+}

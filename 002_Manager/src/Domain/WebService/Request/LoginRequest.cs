@@ -1,0 +1,10 @@
+/*
+ * Login request that sends an array of account pairs.
+ */
+namespace Manager.Domain.WebService.Request
+{
+    public class LoginRequest : BaseServerRequest
+    {
+        public AccountPair[] Users { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+/*
+ * Map upload request whose whole payload is one Data string.
+ */
+namespace Manager.Domain.WebService.Request
+{
+    public class UpdateMapRequest : BaseServerRequest
+    {
+        public string Data { get; set; }
+    }
+}

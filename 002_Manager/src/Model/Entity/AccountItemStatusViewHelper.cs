@@ -1,0 +1,27 @@
+/*
+ * Returns the display name of an account item status through a shared generic helper, logging any
+ * exception before rethrowing it.
+ */
+using System;
+
+using Manager.Common;
+
+namespace Manager.Model.Entity
+{
+    public static class AccountItemStatusViewHelper
+    {
+        public static string GetName(AccountItemStatus value)
+        {
+            try
+            {
+                return Common.Helpers.GetName<AccountItemStatus>(value);
+            }
+            catch (Exception e)
+            {
+                // The bare throw after logging keeps the original stack trace for the caller.
+                Logger.WriteEx(e);
+                throw;
+            }
+        }
+    }
+}

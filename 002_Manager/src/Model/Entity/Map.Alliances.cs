@@ -1,0 +1,183 @@
+/*
+ * Holds one alliance city seen on the map together with the alliance occupying it, and builds or
+ * refreshes it from a map note. Create fills the id, position, level and both times, converting
+ * game seconds to DateTime; Update later refreshes only the id, level and creation time in place.
+ * The occupant alliance is kept in its own fields while AllianceId is fixed at zero. Only
+ * UnitsView raises PropertyChanged, through Dispatch.
+ */
+using System;
+using System.ComponentModel;
+using System.Reflection;
+
+namespace Manager.Model.Entity
+{
+    public class MapAllianceCityVO : INotifyPropertyChanged
+    {
+        /// <summary>
+        /// Starts as an empty string, so bound views show blank text rather than null.
+        /// </summary>
+        string _unitsView = string.Empty;
+        int _level;
+        int _occupantAllianceId;
+        string _occupantAllianceName;
+        double _timeCreated;
+        double _timeDowngrade;
+        double _influenceByTechnologies;
+        int _x;
+        int _y;
+        double _distance;
+
+        int _id;
+        uint _revision;
+        string _sectorName;
+        DateTime _timeCreatedDateTime;
+        DateTime _timeDowngradeDateTime;
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        public int ID
+        {
+            get { return _id; }
+            set { _id = value; }
+        }
+
+        public uint Revision
+        {
+            get { return _revision; }
+            set { _revision = value; }
+        }
+
+        public string SectorName
+        {
+            get { return _sectorName; }
+            set { _sectorName = value; }
+        }
+
+        public int OccupantAllianceId
+        {
+            get { return _occupantAllianceId; }
+            set { _occupantAllianceId = value; }
+        }
+
+        public string OccupantAllianceName
+        {
+            get { return _occupantAllianceName; }
+            set { _occupantAllianceName = value; }
+        }
+
+        /// <summary>
+        /// Always reads as 0 and discards any value assigned to it; the occupant's id is held in
+        /// OccupantAllianceId.
+        /// </summary>
+        public int AllianceId
+        {
+            get { return 0; }
+            set { }
+        }
+
+        public int Level
+        {
+            get { return _level; }
+            set { _level = value; }
+        }
+
+        public double TimeCreated
+        {
+            get { return _timeCreated; }
+            set { _timeCreated = value; }
+        }
+
+        public DateTime TimeCreatedDateTime
+        {
+            get { return _timeCreatedDateTime; }
+            set { _timeCreatedDateTime = value; }
+        }
+
+        public double TimeDowngrade
+        {
+            get { return _timeDowngrade; }
+            set { _timeDowngrade = value; }
+        }
+
+        public DateTime TimeDowngradeDateTime
+        {
+            get { return _timeDowngradeDateTime; }
+            set { _timeDowngradeDateTime = value; }
+        }
+
+        /// <summary>
+        /// Neither Create nor Update sets this, so it stays 0 unless a caller assigns it.
+        /// </summary>
+        public double InfluenceByTechnologies
+        {
+            get { return _influenceByTechnologies; }
+            set { _influenceByTechnologies = value; }
+        }
+
+        public int X { get { return _x; } set { _x = value; } }
+        public int Y { get { return _y; } set { _y = value; } }
+        public double Distance { get { return _distance; } set { _distance = value; } }
+
+
+        public string UnitsView
+        {
+            get { return _unitsView; }
+            set
+            {
+                _unitsView = value;
+                // "set_UnitsView" without its four-character "set_" prefix yields "UnitsView",
+                // which is the name reported to listeners.
+                Dispatch(new string[] { MethodBase.GetCurrentMethod().Name.Substring(4) });
+            }
+        }
+
+        #region Dispatch
+
+        /// <summary>
+        /// Raises nothing when there are no subscribers; otherwise it fires one event per name, in
+        /// the order given.
+        /// </summary>
+        private void Dispatch(params string[] list)
+        {
+            if (PropertyChanged != null)
+                foreach (string name in list)
+                    PropertyChanged(this, new PropertyChangedEventArgs(name));
+        }
+
+        /// <summary>
+        /// The note's TimeContamination becomes the downgrade time, and X, Y and Level are cast to
+        /// int. The occupant alliance fields, SectorName, Distance, Revision and
+        /// InfluenceByTechnologies stay unset.
+        /// </summary>
+        public static MapAllianceCityVO Create(Manager.Entity.Location.LocationNote note)
+        {
+            return new MapAllianceCityVO()
+            {
+                ID = note.Id,
+                X = (int)note.X,
+                Y = (int)note.Y,
+                Level = (int)note.Level,
+                TimeCreated = note.TimeCreated,
+                TimeCreatedDateTime = Manager.Entity.Game.GameTimeConverter.Instance.FromGameSeconds(note.TimeCreated),
+                TimeDowngrade = note.TimeContamination,
+                TimeDowngradeDateTime = Manager.Entity.Game.GameTimeConverter.Instance.FromGameSeconds(note.TimeContamination)
+            };
+        }
+
+        /// <summary>
+        /// Changes the passed instance and returns it. The position, downgrade times and occupant
+        /// fields keep their earlier values, and no change event fires.
+        /// </summary>
+        public static MapAllianceCityVO Update(MapAllianceCityVO vo, Manager.Entity.Location.LocationNote note)
+        {
+            vo.ID = note.Id;
+            vo.Level = (int)note.Level;
+            vo.TimeCreated = note.TimeCreated;
+            vo.TimeCreatedDateTime = Manager.Entity.Game.GameTimeConverter.Instance.FromGameSeconds(note.TimeCreated);
+            return vo;
+        }
+
+
+        #endregion
+    }
+}

@@ -1,0 +1,144 @@
+/*
+ * Reinterprets a generic server location record as an alliance tower for binding. The occupant
+ * fields become the alliance, the total-resource figure becomes the tower level, the resource
+ * becomes the fuel amount and the occupation start becomes the consumption start. Property setters
+ * raise PropertyChanged through Dispatch only on a real change. Create and Update both build a
+ * fresh instance with an object initializer, so no events fire while it is filled.
+ */
+namespace Manager.Model.Entity
+{
+    using System;
+    using System.Collections.Generic;
+    using Manager.Client;
+    using Manager.Entity.Location;
+    using System.ComponentModel;
+    using Manager.Entity.Player;
+
+    public class MapTowerVO : INotifyPropertyChanged
+    {
+        private int _ID;
+        private uint _Revision;
+        private string _SectorName;
+        private int _OccupantAllianceId;
+        private string _OccupantAllianceName;
+        private int _Level;
+        private double _Plutonium;
+        private double _ConsumptionStartTime;
+        /// <summary>
+        /// Not nullable: a record without a start time yields the default DateTime value here
+        /// instead of null.
+        /// </summary>
+        private DateTime _ConsumptionStartTimeDateTime;
+        private int _X;
+        private int _Y;
+        private double _Distance;
+        /// <summary>
+        /// Starts empty rather than null, so a new tower shows empty units text.
+        /// </summary>
+        private string _unitsView = string.Empty;
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        /// <summary>
+        /// Each setter skips equal values. On a change it stores the new value before announcing
+        /// the property name, so handlers read the updated state.
+        /// </summary>
+        public int ID { get { return _ID; } set { if (value != this._ID) { _ID = value; Dispatch("ID"); } } }
+
+        public uint Revision { get { return _Revision; } set { if (value != this._Revision) { _Revision = value; Dispatch("Revision"); } } }
+
+        public string SectorName { get { return _SectorName; } set { if (value != this._SectorName) { _SectorName = value; Dispatch("SectorName"); } } }
+
+        public int OccupantAllianceId { get { return _OccupantAllianceId; } set { if (value != this._OccupantAllianceId) { _OccupantAllianceId = value; Dispatch("OccupantAllianceId"); } } }
+
+        public string OccupantAllianceName { get { return _OccupantAllianceName; } set { if (value != this._OccupantAllianceName) { _OccupantAllianceName = value; Dispatch("OccupantAllianceName"); } } }
+
+        public int Level { get { return _Level; } set { if (value != this._Level) { _Level = value; Dispatch("Level"); } } }
+
+        /// <summary>
+        /// NaN never compares equal to itself, so assigning NaN raises an event on every
+        /// assignment.
+        /// </summary>
+        public double Plutonium { get { return _Plutonium; } set { if (value != this._Plutonium) { _Plutonium = value; Dispatch("Plutonium"); } } }
+
+        public double ConsumptionStartTime { get { return _ConsumptionStartTime; } set { if (value != this._ConsumptionStartTime) { _ConsumptionStartTime = value; Dispatch("ConsumptionStartTime"); } } }
+
+        public DateTime ConsumptionStartTimeDateTime { get { return _ConsumptionStartTimeDateTime; } set { if (value != this._ConsumptionStartTimeDateTime) { _ConsumptionStartTimeDateTime = value; Dispatch("ConsumptionStartTimeDateTime"); } } }
+
+        public int X { get { return _X; } set { if (value != this._X) { _X = value; Dispatch("X"); } } }
+
+        public int Y { get { return _Y; } set { if (value != this._Y) { _Y = value; Dispatch("Y"); } } }
+
+        public double Distance { get { return _Distance; } set { if (value != this._Distance) { _Distance = value; Dispatch("Distance"); } } }
+
+        public string UnitsView { get { return _unitsView; } set { if (value != this._unitsView) { _unitsView = value; Dispatch("UnitsView"); } } }
+
+        public MapTowerVO()
+        {
+        }
+
+        /// <summary>
+        /// Raises one event per given name, in order, and does nothing when no handler is attached.
+        /// </summary>
+        private void Dispatch(params string[] list)
+        {
+            if (this.PropertyChanged != null)
+            {
+                Array.ForEach(list, p => this.PropertyChanged(this, new PropertyChangedEventArgs(p)));
+            }
+        }
+
+        /// <summary>
+        /// Level is the record's resourceTotal cast to int, which truncates toward zero, e.g. 3.9
+        /// gives level 3 and 0.7 gives 0. OccupantAllianceId and OccupantAllianceName are read from
+        /// the record's occupant id and name. A missing occupation start date becomes the default
+        /// DateTime value through GetValueOrDefault.
+        /// </summary>
+        public static MapTowerVO Create(LocationNote note)
+        {
+            return new MapTowerVO
+            {
+                ID = note.id,
+                Revision = note.revision,
+                SectorName = Manager.Client.ServerConfig.GetSectorName(note.X, note.Y),
+                OccupantAllianceId = note.occupantId,
+                OccupantAllianceName = note.occupantName,
+                Level = (int)note.resourceTotal,
+                Plutonium = note.resource,
+                ConsumptionStartTime = note.occupationStart,
+                ConsumptionStartTimeDateTime = note.occupationStartDateTime.GetValueOrDefault(),
+                X = note.X,
+                Y = note.Y,
+                Distance = note.distance,
+                UnitsView = note.UnitsView,
+            };
+        }
+
+        /// <summary>
+        /// Produces a separate instance filled from the note with the same mapping as Create. Any
+        /// tower object already bound to views keeps its old values and raises nothing.
+        /// </summary>
+        public static MapTowerVO Update(MapTowerVO vo, LocationNote note)
+        {
+            var view = new MapTowerVO
+            {
+                ID = note.id,
+                Revision = note.revision,
+                SectorName = Manager.Client.ServerConfig.GetSectorName(note.X, note.Y),
+                OccupantAllianceId = note.occupantId,
+                OccupantAllianceName = note.occupantName,
+                Level = (int)note.resourceTotal,
+                Plutonium = note.resource,
+                ConsumptionStartTime = note.occupationStart,
+                ConsumptionStartTimeDateTime = note.occupationStartDateTime.GetValueOrDefault(),
+                X = note.X,
+                Y = note.Y,
+                Distance = note.distance,
+                UnitsView = note.UnitsView,
+            };
+
+            // The new instance has no subscribers until a view binds to it.
+            return view;
+        }
+    }
+}

@@ -1,0 +1,34 @@
+/*
+ * Holds proxy connection settings as plain values: an on/off flag, an address, a port and login
+ * credentials, each stored exactly as assigned with no checks.
+ */
+namespace Manager.Model.Entity
+{
+    public class ProxyEntity
+    {
+        private bool _enable;
+        private string _address;
+        private int _port;
+        private string _login;
+        private string _password;
+
+        public bool Enable
+        {
+            get
+            {
+                return _enable;
+            }
+            set
+            {
+                _enable = value;
+            }
+        }
+        public string Address { get { return _address; } set { _address = value; } }
+        /// <summary>
+        /// Accepts any int; nothing limits it to the 0–65535 port range.
+        /// </summary>
+        public int Port { get { return _port; } set { _port = value; } }
+        public string Login { get { return _login; } set { _login = value; } }
+        public string Password { get { return _password; } set { _password = value; } }
+    }
+}

@@ -1,0 +1,14 @@
+/*
+ * Names the sending social account and the target user for one missile launch.
+ */
+using Manager.Entity.Troops.Attack;
+using Manager.Model.Entity;
+
+namespace Manager.Model.Senders
+{
+    public class SendMissileFormSender
+    {
+        public string SocialID { get; set; }
+        public int TargetUserID { get; set; }
+    }
+}

@@ -1,0 +1,43 @@
+/*
+ * Describes the map window. The presenter gives it the accounts and the selection, enables search
+ * and auto-scan, and shows sector counts and the save-history state. It also handles the grid
+ * column, auto-scan, auto-farm and account selection events. GetAccountItemIdDelegate is declared
+ * here for asking for the current account id.
+ */
+using System;
+using System.Collections.Generic;
+using Manager.Common;
+using Manager.Model.Entity;
+using Manager.View.Core;
+
+namespace Manager.View.Map
+{
+    public delegate int GetAccountItemIdDelegate();
+
+    public interface IMapForm : IBaseComponent
+    {
+        List<AccountItem> Accounts { set; }
+
+        AccountItem SelectedAccount { get; set; }
+
+        void SearchEnabled(bool value);
+
+        void EnableAutoScan(bool value);
+
+        void RefreshSaveHistoryInfo(bool value);
+
+        void SetAllSectorsCount(int value);
+
+        void SetSelectedSectorsCount(int value);
+
+        event EventHandler MapGridColumnsChanged;
+
+        event EventHandler AutoScanQuestion;
+
+        event EventHandler AutoFarmFormOpenClick;
+
+        event EventHandler AccountsSelectedIndexChanged;
+
+        event ResultEventHandler<bool> SaveHistoryClick;
+    }
+}
