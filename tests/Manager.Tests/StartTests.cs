@@ -1,0 +1,13 @@
+using Xunit;
+
+namespace Manager.Tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void Placeholder()
+        {
+            Assert.True(true);
+        }
+    }
+}

@@ -1,0 +1,15 @@
+#!/usr/bin/env bash
+# Builds the program and its tests, runs the tests under Mono and Xvfb, and prints
+# "N passed, N failed" as its last line.
+set -u
+cd "$(dirname "$0")/.."
+dotnet build tests/Manager.Tests -c Debug -v q -nologo || { echo "0 passed, 1 failed"; exit 1; }
+out=tests/Manager.Tests/bin/Debug/net48
+runner=~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe
+export MONO_IOMAP=all
+xvfb-run -a mono "$runner" "$out/Manager.Tests.dll" -noshadow -xml /tmp/manager-tests.xml
+code=$?
+passed=$(grep -o 'passed="[0-9]*"' /tmp/manager-tests.xml 2>/dev/null | head -1 | grep -o '[0-9]*')
+failed=$(grep -o 'failed="[0-9]*"' /tmp/manager-tests.xml 2>/dev/null | head -1 | grep -o '[0-9]*')
+echo "${passed:-0} passed, ${failed:-1} failed"
+exit $code
