@@ -9,7 +9,6 @@ using System.Globalization;
 using System.Threading;
 
 using Manager.Dependency;
-using Manager.Model.Constants;
 using Manager.Model.Entity;
 using Manager.Model.Proxy;
 using Manager.Model.Utils;

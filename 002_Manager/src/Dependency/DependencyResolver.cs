@@ -17,14 +17,16 @@ using Manager.Services;
 using Manager.Services.DAO;
 using Manager.Services.DAO.Interface;
 using Manager.Services.DAO.SQLite;
-using Manager.Services.Data;
 using Manager.Services.Repositories;
 using Manager.Services.Repositories.Interface;
 using Manager.Services.BO;
 using Manager.Services.BO.Interface;
 using Manager.Services.Licence;
 using Manager.Services.Settings;
-using Manager.Services.Settings.Interface;
+using Manager.Services.Json;
+using Manager.Services.NetworkProxy;
+using Manager.Services.Tasks;
+using Manager.Services.WindowsSystem;
 
 using PureMVC.Interfaces;
 
@@ -91,7 +93,11 @@ namespace Manager.Dependency
             // Services
             builder.RegisterType<LicenceService>().As<ILicenceService>();
             builder.RegisterType<SensorService>().As<ISensorService>();
-            builder.RegisterType<SettingsService>().As<ISettingsService>();
+            builder.RegisterType<XmlSettingsService>().As<ISettingsService>().SingleInstance();
+            builder.RegisterType<JsonService>().As<IJsonService>();
+            builder.RegisterType<ProxyService>().As<IProxyService>().SingleInstance();
+            builder.RegisterType<WindowsService>().As<IWindowsService>().SingleInstance();
+            builder.RegisterType<TimerService>().As<ITimerService>();
 
             // The registrations are fixed once Build runs, so adding a type needs a new line
             // above.

@@ -139,6 +139,12 @@ namespace Manager.View
 
         ClosingAppQuestionViewModel ShowClosingAppQuestionForm();
 
+        System.Windows.Forms.FormWindowState WindowState { get; set; }
+
+        void ShowMinimizedMenu(int attacks, bool showMenu);
+
+        void ExecuteWhenReady(Action<MainForm> action);
+
         #region Events
 
         event EventHandler OpenSiteDownloadUrl;

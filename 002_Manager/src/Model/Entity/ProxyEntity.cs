@@ -2,9 +2,12 @@
  * Holds proxy connection settings as plain values: an on/off flag, an address, a port and login
  * credentials, each stored exactly as assigned with no checks.
  */
+using System;
+using System.Collections.Generic;
+
 namespace Manager.Model.Entity
 {
-    public class ProxyEntity
+    public class ProxyEntity : ICloneable
     {
         private bool _enable;
         private string _address;
@@ -30,5 +33,35 @@ namespace Manager.Model.Entity
         public int Port { get { return _port; } set { _port = value; } }
         public string Login { get { return _login; } set { _login = value; } }
         public string Password { get { return _password; } set { _password = value; } }
+
+        /// <summary>
+        /// A field, so that the proxy service can fill it through ref.
+        /// </summary>
+        public string Ip;
+
+        public ProxyEnableEnum ProxyEnable { get; set; }
+
+        public ProxyEnableEnum IpProxyEnable { get; set; }
+
+        public List<string> Exceptions { get; set; }
+
+        public string CheckUrl { get; set; }
+
+        public string UserAgent { get; set; }
+
+        public bool Eyes { get; set; }
+
+        public object Clone()
+        {
+            return MemberwiseClone();
+        }
+
+        /// <summary>
+        /// A copy of this proxy that the proxy service can point at one address.
+        /// </summary>
+        public ProxyEntity ToIpProxy()
+        {
+            return (ProxyEntity)Clone();
+        }
     }
 }

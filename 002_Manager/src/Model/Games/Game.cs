@@ -10,14 +10,11 @@
 using System;
 using System.Collections.Generic;
 using Manager.Requests;
-using Manager.Entity.Database;
 using System.Linq;
-using Manager.Extensions.StaticData;
 using Manager.Entity.Scene.Types;
 using Manager.Entity.Scene.Types.Info;
 using Manager.Extensions;
 using System.Drawing;
-using Manager.Model.Movement;
 using log4net;
 
 namespace Manager.Model.Games
@@ -44,6 +41,7 @@ namespace Manager.Model.Games
             {
                 return _instance;
             }
+            set { _instance = value; }
         }
 
         #endregion

@@ -7,12 +7,10 @@
  */
 using System.Drawing;
 using Manager.Model;
-using Manager.Entity.Database;
 using Manager.Entity.Scene.Types;
 using Manager.Entity.Scene.Types.Info;
 using Manager.Requests;
 using Manager.Extensions;
-using Manager.Extensions.StaticData;
 
 namespace Manager.Model.Games
 {

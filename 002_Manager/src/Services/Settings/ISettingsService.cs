@@ -14,6 +14,16 @@ namespace Manager.Services.Settings
         SettingsEntity Settings { get; set; }
 
         /// <summary>
+        /// The attack alert options of the settings
+        /// </summary>
+        ProfileEntity Profile { get; }
+
+        /// <summary>
+        /// The account selected in the main window
+        /// </summary>
+        AccountItem Account { get; set; }
+
+        /// <summary>
         /// Initializes the main settings with default values
         /// </summary>
         void InitMainSettings();

@@ -46,9 +46,14 @@ namespace Manager.Services.Settings
         /// <summary>Настройки</summary>
         public SettingsEntity Settings { get { return this._settings; } set { this._settings = value; } }
 
+        public ProfileEntity Profile { get { return this._settings.Profile; } }
+
+        public AccountItem Account { get; set; }
+
         /// <summary>Инициализация настроек главного окна</summary>
         public void InitMainSettings()
         {
+            this._settings = LoadSettings();
 
         }
 
@@ -69,7 +74,7 @@ namespace Manager.Services.Settings
                 // The file is read line by line, and the Join extension turns the lines back into
                 // one string before parsing.
                 var xmlString = File.ReadAllLines(settingsPath);
-                var result = _jsonService.FromString<List<AccountItem>>(xmlString.Join());
+                var result = _jsonService.Deserialize<List<AccountItem>>(xmlString.Join());
                 return result;
             }
             catch (Exception e)
@@ -107,7 +112,7 @@ namespace Manager.Services.Settings
 
                 // When the file exists, its parsed content replaces the empty entity, and the
                 // SetDefault helpers are not applied on this path.
-                result = _jsonService.FromString<SettingsEntity>(settingsString.Join());
+                result = _jsonService.Deserialize<SettingsEntity>(settingsString.Join());
                 return result;
             }
             catch (Exception e)
@@ -133,7 +138,7 @@ namespace Manager.Services.Settings
                 // Сохраняем основной файл
                 var settingsPath = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "gaiservice.config");
                 // The settings are serialized even when the branch below skips writing them.
-                var settingsString = this._jsonService.ToString<SettingsEntity>(_settings);
+                var settingsString = this._jsonService.Serialize(_settings);
 
                 // The main file is written only on a normal save with autosave or backups on, and
                 // a forced-backup call never touches it. Example: Enabled false, BackupEnabled
@@ -144,7 +149,7 @@ namespace Manager.Services.Settings
 
                 // The accounts file is written on every call, whatever the autosave flags.
                 // accounts must not be null, since ToList is called on it.
-                var accounsString = this._jsonService.ToString<List<AccountItem>>(accounts.ToList());
+                var accounsString = this._jsonService.Serialize(accounts.ToList());
                 // Passing false overwrites the whole accounts file rather than appending. The
                 // using block disposes the writer, which flushes and closes it.
                 using (var sw = new StreamWriter(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "gai_" + socialNetworkPrefix + ".dat"), false, Encoding.UTF8))

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 namespace Manager.Services.Tasks
@@ -41,5 +42,10 @@ namespace Manager.Services.Tasks
         /// Starts the one second timer
         /// </summary>
         void StartOneSecondTimer();
+
+        /// <summary>
+        /// Runs the action once the given milliseconds have passed, without blocking the caller
+        /// </summary>
+        void Wait(int milliseconds, Action action);
     }
 }

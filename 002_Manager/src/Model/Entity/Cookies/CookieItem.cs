@@ -223,6 +223,24 @@ namespace Manager.Model.Entity.Cookies
             }
         }
 
+        /// <summary>
+        /// The cookie's address under the name the settings file's cookie text uses.
+        /// </summary>
+        public string Url
+        {
+            get { return this.Domain; }
+            set { this.Domain = value; }
+        }
+
+        /// <summary>
+        /// The expiry as a date, under the name the settings file's cookie text uses.
+        /// </summary>
+        public DateTime TimeToDeath
+        {
+            get { return CookieItem.ParseDate(this.Expires); }
+            set { this.Expires = value.ToString(); }
+        }
+
         public CookieItem()
         {
         }

@@ -1,0 +1,43 @@
+/*
+ * Holds the application's facade and main window: Start creates the facade and the main window
+ * (whose mediators register when it loads) and sends the startup notification with the command
+ * line's first argument.
+ */
+using System.Windows.Forms;
+using Manager.View;
+using PureMVC.Interfaces;
+
+namespace Manager
+{
+    public class MainApplication
+    {
+        private static readonly MainApplication _instance = new MainApplication();
+
+        private ApplicationFacade _facade;
+
+        public static MainApplication Instance()
+        {
+            return _instance;
+        }
+
+        public static IFacade FacadeInstance()
+        {
+            return _instance._facade;
+        }
+
+        public MainForm MainForm { get; private set; }
+
+        public void Start(string[] args)
+        {
+            _facade = new ApplicationFacade();
+            MainForm = new MainForm();
+            _facade.SendNotification(ApplicationFacade.STARTUP, args != null && args.Length > 0 ? args[0] : null);
+        }
+
+        public void Run(string[] args)
+        {
+            Start(args);
+            Application.Run(MainForm);
+        }
+    }
+}

@@ -1,0 +1,12 @@
+/*
+ * Connection state of an account.
+ */
+namespace Manager.Model.Entity
+{
+    public enum AccountState
+    {
+        Disconnected,
+        Connecting,
+        Connected
+    }
+}

@@ -1,0 +1,30 @@
+/*
+ * The program's settings, kept in gaiservice.config beside the exe: the main window, auto-save,
+ * the proxy, the friends options and the accounts grid's columns.
+ */
+using System.Runtime.Serialization;
+
+namespace Manager.Model.Entity
+{
+    [DataContract]
+    public class SettingsEntity
+    {
+        [DataMember]
+        public MainSettingsEntity Main { get; set; } = new MainSettingsEntity();
+
+        [DataMember]
+        public AutosaveSettingsEntity Autosave { get; set; } = new AutosaveSettingsEntity();
+
+        [DataMember]
+        public ProxyEntity Proxy { get; set; } = new ProxyEntity();
+
+        [DataMember]
+        public FriendsSettingsEntity FriendsSettings { get; set; } = new FriendsSettingsEntity();
+
+        [DataMember]
+        public ProfileEntity Profile { get; set; } = new ProfileEntity();
+
+        [DataMember]
+        public ColumnSettingsEntity ColumnSettings { get; set; } = new ColumnSettingsEntity();
+    }
+}

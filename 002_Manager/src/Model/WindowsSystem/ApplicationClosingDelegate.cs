@@ -1,0 +1,7 @@
+/*
+ * Asked by a window before the application closes; false keeps it open.
+ */
+namespace Manager.Model.WindowsSystem
+{
+    public delegate bool ApplicationClosingDelegate();
+}

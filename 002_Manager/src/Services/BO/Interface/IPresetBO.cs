@@ -1,0 +1,9 @@
+/*
+ * Business object of the preset data; DependencyResolver maps it to PresetBO.
+ */
+namespace Manager.Services.BO.Interface
+{
+    public interface IPresetBO
+    {
+    }
+}

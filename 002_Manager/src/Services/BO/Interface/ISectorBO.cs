@@ -1,0 +1,9 @@
+/*
+ * Business object of the sector data; DependencyResolver maps it to SectorBO.
+ */
+namespace Manager.Services.BO.Interface
+{
+    public interface ISectorBO
+    {
+    }
+}

@@ -1,0 +1,9 @@
+/*
+ * Data access of the local sector records; DependencyResolver maps it to SectorDAO.
+ */
+namespace Manager.Services.DAO.Interface
+{
+    public interface ISectorDAO
+    {
+    }
+}

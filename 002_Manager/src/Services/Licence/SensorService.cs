@@ -1,0 +1,9 @@
+/*
+ * Registered for ISensorService.
+ */
+namespace Manager.Services.Licence
+{
+    public class SensorService : ISensorService
+    {
+    }
+}

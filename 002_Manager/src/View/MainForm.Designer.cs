@@ -1,0 +1,126 @@
+using System.Windows.Forms;
+
+namespace Manager.View
+{
+    partial class MainForm
+    {
+        private System.ComponentModel.IContainer components = null;
+        private MenuStrip menuMain;
+        private ToolStripMenuItem miAccounts;
+        private ToolStripMenuItem miEnableAccount;
+        private ToolStripMenuItem miRestoreSession;
+        private ToolStripMenuItem miWindows;
+        private ToolStripMenuItem miActions;
+        private DataGridView gridAccounts;
+        private StatusStrip statusStrip;
+        private ToolStripStatusLabel statusLabel;
+        private TableLayoutPanel panelAccount;
+        private Label lblManagerName;
+        private Label lblAccountName;
+        private Label lblLicence;
+        private Label lblSocialId;
+        private Label lblLevel;
+        private Label lblAlliance;
+        private Label lblAttackCount;
+        private Label lblOccupied;
+        private Label lblFreeCaravans;
+        private Label lblRobbery;
+        private Label lblWorkers;
+        private Label lblMissiles;
+        private Label lblDiscountOffer;
+        private Label lblSaveSector;
+        private TextBox txtTroops;
+        private Timer startUpTimer;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+                components.Dispose();
+            base.Dispose(disposing);
+        }
+
+        private Label AddField(string caption)
+        {
+            var value = new Label { AutoSize = true, Text = "-" };
+            panelAccount.Controls.Add(new Label { AutoSize = true, Text = caption });
+            panelAccount.Controls.Add(value);
+            return value;
+        }
+
+        private void InitializeComponent()
+        {
+            components = new System.ComponentModel.Container();
+            menuMain = new MenuStrip();
+            miAccounts = new ToolStripMenuItem("Accounts");
+            miEnableAccount = new ToolStripMenuItem("Account enabled") { CheckOnClick = true };
+            miRestoreSession = new ToolStripMenuItem("Restore session") { CheckOnClick = true };
+            miWindows = new ToolStripMenuItem("Windows");
+            miActions = new ToolStripMenuItem("Actions");
+            gridAccounts = new DataGridView();
+            statusStrip = new StatusStrip();
+            statusLabel = new ToolStripStatusLabel();
+            panelAccount = new TableLayoutPanel();
+            txtTroops = new TextBox();
+            startUpTimer = new Timer(components) { Interval = 1000 };
+
+            miEnableAccount.Click += (s, e) => EnableAccountMenuClicked?.Invoke(this, new Common.ResultEventArgs<bool>(miEnableAccount.Checked));
+            miRestoreSession.Click += (s, e) => RestoreSessionMenuClicked?.Invoke(this, new Common.ResultEventArgs<bool>(miRestoreSession.Checked));
+            miAccounts.DropDownOpening += (s, e) => Raise(AccountMenuOpened);
+            miAccounts.DropDownItems.Add(new ToolStripMenuItem("Sign in selected accounts", null, (s, e) => Raise(SingInSelectedAccounts)));
+            miAccounts.DropDownItems.Add(new ToolStripMenuItem("Sign in again", null, (s, e) => Raise(SingInRefresh)));
+            miAccounts.DropDownItems.Add(miEnableAccount);
+            miAccounts.DropDownItems.Add(miRestoreSession);
+            menuMain.Items.AddRange(new ToolStripItem[] { miAccounts, miWindows, miActions });
+            menuMain.Dock = DockStyle.Top;
+
+            statusStrip.Items.Add(statusLabel);
+            statusLabel.Text = "Ready";
+
+            panelAccount.ColumnCount = 2;
+            panelAccount.Dock = DockStyle.Right;
+            panelAccount.Width = 260;
+            panelAccount.AutoScroll = true;
+            lblManagerName = AddField("Game");
+            lblAccountName = AddField("Account");
+            lblSocialId = AddField("Social id");
+            lblLevel = AddField("Level");
+            lblAlliance = AddField("Alliance");
+            lblAttackCount = AddField("Attacks");
+            lblOccupied = AddField("Occupied");
+            lblFreeCaravans = AddField("Free caravans");
+            lblRobbery = AddField("Robberies");
+            lblWorkers = AddField("Workers");
+            lblMissiles = AddField("Missiles");
+            lblDiscountOffer = AddField("Discount offer");
+            lblSaveSector = AddField("Save sector");
+            lblLicence = AddField("Licence");
+            txtTroops.Multiline = true;
+            txtTroops.ReadOnly = true;
+            txtTroops.Height = 120;
+            txtTroops.Width = 240;
+            panelAccount.Controls.Add(txtTroops);
+            panelAccount.SetColumnSpan(txtTroops, 2);
+
+            gridAccounts.Dock = DockStyle.Fill;
+            gridAccounts.ReadOnly = true;
+            gridAccounts.AllowUserToAddRows = false;
+            gridAccounts.AllowUserToDeleteRows = false;
+            gridAccounts.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            gridAccounts.RowHeadersVisible = false;
+            gridAccounts.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+            gridAccounts.Columns.Add(new DataGridViewTextBoxColumn { Name = "Login", HeaderText = "Login", DataPropertyName = "Login" });
+            gridAccounts.Columns.Add(new DataGridViewTextBoxColumn { Name = "Name", HeaderText = "Name", DataPropertyName = "Name" });
+            gridAccounts.Columns.Add(new DataGridViewTextBoxColumn { Name = "State", HeaderText = "State", DataPropertyName = "State" });
+            gridAccounts.Columns.Add(new DataGridViewTextBoxColumn { Name = "Status", HeaderText = "Status", DataPropertyName = "StatusText" });
+
+            Controls.Add(gridAccounts);
+            Controls.Add(panelAccount);
+            Controls.Add(statusStrip);
+            Controls.Add(menuMain);
+            MainMenuStrip = menuMain;
+            ClientSize = new System.Drawing.Size(900, 520);
+            Text = "Manager";
+            StartPosition = FormStartPosition.CenterScreen;
+        }
+    }
+}
