@@ -71,8 +71,8 @@ namespace Manager.Entity
 
 		public static int TypeBySpecialUnitsLocationLevel(int level, bool isDefense)
 		{
-			var defenseType = isDefense ? (int) RaidLocationTypeId.SpecialUnitsDefense :
-				(int) RaidLocationTypeId.SpecialUnitsAttack;
+			var defenseType = isDefense ? (int) RaidLocationTypeId.SpecialUnitsEventDefensive1 :
+				(int) RaidLocationTypeId.SpecialUnitsEventAttacking1;
 
 			// Levels cycle every three: level 5 gives (4 % 3) * 2 = 2 above the base, and level 0
 			// gives −2.

@@ -96,7 +96,7 @@ namespace Manager.Entity.PromotionOffers
         public List<int> ExposureLocations { get; set; }
 
         /** Оффер открыт */
-        public bool IsActive => StateId == PromotionOfferStateId.NONE || StateId == PromotionOfferStateId.IS_READ;
+        public bool IsActive => StateId == PromotionOfferStateId.NEW || StateId == PromotionOfferStateId.IS_READ;
 
         /** Оффер новый */
         public bool IsNew => StateId == PromotionOfferStateId.NEW;

@@ -1,6 +1,5 @@
 using System.Runtime.Serialization;
 using Manager.Entity;
-using Manager.Entity.Users.Universities;
 
 namespace Manager.Requests.Cyborgs
 {

@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using Manager.Entity.Batch;
 
 namespace Manager.Requests.Gifts
 {

@@ -2,8 +2,6 @@ using System.Runtime.Serialization;
 using Manager.Entity;
 using Manager.Entity.BlackMarket;
 using Manager.Entity.Users.Acceleration;
-using Manager.Entity.Users.Universities;
-using Manager.Entity.Users.University;
 using Manager.Entity.Units;
 
 namespace Manager.Requests.Loyalty

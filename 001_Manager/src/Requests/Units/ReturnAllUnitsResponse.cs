@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using Manager.Entity.Messages;
 using Manager.Entity.Units;
 
 namespace Manager.Requests.Units

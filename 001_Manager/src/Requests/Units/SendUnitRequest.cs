@@ -92,7 +92,7 @@ namespace Manager.Requests.Units
             if (ownerUserID == targetUserID) return null;
             // A negative target ID is treated as having no user, so no position is sent.
             if (targetUserID < 0) return null;
-            if (targetTypeID != MapObjectTypeId.User) return null;
+            if (targetTypeID != MapObjectTypeId.USER_OR_LOCATION) return null;
             if (troopsOrderID == TroopsOrderId.Return) return null;
             if (troopsOrderID == TroopsOrderId.Resources) return null;
             if (troopsOrderID == TroopsOrderId.Draws) return null;

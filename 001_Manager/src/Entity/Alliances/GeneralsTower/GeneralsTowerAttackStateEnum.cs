@@ -6,6 +6,11 @@ namespace Manager.Entity.Alliances.GeneralsTower
 	public enum GeneralsTowerAttackStateEnum
 	{
 		/// <summary>
+		///     Neither leg is set
+		/// </summary>
+		NONE = 0,
+
+		/// <summary>
 		///     Отступление
 		/// </summary>
 		STATE_MOVING_BACK = 1,

@@ -1,6 +1,4 @@
 using System.Runtime.Serialization;
-using Manager.Entity.Base;
-using Manager.Entity.Loots;
 
 namespace Manager.Entity.GlobalEvent.ScheduledEventsData {
 	/// <summary>

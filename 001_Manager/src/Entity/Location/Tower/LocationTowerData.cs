@@ -1,4 +1,3 @@
-using Manager.Entity.Towers;
 
 using System;
 using System.Collections.Generic;

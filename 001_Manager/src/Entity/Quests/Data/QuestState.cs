@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 using Manager.Entity.Quests.Completions;
 using Manager.Entity.Ratings;
 using Manager.Entity.Scene.Types.Info;
-using Manager.Entity.TmpSerializableObjects;
 using Manager.Entity.Tournaments;
 
 // ReSharper disable once CheckNamespace

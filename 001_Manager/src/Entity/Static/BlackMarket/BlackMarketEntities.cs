@@ -3,7 +3,6 @@ using System.Xml.Serialization;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Json;
 
-using Manager.Shared;
 using Manager.Entity.Ratings;
 
 using Map = System.Collections.Generic.Dictionary<string, string>;

@@ -123,4 +123,15 @@ namespace Manager.Entity.Static.BlackMarket
         [DataMember(Name = "p")]
         public Dictionary<Int32, Int32> ProbabilityByRareness { get; set; }
     }
+
+    /// <summary>
+    /// Black market part of the static data: the items on sale.
+    /// </summary>
+    [DataContract]
+    public class StaticBlackMarketData
+    {
+        [DataMember(Name = "i")]
+        public List<BlackMarketItemRaw> Items { get; set; }
+    }
+
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.Serialization;
 using Manager.Entity.Scene.Objects;
-using Manager.Entity.Scene.Parameters;
 using Manager.Entity.Scene.Types;
 using Manager.Entity.Scene.Types.Info;
 

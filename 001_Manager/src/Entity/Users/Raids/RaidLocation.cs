@@ -8,7 +8,6 @@ using Manager.Entity.Scene.Types.Info;
 using Manager.Entity.Static.RaidLocation;
 using Manager.Entity.Units.Resurrection.Enums;
 using Manager.Entity.Users.Troops;
-using SpecialUnitsEvent.Client.Helpers;
 
 
 // ReSharper disable once CheckNamespace

@@ -1,4 +1,3 @@
-using Manager.Entity.GameObjects.Tournaments;
 
 using System;
 using System.Runtime.Serialization;

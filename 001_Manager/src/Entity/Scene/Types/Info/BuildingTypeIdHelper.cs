@@ -165,9 +165,9 @@ namespace Manager.Entity.Scene.Types.Info
                 case BuildingTypeId.HousingEstate:
                 case BuildingTypeId.Warehouse:
                 case BuildingTypeId.Bank:
-                case BuildingTypeId.PlasmaGeneratorX1:
-                case BuildingTypeId.PlasmaGeneratorX4:
-                case BuildingTypeId.PlasmaRefiner:
+                case BuildingTypeId.FuturePlasmaMine:
+                case BuildingTypeId.FutureIncreasePlasmaProduction:
+                case BuildingTypeId.FuturePlasmaStorage:
                 case BuildingTypeId.FutureWarehouse:
                 case BuildingTypeId.FutureBank:
                     return true;

@@ -1,0 +1,14 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace Manager.Entity.DiscountOffers
+{
+    /// <summary>
+    /// TODO
+    /// </summary>
+    [DataContract]
+    public class DiscountOfferDataPayments
+    {
+
+    }
+}

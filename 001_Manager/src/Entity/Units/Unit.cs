@@ -1,0 +1,27 @@
+using System.Runtime.Serialization;
+using Manager.Entity.Units.States;
+
+namespace Manager.Entity.Units
+{
+    /// <summary>
+    /// A unit moving on the map or standing in a sector: its target and the state it is in; only one state is set at a time.
+    /// </summary>
+    [DataContract]
+    public class Unit
+    {
+        [DataMember(Name = "t")]
+        public MapObjectTypeId TargetTypeID { get; set; }
+
+        [DataMember(Name = "u")]
+        public int TargetUserID { get; set; }
+
+        [DataMember(Name = "ss")]
+        public UnitStateInSector StateInTargetSector { get; set; }
+
+        [DataMember(Name = "sf")]
+        public UnitStateMoving StateMovingForward { get; set; }
+
+        [DataMember(Name = "sp")]
+        public UnitStateMoving StatePendingArrival { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace Manager.Entity.Units
+{
+    /// <summary>
+    /// TODO
+    /// </summary>
+    [DataContract]
+    public class UnitRef
+    {
+
+    }
+}
