@@ -1,14 +1,12 @@
-using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace Manager.Entity
 {
     /// <summary>
-    /// TODO
+    /// Localisation block of the static data.
     /// </summary>
     [DataContract]
     public class LocaleUtil
     {
-
     }
 }

@@ -1,14 +1,12 @@
-using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace Manager.Entity
 {
     /// <summary>
-    /// TODO
+    /// Amounts of the game's resources, as prices, rewards, stocks and rates.
     /// </summary>
     [DataContract]
     public class Resources
     {
-
     }
 }

@@ -1,14 +1,12 @@
-using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace Manager.Entity
 {
     /// <summary>
-    /// TODO
+    /// Sign-in parameters the server returns.
     /// </summary>
     [DataContract]
     public class SignInParams
     {
-
     }
 }

@@ -1,14 +1,12 @@
-using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace Manager.Entity.BlackMarket
 {
     /// <summary>
-    /// TODO
+    /// Result of activating a mining boost item.
     /// </summary>
     [DataContract]
     public class MininBoostActivationResult
     {
-
     }
 }

@@ -1,14 +1,12 @@
-using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace Manager.Entity.DiscountOffers
 {
     /// <summary>
-    /// TODO
+    /// A discount offer that is running for the user.
     /// </summary>
     [DataContract]
     public class ActiveDiscountOffer
     {
-
     }
 }

@@ -1,14 +1,12 @@
-using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace Manager.Entity.DiscountOffers
 {
     /// <summary>
-    /// TODO
+    /// Terms of a discount offer on alliance creation.
     /// </summary>
     [DataContract]
     public class DiscountOfferDataAllianceCreating
     {
-
     }
 }

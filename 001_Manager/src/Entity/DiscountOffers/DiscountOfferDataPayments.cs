@@ -1,14 +1,12 @@
-using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace Manager.Entity.DiscountOffers
 {
     /// <summary>
-    /// TODO
+    /// Terms of a discount offer on payments.
     /// </summary>
     [DataContract]
     public class DiscountOfferDataPayments
     {
-
     }
 }

@@ -1,14 +1,12 @@
-using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace Manager.Entity.Effects
 {
     /// <summary>
-    /// TODO
+    /// An effect that an activated ability applies.
     /// </summary>
     [DataContract]
     public class EffectItem
     {
-
     }
 }

@@ -1,14 +1,12 @@
-using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace Manager.Entity.Effects
 {
     /// <summary>
-    /// TODO
+    /// An effect on a user, as battle reports list it.
     /// </summary>
     [DataContract]
     public class LightEffectItem
     {
-
     }
 }

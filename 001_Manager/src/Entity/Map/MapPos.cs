@@ -1,14 +1,12 @@
-using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace Manager.Entity.Map
 {
     /// <summary>
-    /// TODO
+    /// A position on the world map.
     /// </summary>
     [DataContract]
     public class MapPos
     {
-
     }
 }

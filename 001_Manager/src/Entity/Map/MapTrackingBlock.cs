@@ -1,14 +1,12 @@
-using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace Manager.Entity.Map
 {
     /// <summary>
-    /// TODO
+    /// A map block the client follows for changes.
     /// </summary>
     [DataContract]
     public class MapTrackingBlock
     {
-
     }
 }

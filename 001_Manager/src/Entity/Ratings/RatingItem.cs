@@ -1,14 +1,12 @@
-using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace Manager.Entity.Ratings
 {
     /// <summary>
-    /// TODO
+    /// One line of a rating.
     /// </summary>
     [DataContract]
     public class RatingItem
     {
-
     }
 }

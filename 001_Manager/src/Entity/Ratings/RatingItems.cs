@@ -4,11 +4,10 @@ using System.Runtime.Serialization;
 namespace Manager.Entity.Ratings
 {
     /// <summary>
-    /// TODO
+    /// Lines of a rating.
     /// </summary>
     [DataContract]
-    public class RatingItems
+    public class RatingItems : List<RatingItem>
     {
-
     }
 }

@@ -1,14 +1,12 @@
-using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace Manager.Entity.Ratings
 {
     /// <summary>
-    /// TODO
+    /// Winners of a rating.
     /// </summary>
     [DataContract]
     public class RatingWinners
     {
-
     }
 }

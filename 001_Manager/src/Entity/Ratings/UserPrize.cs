@@ -1,14 +1,12 @@
-using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace Manager.Entity.Ratings
 {
     /// <summary>
-    /// TODO
+    /// A prize given to a user.
     /// </summary>
     [DataContract]
     public class UserPrize
     {
-
     }
 }

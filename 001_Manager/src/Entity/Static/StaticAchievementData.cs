@@ -1,14 +1,12 @@
-using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace Manager.Entity.Static
 {
     /// <summary>
-    /// TODO
+    /// Achievements part of the static data.
     /// </summary>
     [DataContract]
     public class StaticAchievementData
     {
-
     }
 }

@@ -1,14 +1,12 @@
-using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace Manager.Entity.Units
 {
     /// <summary>
-    /// TODO
+    /// Reference to a unit.
     /// </summary>
     [DataContract]
     public class UnitRef
     {
-
     }
 }

@@ -1,14 +1,12 @@
-using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace Manager.Entity.Users
 {
     /// <summary>
-    /// TODO
+    /// A player's sector as a note on the map.
     /// </summary>
     [DataContract]
-    public class UserNote
+    public class UserNote : BaseNote
     {
-
     }
 }

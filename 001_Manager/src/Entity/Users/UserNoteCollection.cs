@@ -4,11 +4,10 @@ using System.Runtime.Serialization;
 namespace Manager.Entity.Users
 {
     /// <summary>
-    /// TODO
+    /// The user's notes on other players' sectors.
     /// </summary>
     [DataContract]
-    public class UserNoteCollection
+    public class UserNoteCollection : List<UserNote>
     {
-
     }
 }

@@ -1,14 +1,12 @@
-using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace Manager.Entity.Configs.JsonSetting
 {
     /// <summary>
-    /// TODO
+    /// Settings of the aliens and predators event.
     /// </summary>
     [DataContract]
     public class AvpSettings
     {
-
     }
 }

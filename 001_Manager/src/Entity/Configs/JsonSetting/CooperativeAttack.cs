@@ -1,14 +1,12 @@
-using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace Manager.Entity.Configs.JsonSetting
 {
     /// <summary>
-    /// TODO
+    /// Settings of cooperative attacks.
     /// </summary>
     [DataContract]
     public class CooperativeAttack
     {
-
     }
 }

@@ -1,14 +1,12 @@
-using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace Manager.Entity.DragonAbilities.Data
 {
     /// <summary>
-    /// TODO
+    /// A dragon ability of the user.
     /// </summary>
     [DataContract]
     public class Ability
     {
-
     }
 }

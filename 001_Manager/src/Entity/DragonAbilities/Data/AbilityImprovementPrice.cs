@@ -1,14 +1,12 @@
-using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace Manager.Entity.DragonAbilities.Data
 {
     /// <summary>
-    /// TODO
+    /// Price of improving a dragon ability.
     /// </summary>
     [DataContract]
     public class AbilityImprovementPrice
     {
-
     }
 }

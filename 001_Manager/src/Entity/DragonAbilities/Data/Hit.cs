@@ -1,14 +1,12 @@
-using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace Manager.Entity.DragonAbilities.Data
 {
     /// <summary>
-    /// TODO
+    /// One hit of a fight.
     /// </summary>
     [DataContract]
     public class Hit
     {
-
     }
 }

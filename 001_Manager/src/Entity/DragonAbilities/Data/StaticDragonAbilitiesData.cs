@@ -1,14 +1,12 @@
-using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace Manager.Entity.DragonAbilities.Data
 {
     /// <summary>
-    /// TODO
+    /// Dragon abilities part of the static data.
     /// </summary>
     [DataContract]
     public class StaticDragonAbilitiesData
     {
-
     }
 }

@@ -1,14 +1,12 @@
-using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace Manager.Entity.Location.World
 {
     /// <summary>
-    /// TODO
+    /// One transfer of troops to or from a tower.
     /// </summary>
     [DataContract]
     public class TroopsTransfer
     {
-
     }
 }

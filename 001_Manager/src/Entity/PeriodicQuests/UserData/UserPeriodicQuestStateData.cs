@@ -1,14 +1,12 @@
-using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace Manager.Entity.PeriodicQuests.UserData
 {
     /// <summary>
-    /// TODO
+    /// State of one periodic quest of the user.
     /// </summary>
     [DataContract]
     public class UserPeriodicQuestStateData
     {
-
     }
 }

@@ -1,14 +1,12 @@
-using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace Manager.Entity.Users.Acceleration
 {
     /// <summary>
-    /// TODO
+    /// A resource mining boost of the user.
     /// </summary>
     [DataContract]
     public class ResourceMiningBoost
     {
-
     }
 }

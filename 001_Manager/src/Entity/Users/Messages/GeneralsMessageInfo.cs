@@ -1,14 +1,12 @@
-using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace Manager.Entity.Users.Messages
 {
     /// <summary>
-    /// TODO
+    /// Generals part of a message.
     /// </summary>
     [DataContract]
     public class GeneralsMessageInfo
     {
-
     }
 }

@@ -1,14 +1,12 @@
-using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace Manager.Entity.Users.Messages
 {
     /// <summary>
-    /// TODO
+    /// A message shown to every user.
     /// </summary>
     [DataContract]
     public class GlobalMessage
     {
-
     }
 }

@@ -1,14 +1,12 @@
-using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace Manager.Entity.Users.Messages
 {
     /// <summary>
-    /// TODO
+    /// A message of the user, as the message list holds it.
     /// </summary>
     [DataContract]
-    public class Message
+    public class Message : MessageInfo
     {
-
     }
 }

@@ -1,14 +1,12 @@
-using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace Manager.Entity.Users.Messages
 {
     /// <summary>
-    /// TODO
+    /// An inventory item attached to a message.
     /// </summary>
     [DataContract]
     public class MessageInventoryItemData
     {
-
     }
 }

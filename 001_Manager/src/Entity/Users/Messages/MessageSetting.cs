@@ -1,14 +1,12 @@
-using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace Manager.Entity.Users.Messages
 {
     /// <summary>
-    /// TODO
+    /// One message setting of the user.
     /// </summary>
     [DataContract]
     public class MessageSetting
     {
-
     }
 }

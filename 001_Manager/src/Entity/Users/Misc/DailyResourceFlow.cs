@@ -1,14 +1,12 @@
-using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace Manager.Entity.Users.Misc
 {
     /// <summary>
-    /// TODO
+    /// Resource flow of one day.
     /// </summary>
     [DataContract]
     public class DailyResourceFlow
     {
-
     }
 }

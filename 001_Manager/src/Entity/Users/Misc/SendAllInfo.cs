@@ -1,14 +1,12 @@
-using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace Manager.Entity.Users.Misc
 {
     /// <summary>
-    /// TODO
+    /// Settings of sending everything at once.
     /// </summary>
     [DataContract]
     public class SendAllInfo
     {
-
     }
 }

@@ -1,14 +1,12 @@
-using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace Manager.Entity.Users.Troops
 {
     /// <summary>
-    /// TODO
+    /// Troops lost in a battle.
     /// </summary>
     [DataContract]
     public class TroopsLosses
     {
-
     }
 }

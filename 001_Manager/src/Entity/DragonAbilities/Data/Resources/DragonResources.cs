@@ -1,14 +1,12 @@
-using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace Manager.Entity.DragonAbilities.Data.Resources
 {
     /// <summary>
-    /// TODO
+    /// Dragon resources of a quest reward.
     /// </summary>
     [DataContract]
     public class DragonResources
     {
-
     }
 }
