@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+namespace Manager.Entity.Ratings
+{
+    /// <summary>
+    /// Lines of a rating.
+    /// </summary>
+    [DataContract]
+    public class RatingItems : List<RatingItem>
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using System.Runtime.Serialization;
+
+namespace Manager.Entity.Users.Misc
+{
+    /// <summary>
+    /// Settings of sending everything at once.
+    /// </summary>
+    [DataContract]
+    public class SendAllInfo
+    {
+    }
+}
