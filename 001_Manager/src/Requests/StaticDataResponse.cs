@@ -50,6 +50,12 @@ namespace Manager.Requests
 
         public Dictionary<TroopsGroupId, List<int>> TroopsTypeIdsByRegularTroopsGroupId { get; internal set; }
 
+        /// <summary>
+        /// The object types that are buildings.
+        /// </summary>
+        public List<GeoSceneObjectType> BuildingTypes =>
+            _types?.FindAll(t => t.BuildingInfo != null);
+
         [DataMember(Name = "sot")]
         public List<GeoSceneObjectType> GeoSceneObjectTypes
         {

@@ -11,6 +11,7 @@ using System;
 using System.Collections.Generic;
 using Manager.Requests;
 using System.Linq;
+using Manager.Entity.Scene.Objects;
 using Manager.Entity.Scene.Types;
 using Manager.Entity.Scene.Types.Info;
 using Manager.Extensions;

@@ -13,6 +13,11 @@ namespace Manager.Entity.Scene.Objects
         [DataMember(Name = "t")]
         public int TypeID { get; set; }
 
+        /// <summary>
+        /// The troops kind that a game class patches into its object type.
+        /// </summary>
+        public Types.Info.TroopsKindId TroopsKindId { get; set; }
+
         [DataMember(Name = "y")]
         public bool IsBuying { get; set; }
 

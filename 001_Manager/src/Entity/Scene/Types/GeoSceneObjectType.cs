@@ -29,5 +29,34 @@ namespace Manager.Entity.Scene.Types
 
         [DataMember(Name = "g")]
         public GraphicsTypeInfo GraphicsInfo { get; set; }
-    }
+    
+        /// <summary>
+        /// The id as a troops type, for the game classes that patch troop types.
+        /// </summary>
+        public TroopsTypeId GeoSceneObjectTypeId => (TroopsTypeId)ID;
+
+        /// <summary>
+        /// The id as a building type, for the game classes that patch building requirements.
+        /// </summary>
+        public BuildingTypeId BuildingTypeId => (BuildingTypeId)ID;
+
+        /// <summary>
+        /// The object that a game class patches the troops kind into.
+        /// </summary>
+        public Objects.GeoSceneObject Data { get; set; }
+
+        /// <summary>
+        /// What must stand before this type can be bought, kept in its saleable info.
+        /// </summary>
+        public System.Collections.Generic.List<RequiredObject> RequiredObjects
+        {
+            get { return SaleableInfo?.RequiredObjects; }
+            set
+            {
+                if (SaleableInfo == null)
+                    SaleableInfo = new SaleableTypeInfo();
+                SaleableInfo.RequiredObjects = value;
+            }
+        }
+}
 }

@@ -14,6 +14,11 @@ namespace Manager.Entity.Scene.Types.Info
         [DataMember(Name = "t")]
         public Int32 TypeId { get; set; }
 
+        /// <summary>
+        /// The required object's id under the name the game classes use.
+        /// </summary>
+        public Int32 ObjectId { get { return TypeId; } set { TypeId = value; } }
+
         [DataMember(Name = "r")]
         public RequiredType RequiredType { get; set; }
 
