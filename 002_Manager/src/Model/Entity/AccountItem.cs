@@ -1,15 +1,39 @@
 /*
  * One game account that the manager runs: its sign-in data (kept in the accounts file) and the
- * state it has while it is connected to the game server.
+ * state it has while it is connected to the game server (filled from the sign-in answer).
  */
 using System.Collections.Generic;
 using System.Runtime.Serialization;
+using Manager.Entity;
+using Manager.Entity.Units;
+using Manager.Entity.Users.Buildings;
+using Manager.Entity.Users.Troops;
 
 namespace Manager.Model.Entity
 {
     [DataContract]
     public class AccountItem
     {
+        public AccountItem()
+        {
+            InitState(default(StreamingContext));
+        }
+
+        /// <summary>
+        /// The serializer creates an account read from the accounts file without running its
+        /// constructor, so the state it has while running starts here too.
+        /// </summary>
+        [OnDeserializing]
+        private void InitState(StreamingContext context)
+        {
+            Clan = new ClanInfo();
+            Sectors = new List<Sector>();
+            Troops = new Troops();
+            Resources = new Resources();
+            Units = new List<Unit>();
+            LogMessages = new List<string>();
+        }
+
         [DataMember(Name = "login")]
         public string Login { get; set; }
 
@@ -22,7 +46,56 @@ namespace Manager.Model.Entity
         [DataMember(Name = "enabled")]
         public bool Enabled { get; set; }
 
+        [DataMember(Name = "serverName")]
+        public string ServerName { get; set; }
+
+        [DataMember(Name = "serverProtocol")]
+        public string ServerProtocol { get; set; }
+
+        /// <summary>
+        /// The game's API host, worked out from the server name and protocol.
+        /// </summary>
+        public string CustomAPI { get; set; }
+
+        public int ServerId { get; set; }
+
+        /// <summary>
+        /// The session id that the game server gave at sign-in; null while logged off.
+        /// </summary>
+        public string SID { get; set; }
+
+        public int UserId { get; set; }
+
         public string Name { get; set; }
+
+        public int Level { get; set; }
+
+        public string AllianceName { get; set; }
+
+        public ClanInfo Clan { get; set; }
+
+        public List<Sector> Sectors { get; set; }
+
+        public Troops Troops { get; set; }
+
+        public Resources Resources { get; set; }
+
+        /// <summary>
+        /// The account's units on the move.
+        /// </summary>
+        public List<Unit> Units { get; set; }
+
+        public int AttackCount { get; set; }
+
+        public int Occupied { get; set; }
+
+        public int FreeCaravansCount { get; set; }
+
+        public int RobberyCounter { get; set; }
+
+        public int BuildingWorkers { get; set; }
+
+        public int MissileCount { get; set; }
 
         /// <summary>
         /// The name that the attack notice shows.
@@ -35,7 +108,7 @@ namespace Manager.Model.Entity
 
         public string StatusText { get; set; }
 
-        public List<string> LogMessages { get; } = new List<string>();
+        public List<string> LogMessages { get; private set; }
 
         public void AddLogMessage(string message)
         {

@@ -76,6 +76,12 @@ namespace Manager.Model.Entity.Configuration
             }
         }
 
+        /// <summary>
+        /// The game server's address.
+        /// </summary>
+        [DataMember(Name = "gameServer", EmitDefaultValue = false)]
+        public string GameServer { get; set; }
+
         public AppSettings()
         {
         }
