@@ -8,10 +8,10 @@ namespace Manager.Entity
 		[DataMember(Name = "i")]
 		public int BuildingUpgrades { get; set; }
 
-		[DataMember(Name = "i")]
+		[DataMember(Name = "t")]
 		public int TechnologyUpgrades { get; set; }
 
-		[DataMember(Name = "i")]
+		[DataMember(Name = "h")]
 		public int TechnologyUpgradesHigherLevel { get; set; }
 	}
 }

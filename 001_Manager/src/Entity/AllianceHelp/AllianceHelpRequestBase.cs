@@ -25,7 +25,7 @@ namespace Manager.Entity.AllianceHelp
         [DataMember(Name = "d")]
         public String Description { get; set; }
 
-        [DataMember(Name = "d")]
+        [DataMember(Name = "rt")]
         public double RequestTime { get; set; }
 
         [DataMember(Name = "v")]

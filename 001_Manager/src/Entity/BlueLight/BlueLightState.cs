@@ -66,7 +66,7 @@ namespace Manager.Entity.BlueLight
         /// <summary>
         /// Points before the last change.
         /// </summary>
-        [DataMember(Name = "pc")]
+        [DataMember(Name = "ppc")]
         public double PreviousPoints { get; set; }
     }
 }

@@ -141,7 +141,7 @@ namespace Manager.Entity.GlobalEvent {
         [DataMember(Name = "uge")]
         public DescriptionEntity UpcomingEventName { get; set; }
 
-        [DataMember(Name = "uge")]
+        [DataMember(Name = "ugt")]
         public string UpcomingEventText { get; set; }
 
         [DataMember(Name = "up")]

@@ -70,7 +70,7 @@ namespace Manager.Entity.Loyalty
         public double FinishOpeningFreeRewardsDate { get; private set; }
     }
 
-    [DataContract]
+    [CollectionDataContract]
     public class UserDailyProgramsData : List<UserDailyProgramData>
     {
         /// <summary>

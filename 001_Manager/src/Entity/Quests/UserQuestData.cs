@@ -18,7 +18,7 @@ namespace Manager.Entity.Quests
         /// Guards both lookups, so a reader never sees one dictionary rebuilt and the other still
         /// old.
         /// </summary>
-        private readonly object hashLocker = new object();
+        private static readonly object hashLocker = new object();
 
         [DataMember(Name = "q")]
         public List<QuestState> OpenedStates

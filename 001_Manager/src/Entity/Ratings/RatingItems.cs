@@ -6,7 +6,7 @@ namespace Manager.Entity.Ratings
     /// <summary>
     /// Lines of a rating.
     /// </summary>
-    [DataContract]
+    [CollectionDataContract]
     public class RatingItems : List<RatingItem>
     {
     }

@@ -97,7 +97,7 @@ namespace Manager.Entity.Static
         void UpdateCache()
         {
             // Cleared first so a new list never leaves entries from the previous one.
-            _vipLevelInfoById.Clear();
+            _vipLevelInfoById = new Dictionary<int, VipLevelInfo>();
             if (_levels == null)
                 return;
 

@@ -6,7 +6,7 @@ namespace Manager.Entity.Users
     /// <summary>
     /// The user's notes on other players' sectors.
     /// </summary>
-    [DataContract]
+    [CollectionDataContract]
     public class UserNoteCollection : List<UserNote>
     {
     }

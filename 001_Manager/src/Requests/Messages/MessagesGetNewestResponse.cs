@@ -7,7 +7,7 @@ namespace Manager.Requests.Messages
     /// <summary>
     /// The body is the message list itself, with no wrapper object.
     /// </summary>
-    [DataContract]
+    [CollectionDataContract]
     public class MessagesGetNewestResponse : List<Message>
     {
     }

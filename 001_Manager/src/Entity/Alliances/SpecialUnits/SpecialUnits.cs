@@ -6,7 +6,7 @@ namespace Manager.Entity.Alliances.SpecialUnits
 	/// <summary>
 	/// Plain list of ints under a DataContract marker.
 	/// </summary>
-	[DataContract]
+	[CollectionDataContract]
 	public class SpecialUnits : List<int>
 	{
 	}

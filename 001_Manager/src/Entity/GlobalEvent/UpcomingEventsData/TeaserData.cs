@@ -6,7 +6,7 @@ namespace Manager.Entity.GlobalEvent.UpcomingEventsData {
 	/// <summary>
 	/// Serialized as a plain list of GlobalEvent.
 	/// </summary>
-	[DataContract]
+	[CollectionDataContract]
 	public class TeaserData : List< Manager.Entity.GlobalEvent.GlobalEvent > {
 	}
 }

@@ -44,7 +44,7 @@ namespace Manager.Entity.Quests.PeriodicQuests
         /// <summary>
         /// Группа войск
         /// </summary>
-        [DataMember(Name = "h")]
+        [DataMember(Name = "t")]
         [DefaultValue(-1)]
         public int TroopsGroupId { get; set; }
 

@@ -8,6 +8,5 @@ namespace Manager.Entity.Units.States
     [DataContract]
     public class UnitStateInSector
     {
-
     }
 }
