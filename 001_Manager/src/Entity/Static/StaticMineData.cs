@@ -22,7 +22,7 @@ namespace Manager.Entity.Static
         /// Guards the one-time build of the id lookup so concurrent first calls do not both fill
         /// it.
         /// </summary>
-        private Object hashLocker = new Object();
+        private static Object hashLocker = new Object();
         /// <summary>
         /// Built from MineTypes on first lookup and never rebuilt, so replacing MineTypes
         /// afterwards leaves lookups on the old list.

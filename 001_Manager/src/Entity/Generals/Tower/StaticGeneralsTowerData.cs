@@ -11,7 +11,7 @@ namespace Manager.Entity.Generals.Tower
 	[DataContract]
 	public class StaticGeneralsTowerData
 	{
-		public int LevelsCountInSegment = 5;
+		public int LevelsCountInSegment => 5;
 
 		[DataMember(Name = "s")]
 		public List<GeneralsTowerSegment> GeneralsTowerSegments { get; set; }
