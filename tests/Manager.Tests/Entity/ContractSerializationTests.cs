@@ -10,6 +10,7 @@ using Xunit;
 
 namespace Manager.Tests.Entity
 {
+    [Collection("StaticData")]
     public class ContractSerializationTests
     {
         // Their list setters build lookups and throw on a null list by design, so a new
