@@ -1,0 +1,28 @@
+using Manager.Entity.Users.Troops;
+using Xunit;
+
+namespace Manager.Tests.Entity
+{
+    public class TroopsTests
+    {
+        [Fact]
+        public void ArithmeticWorksPerUnitTypeAndLeavesTheOperandsAlone()
+        {
+            var a = new Troops { Pehotinec = 3, BoevayaMashina = 2 };
+            var b = new Troops { Pehotinec = 5, Field12005 = 1 };
+
+            var sum = a + b;
+            var difference = a - b;
+            var doubled = a * 2;
+
+            Assert.Equal("1:8, 5:2, 12005:1, ", sum.ToString());
+            Assert.Equal(11, sum.Count());
+            Assert.Equal(-2, difference.Pehotinec);
+            Assert.Equal(-1, difference.Count());
+            Assert.Equal("5:2, ", difference.ToString());
+            Assert.Equal("1:6, 5:4, ", doubled.ToString());
+            Assert.Equal("1:3, 5:2, ", a.ToString());
+            Assert.Equal(string.Empty, (a * 0).ToString());
+        }
+    }
+}
