@@ -5,7 +5,8 @@ using Manager.Entity.Alliances.SpecialUnits;
 namespace Manager.Entity.Static
 {
     /// <summary>
-    /// Special units event part of the static data: the pools of unit type ids the event draws from.
+    /// Special units event part of the static data: the pools of unit type ids the event draws
+    /// from.
     /// </summary>
     [DataContract]
     public class StaticSpecialUnitsEventData

@@ -4,7 +4,8 @@ using Manager.Entity.Units.States;
 namespace Manager.Entity.Units
 {
     /// <summary>
-    /// A unit moving on the map or standing in a sector: its target and the state it is in; only one state is set at a time.
+    /// A unit moving on the map or standing in a sector: its target and the state it is in; only
+    /// one state is set at a time.
     /// </summary>
     [DataContract]
     public class Unit

@@ -5,7 +5,8 @@ using Manager.Entity.Scene.Types;
 namespace Manager.Entity.Scene.Objects
 {
     /// <summary>
-    /// An object on a sector, in the archive or the inventory: its type id and per-object state. The type itself comes from the loaded static data.
+    /// An object on a sector, in the archive or the inventory: its type id and per-object state.
+    /// The type itself comes from the loaded static data.
     /// </summary>
     [DataContract]
     public class GeoSceneObject

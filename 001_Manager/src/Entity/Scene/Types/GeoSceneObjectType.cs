@@ -4,7 +4,8 @@ using Manager.Entity.Scene.Types.Info;
 namespace Manager.Entity.Scene.Types
 {
     /// <summary>
-    /// A static object type: its id and the info blocks that say what it is (building, technology, troops, drawing, sale).
+    /// A static object type: its id and the info blocks that say what it is (building, technology,
+    /// troops, drawing, sale).
     /// </summary>
     [DataContract]
     public class GeoSceneObjectType

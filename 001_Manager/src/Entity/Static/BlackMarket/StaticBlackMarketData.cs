@@ -133,5 +133,4 @@ namespace Manager.Entity.Static.BlackMarket
         [DataMember(Name = "i")]
         public List<BlackMarketItemRaw> Items { get; set; }
     }
-
 }
