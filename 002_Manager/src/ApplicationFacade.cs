@@ -2,6 +2,8 @@
  * The application's facade: registers every command under its notification name and every proxy.
  */
 using Manager.Controller;
+using Manager.Controller.User;
+using Manager.Model;
 using Manager.Model.Proxy;
 using PureMVC.Patterns.Facade;
 
@@ -20,6 +22,9 @@ namespace Manager
             RegisterProxy(new ProxyToGUI());
 
             RegisterCommand(STARTUP, () => new AppInitSettingsCommand());
+            RegisterCommand(CommandList.GAME_SIGN_IN, () => new GameSignInCommand());
+            RegisterCommand(CommandList.PARSE_SIGN_IN_PARAMS, () => new ParseSignInParamsCommand());
+            RegisterCommand(CommandList.GAME_SIGN_IN_FAULT, () => new GameSignInFaultCommand());
         }
     }
 }

@@ -4,6 +4,7 @@
  * line's first argument.
  */
 using System.Windows.Forms;
+using Manager.Model.Entity.Configuration;
 using Manager.View;
 using PureMVC.Interfaces;
 
@@ -26,6 +27,11 @@ namespace Manager
         }
 
         public MainForm MainForm { get; private set; }
+
+        /// <summary>
+        /// The app settings file's values, read at start.
+        /// </summary>
+        public AppSettings Settings { get; set; }
 
         public void Start(string[] args)
         {

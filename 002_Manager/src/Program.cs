@@ -11,6 +11,7 @@ using System.Windows.Forms;
 using Manager.Dependency;
 using Manager.Model.Entity.Configuration;
 using Manager.Model.Games;
+using Manager.Services.Connection.GameServer;
 
 namespace Manager
 {
@@ -49,6 +50,8 @@ namespace Manager
             // The troop ids are parsed when the string is assigned.
             game.TroopsIdString = game.TroopsIdString;
             Game.Instance = game;
+            GameServerClient.BaseUrl = settings.GameServer;
+            MainApplication.Instance().Settings = settings;
 
             return settings;
         }

@@ -12,6 +12,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
 namespace GameServer
@@ -26,7 +27,7 @@ namespace GameServer
 
         public GameServerHost(string seedPath, int port = 0)
         {
-            World = JObject.Parse(File.ReadAllText(seedPath));
+            World = LoadWorld(seedPath);
             Port = port == 0 ? FreePort() : port;
             Url = "http://127.0.0.1:" + Port + "/";
             _listener.Prefixes.Add(Url);
@@ -42,6 +43,30 @@ namespace GameServer
 
         /// <summary>Every request received, newest last (path, parameters and body).</summary>
         public List<GameRequest> Received { get; } = new List<GameRequest>();
+
+        /// <summary>
+        /// The seed file, with every seed.*.json beside it merged in (each area of the game keeps
+        /// its part of the world in its own file).
+        /// </summary>
+        private static JObject LoadWorld(string seedPath)
+        {
+            var world = JObject.Parse(File.ReadAllText(seedPath));
+            var folder = Path.GetDirectoryName(Path.GetFullPath(seedPath));
+            foreach (var part in Directory.GetFiles(folder, "seed.*.json").OrderBy(f => f))
+                world.Merge(JObject.Parse(File.ReadAllText(part)), new JsonMergeSettings { MergeArrayHandling = MergeArrayHandling.Union });
+            return world;
+        }
+
+        /// <summary>
+        /// Every method of this class named Register...Handlers (one per area, each in its own
+        /// file of this partial class) adds its handlers.
+        /// </summary>
+        private void RegisterHandlers()
+        {
+            foreach (var method in GetType().GetMethods(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                         .Where(m => m.Name.StartsWith("Register") && m.Name.EndsWith("Handlers") && m.Name != nameof(RegisterHandlers)))
+                method.Invoke(this, null);
+        }
 
         private static int FreePort()
         {

@@ -8,5 +8,16 @@ namespace Manager.Entity
     [DataContract]
     public class Resources
     {
+        [DataMember(Name = "t")]
+        public double Titanite { get; set; }
+
+        [DataMember(Name = "u")]
+        public double Uranium { get; set; }
+
+        [DataMember(Name = "m")]
+        public double Money { get; set; }
+
+        [DataMember(Name = "b")]
+        public double Biochips { get; set; }
     }
 }

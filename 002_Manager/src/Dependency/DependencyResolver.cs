@@ -23,7 +23,12 @@ using Manager.Services.BO;
 using Manager.Services.BO.Interface;
 using Manager.Services.Licence;
 using Manager.Services.Settings;
+using Manager.Services.Accounts;
+using Manager.Services.Connection.GameServer;
 using Manager.Services.Json;
+using Manager.Services.Logging;
+using Manager.Services.Server;
+using Manager.Services.UserServices;
 using Manager.Services.NetworkProxy;
 using Manager.Services.Tasks;
 using Manager.Services.WindowsSystem;
@@ -98,6 +103,11 @@ namespace Manager.Dependency
             builder.RegisterType<ProxyService>().As<IProxyService>().SingleInstance();
             builder.RegisterType<WindowsService>().As<IWindowsService>().SingleInstance();
             builder.RegisterType<TimerService>().As<ITimerService>();
+            builder.RegisterType<AccountsService>().As<IAccountsService>().SingleInstance();
+            builder.RegisterType<GameServerClient>().AsSelf().SingleInstance();
+            builder.RegisterType<LogService>().As<ILogService>();
+            builder.RegisterType<ServerService>().As<IServerService>();
+            builder.RegisterType<UserService>().As<IUserService>();
 
             // The registrations are fixed once Build runs, so adding a type needs a new line
             // above.

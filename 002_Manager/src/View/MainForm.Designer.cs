@@ -39,9 +39,9 @@ namespace Manager.View
             base.Dispose(disposing);
         }
 
-        private Label AddField(string caption)
+        private Label AddField(string caption, string name)
         {
-            var value = new Label { AutoSize = true, Text = "-" };
+            var value = new Label { AutoSize = true, Text = "-", Name = name };
             panelAccount.Controls.Add(new Label { AutoSize = true, Text = caption });
             panelAccount.Controls.Add(value);
             return value;
@@ -56,7 +56,7 @@ namespace Manager.View
             miRestoreSession = new ToolStripMenuItem("Restore session") { CheckOnClick = true };
             miWindows = new ToolStripMenuItem("Windows");
             miActions = new ToolStripMenuItem("Actions");
-            gridAccounts = new DataGridView();
+            gridAccounts = new DataGridView { Name = "gridAccounts" };
             statusStrip = new StatusStrip();
             statusLabel = new ToolStripStatusLabel();
             panelAccount = new TableLayoutPanel();
@@ -80,20 +80,20 @@ namespace Manager.View
             panelAccount.Dock = DockStyle.Right;
             panelAccount.Width = 260;
             panelAccount.AutoScroll = true;
-            lblManagerName = AddField("Game");
-            lblAccountName = AddField("Account");
-            lblSocialId = AddField("Social id");
-            lblLevel = AddField("Level");
-            lblAlliance = AddField("Alliance");
-            lblAttackCount = AddField("Attacks");
-            lblOccupied = AddField("Occupied");
-            lblFreeCaravans = AddField("Free caravans");
-            lblRobbery = AddField("Robberies");
-            lblWorkers = AddField("Workers");
-            lblMissiles = AddField("Missiles");
-            lblDiscountOffer = AddField("Discount offer");
-            lblSaveSector = AddField("Save sector");
-            lblLicence = AddField("Licence");
+            lblManagerName = AddField("Game", "lblManagerName");
+            lblAccountName = AddField("Account", "lblAccountName");
+            lblSocialId = AddField("Social id", "lblSocialId");
+            lblLevel = AddField("Level", "lblLevel");
+            lblAlliance = AddField("Alliance", "lblAlliance");
+            lblAttackCount = AddField("Attacks", "lblAttackCount");
+            lblOccupied = AddField("Occupied", "lblOccupied");
+            lblFreeCaravans = AddField("Free caravans", "lblFreeCaravans");
+            lblRobbery = AddField("Robberies", "lblRobbery");
+            lblWorkers = AddField("Workers", "lblWorkers");
+            lblMissiles = AddField("Missiles", "lblMissiles");
+            lblDiscountOffer = AddField("Discount offer", "lblDiscountOffer");
+            lblSaveSector = AddField("Save sector", "lblSaveSector");
+            lblLicence = AddField("Licence", "lblLicence");
             txtTroops.Multiline = true;
             txtTroops.ReadOnly = true;
             txtTroops.Height = 120;
@@ -110,6 +110,8 @@ namespace Manager.View
             gridAccounts.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             gridAccounts.Columns.Add(new DataGridViewTextBoxColumn { Name = "Login", HeaderText = "Login", DataPropertyName = "Login" });
             gridAccounts.Columns.Add(new DataGridViewTextBoxColumn { Name = "Name", HeaderText = "Name", DataPropertyName = "Name" });
+            gridAccounts.Columns.Add(new DataGridViewTextBoxColumn { Name = "Level", HeaderText = "Level", DataPropertyName = "Level" });
+            gridAccounts.Columns.Add(new DataGridViewTextBoxColumn { Name = "Alliance", HeaderText = "Alliance", DataPropertyName = "AllianceName" });
             gridAccounts.Columns.Add(new DataGridViewTextBoxColumn { Name = "State", HeaderText = "State", DataPropertyName = "State" });
             gridAccounts.Columns.Add(new DataGridViewTextBoxColumn { Name = "Status", HeaderText = "Status", DataPropertyName = "StatusText" });
 

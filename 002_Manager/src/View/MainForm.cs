@@ -129,7 +129,7 @@ namespace Manager.View
 
         public void RefreshAccountsMenu(IList<AccountItem> accounts)
         {
-            gridAccounts.Refresh();
+            _accounts.ResetBindings();
         }
 
         public void SetAutoConversationResourcesMenuVisible(bool value)

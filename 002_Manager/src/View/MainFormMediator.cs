@@ -1,16 +1,21 @@
 /*
  * Joins the main window to the application: it shows which game the program manages, loads the
- * settings and the accounts into the grid, follows the selected account, and opens the windows
+ * settings and the accounts into the grid, shows the selected account's fields, signs the
+ * accounts in (at start with the "autologin" argument, and from the menu), and opens the windows
  * and runs the commands that the window's menu asks for.
  */
-using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
 using Manager.Common;
+using Manager.Controller.Notifications;
 using Manager.Dependency;
+using Manager.Model;
 using Manager.Model.Entity;
 using Manager.Model.Games;
+using Manager.Model.Proxy;
+using Manager.Services.Accounts;
 using Manager.Services.Settings;
-using Manager.View.Core;
 using Manager.View.WindowSystem;
 using PureMVC.Interfaces;
 
@@ -21,24 +26,86 @@ namespace Manager.View
         public const string NAME = "MainFormMediator";
 
         private readonly ISettingsService _settingsService;
+        private readonly IAccountsService _accountsService;
 
         public MainFormMediator(MainForm viewComponent) : base(NAME, viewComponent)
         {
             _settingsService = DependencyResolver.Resolve<ISettingsService>();
+            _accountsService = DependencyResolver.Resolve<IAccountsService>();
         }
 
         public IMainForm Component => (IMainForm)ViewComponent;
+
+        public override IEnumerable<string> ListNotificationInterests => new[]
+        {
+            NotificationNames.ACCOUNTS_LIST_CHANGED
+        };
 
         protected override void InternalOnRegister()
         {
             Component.ManagerName = Game.Instance is IGame game ? game.Name : "";
             Component.AccountsSelectIndexChanged += Component_AccountsSelectIndexChanged;
+            Component.SingInSelectedAccounts += (s, e) => SignIn(Component.SelectedAccounts);
+            Component.SingInRefresh += (s, e) => SignIn(_accountsService.Accounts.Where(a => a.Enabled));
+
+            _settingsService.InitMainSettings();
+            _accountsService.Accounts.Clear();
+            var accounts = _settingsService.LoadAccounts(MainApplication.Instance().Settings?.SocialNetwork);
+            foreach (var account in accounts)
+                _accountsService.Accounts.Add(account);
+            _accountsService.AccountsLoaded = true;
+            Component.Accounts = accounts;
+            Component.StatusMessage = accounts.Count + " accounts";
+
+            var proxy = (ProxyToGUI)Facade.RetrieveProxy(ProxyToGUI.NAME);
+            if (proxy != null && proxy.StatusproceedLogin)
+                SignIn(accounts.Where(a => a.Enabled));
+        }
+
+        protected override void InternalHandleNotification(INotification notification)
+        {
+            switch (notification.Name)
+            {
+                case NotificationNames.ACCOUNTS_LIST_CHANGED:
+                    Component.RefreshAccountsMenu((IList<AccountItem>)notification.Body);
+                    var selected = Component.SelectedAccount;
+                    if (selected != null)
+                        ShowAccount(selected);
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// Each account signs in on its own pool thread, so the window stays responsive.
+        /// </summary>
+        public IList<Task> SignIn(IEnumerable<AccountItem> accounts)
+        {
+            return accounts.ToList()
+                .Select(account => Task.Run(() => Facade.SendNotification(CommandList.GAME_SIGN_IN, account)))
+                .ToList();
         }
 
         private void Component_AccountsSelectIndexChanged(object sender, ResultEventArgs<AccountItem> e)
         {
             _settingsService.Account = e.Result;
-            Component.AccountName = e.Result.ToString();
+            _accountsService.SelectedAccount = e.Result;
+            ShowAccount(e.Result);
+        }
+
+        private void ShowAccount(AccountItem account)
+        {
+            Component.AccountName = account.ToString();
+            Component.AccountEnable = account.Enabled;
+            Component.SocialID = account.SocialProfileID;
+            Component.Level = account.Level.ToString();
+            Component.AllianceName = account.AllianceName;
+            Component.AttackCount = account.AttackCount.ToString();
+            Component.Occupied = account.Occupied.ToString();
+            Component.FreeCaravansCount = account.FreeCaravansCount.ToString();
+            Component.RobberyCounter = account.RobberyCounter.ToString();
+            Component.BuildingWorkers = account.BuildingWorkers.ToString();
+            Component.MissileCount = account.MissileCount.ToString();
+            Component.RefreshTroops(account.Troops);
         }
     }
 }

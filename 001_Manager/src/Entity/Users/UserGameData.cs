@@ -1,5 +1,8 @@
 using System.Runtime.Serialization;
+using System.Collections.Generic;
 using Manager.Entity.ResourcesConversion;
+using Manager.Entity.Units;
+using Manager.Entity.Users.Buildings;
 
 namespace Manager.Entity.Users
 {
@@ -11,5 +14,50 @@ namespace Manager.Entity.Users
     {
         [DataMember(Name = "rc")]
         public UserResourcesConversionData UserResourcesConversionData { get; set; }
+
+        [DataMember(Name = "l")]
+        public int Level { get; set; }
+
+        [DataMember(Name = "an", EmitDefaultValue = false)]
+        public string AllianceName { get; set; }
+
+        [DataMember(Name = "ci")]
+        public int ClanId { get; set; }
+
+        [DataMember(Name = "cn", EmitDefaultValue = false)]
+        public string ClanName { get; set; }
+
+        [DataMember(Name = "s", EmitDefaultValue = false)]
+        public List<Sector> Sectors { get; set; }
+
+        [DataMember(Name = "tr", EmitDefaultValue = false)]
+        public Troops.Troops Troops { get; set; }
+
+        [DataMember(Name = "r", EmitDefaultValue = false)]
+        public Resources Resources { get; set; }
+
+        /// <summary>
+        /// The user's units on the move.
+        /// </summary>
+        [DataMember(Name = "u", EmitDefaultValue = false)]
+        public List<Unit> Units { get; set; }
+
+        [DataMember(Name = "ac")]
+        public int AttackCount { get; set; }
+
+        [DataMember(Name = "oc")]
+        public int Occupied { get; set; }
+
+        [DataMember(Name = "fc")]
+        public int FreeCaravansCount { get; set; }
+
+        [DataMember(Name = "rb")]
+        public int RobberyCounter { get; set; }
+
+        [DataMember(Name = "bw")]
+        public int BuildingWorkers { get; set; }
+
+        [DataMember(Name = "mc")]
+        public int MissileCount { get; set; }
     }
 }

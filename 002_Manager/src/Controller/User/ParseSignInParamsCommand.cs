@@ -8,7 +8,6 @@
 using System;
 using Manager.Dependency;
 using Manager.Entity.ServerLanguages;
-using Manager.Helpers;
 using Manager.Model.Entity;
 using Manager.Controller.Accounts;
 using Manager.Services.Json;

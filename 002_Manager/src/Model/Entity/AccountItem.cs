@@ -34,6 +34,12 @@ namespace Manager.Model.Entity
             LogMessages = new List<string>();
         }
 
+        /// <summary>
+        /// The account's number in the accounts file.
+        /// </summary>
+        [DataMember(Name = "id")]
+        public int ID { get; set; }
+
         [DataMember(Name = "login")]
         public string Login { get; set; }
 
@@ -41,7 +47,7 @@ namespace Manager.Model.Entity
         public string Password { get; set; }
 
         [DataMember(Name = "socialId")]
-        public string SocialId { get; set; }
+        public string SocialProfileID { get; set; }
 
         [DataMember(Name = "enabled")]
         public bool Enabled { get; set; }

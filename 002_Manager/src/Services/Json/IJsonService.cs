@@ -41,5 +41,10 @@ namespace Manager.Services.Json
         /// Сериализация в строку
         /// </summary>
         string Serialize(object request);
+
+        /// <summary>
+        /// Sets the members of an existing object from the values in the JSON text
+        /// </summary>
+        void DeserializeIntoExistingObject(string json, object target);
     }
 }

@@ -2,7 +2,12 @@
  * JSON for the program: DataContract JSON (the game's wire format and the [DataContract]
  * classes), ServiceStack.Text, and the JavaScript serializer for free-form objects.
  */
+using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
 using System.IO;
 using System.Runtime.Serialization.Json;
 using System.Text;
@@ -44,6 +49,31 @@ namespace Manager.Services.Json
         public string SerializeServiceStack<T>(T value)
         {
             return JsonSerializer.SerializeToString(value);
+        }
+
+        /// <summary>
+        /// Each key sets the property of that name, or of that DataMember name, ignoring case;
+        /// keys without a writable property are passed over.
+        /// </summary>
+        public void DeserializeIntoExistingObject(string json, object target)
+        {
+            var values = DeserializeJavascript(json);
+            foreach (var property in target.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
+            {
+                if (!property.CanWrite)
+                    continue;
+                var member = property.GetCustomAttributes(typeof(DataMemberAttribute), true).OfType<DataMemberAttribute>().FirstOrDefault();
+                var key = values.Keys.FirstOrDefault(k => string.Equals(k, property.Name, StringComparison.OrdinalIgnoreCase) ||
+                                                          (member?.Name != null && k == member.Name));
+                if (key == null)
+                    continue;
+                var value = values[key];
+                var type = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
+                property.SetValue(target, value == null ? null
+                    : type.IsEnum ? Enum.Parse(type, value.ToString())
+                    : type.IsInstanceOfType(value) ? value
+                    : Convert.ChangeType(value, type, CultureInfo.InvariantCulture));
+            }
         }
 
         public string Serialize(object request)

@@ -1,0 +1,71 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using GameServer;
+using Manager.Services.Connection.GameServer;
+using Manager.View;
+
+namespace Manager.Tests
+{
+    /// <summary>
+    /// Starts the program as Program.Main does (without its message loop) against a game server
+    /// stand-in on a free loopback port, with the given accounts file beside the exe; closes both
+    /// when disposed.
+    /// </summary>
+    public sealed class ProgramRun : IDisposable
+    {
+        private readonly string _accountsPath;
+
+        public ProgramRun(string accountsJson, params string[] args)
+        {
+            Server = new GameServerHost(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.json")).Start();
+            var settings = Program.Initialize();
+            GameServerClient.BaseUrl = Server.Url;
+            _accountsPath = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "gai_" + settings.SocialNetwork + ".dat");
+            if (accountsJson == null)
+                File.Delete(_accountsPath);
+            else
+                File.WriteAllText(_accountsPath, accountsJson);
+
+            MainApplication.Instance().Start(args);
+            Form = MainApplication.Instance().MainForm;
+            Form.Show();
+            Application.DoEvents();
+        }
+
+        public static string SampleAccounts =>
+            File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "accounts.sample.json"));
+
+        public GameServerHost Server { get; }
+
+        public MainForm Form { get; }
+
+        public MainFormMediator Mediator =>
+            (MainFormMediator)MainApplication.FacadeInstance().RetrieveMediator(MainFormMediator.NAME);
+
+        /// <summary>Waits for the tasks while the window handles its messages.</summary>
+        public void Wait(params Task[] tasks)
+        {
+            var until = DateTime.Now.AddSeconds(30);
+            while (!tasks.All(t => t.IsCompleted) && DateTime.Now < until)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            Application.DoEvents();
+        }
+
+        public T Find<T>(string name) where T : Control =>
+            (T)Form.Controls.Find(name, true).Single();
+
+        public void Dispose()
+        {
+            Form.Close();
+            Server.Dispose();
+            File.Delete(_accountsPath);
+        }
+    }
+}
