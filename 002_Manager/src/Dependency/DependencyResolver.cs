@@ -101,6 +101,7 @@ namespace Manager.Dependency
             builder.RegisterType<XmlSettingsService>().As<ISettingsService>().SingleInstance();
             builder.RegisterType<JsonService>().As<IJsonService>();
             builder.RegisterType<ProxyService>().As<IProxyService>().SingleInstance();
+            builder.RegisterType<Manager.Services.Connection.SocialNetworks.SocialNetworkService>().As<Manager.Services.Connection.SocialNetworks.ISocialNetworkService>().SingleInstance();
             builder.RegisterType<WindowsService>().As<IWindowsService>().SingleInstance();
             builder.RegisterType<TimerService>().As<ITimerService>();
             builder.RegisterType<AccountsService>().As<IAccountsService>().SingleInstance();

@@ -70,6 +70,9 @@ namespace Manager.View
             miAccounts.DropDownItems.Add(new ToolStripMenuItem("Sign in again", null, (s, e) => Raise(SingInRefresh)));
             miAccounts.DropDownItems.Add(miEnableAccount);
             miAccounts.DropDownItems.Add(miRestoreSession);
+            miWindows.DropDownItems.Add(new ToolStripMenuItem("Settings", null, (s, e) => Raise(SettingsFormOpen)));
+            miWindows.DropDownItems.Add(new ToolStripMenuItem("Save sector", null, (s, e) => Raise(SaveSectorFormOpen)));
+            miWindows.DropDownItems.Add(new ToolStripMenuItem("Accounts manager", null, (s, e) => Raise(AccountsManagerOpen)));
             menuMain.Items.AddRange(new ToolStripItem[] { miAccounts, miWindows, miActions });
             menuMain.Dock = DockStyle.Top;
 

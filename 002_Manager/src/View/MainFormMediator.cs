@@ -21,7 +21,7 @@ using PureMVC.Interfaces;
 
 namespace Manager.View
 {
-    public class MainFormMediator : BaseComponentMediator
+    public partial class MainFormMediator : BaseComponentMediator
     {
         public const string NAME = "MainFormMediator";
 
@@ -47,6 +47,7 @@ namespace Manager.View
             Component.AccountsSelectIndexChanged += Component_AccountsSelectIndexChanged;
             Component.SingInSelectedAccounts += (s, e) => SignIn(Component.SelectedAccounts);
             Component.SingInRefresh += (s, e) => SignIn(_accountsService.Accounts.Where(a => a.Enabled));
+            RegisterSettingsWindows();
 
             _settingsService.InitMainSettings();
             _accountsService.Accounts.Clear();

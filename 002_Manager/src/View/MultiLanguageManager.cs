@@ -9,7 +9,13 @@ namespace Manager.View
     {
         private static readonly Dictionary<string, string> Texts = new Dictionary<string, string>
         {
-            { "NotificationUnderAttack", "{0} is under attack" }
+            { "NotificationUnderAttack", "{0} is under attack" },
+            { "SystemOption", "System" },
+            { "UserOption", "User" },
+            { "DisableProxy", "Disabled" },
+            { "PlayerAlreadyFriends", "The player is already in the friends list" },
+            { "Stop", "Stop" },
+            { "Test", "Test" }
         };
 
         public static string Get(string key)

@@ -8,6 +8,9 @@ using Manager.Entity;
 using Manager.Entity.Units;
 using Manager.Entity.Users.Buildings;
 using Manager.Entity.Users.Troops;
+using Manager.Entity.Scene.Types.Info;
+using Manager.Entity.Users;
+using CheckState = Manager.Model.WindowsSystem.CheckState;
 
 namespace Manager.Model.Entity
 {
@@ -131,5 +134,40 @@ namespace Manager.Model.Entity
         {
             return string.IsNullOrEmpty(Name) ? Login : Name;
         }
+
+        #region Save sector
+        [DataMember(Name = "autoSaveEnable")]
+        public bool AutoSaveEnable { get; set; }
+
+        [DataMember(Name = "autoSaveBaseNote")]
+        public BaseNote AutoSaveBaseNote { get; set; }
+
+        /// <summary>
+        /// The troops are saved into the shelter instead of to AutoSaveBaseNote.
+        /// </summary>
+        [DataMember(Name = "autoSaveToBunker")]
+        public bool AutoSaveToBunker { get; set; }
+
+        [DataMember(Name = "autoSaveTroopsKinds")]
+        public Dictionary<TroopsKindId, CheckState> AutoSaveTroopsKinds { get; set; }
+
+        [DataMember(Name = "autoSendEnable")]
+        public bool AutoSendEnable { get; set; }
+
+        [DataMember(Name = "autoSendBaseNote")]
+        public BaseNote AutoSendBaseNote { get; set; }
+
+        [DataMember(Name = "autoSendToBunker")]
+        public bool AutoSendToBunker { get; set; }
+
+        [DataMember(Name = "autoSendTroopsKinds")]
+        public Dictionary<TroopsKindId, CheckState> AutoSendTroopsKinds { get; set; }
+
+        /// <summary>
+        /// The account is checked for the robbery-limit reset in the settings window.
+        /// </summary>
+        [DataMember(Name = "resetLimitEnabled")]
+        public bool ResetLimitEnabled { get; set; }
+        #endregion
     }
 }

@@ -8,6 +8,10 @@ namespace Manager.Model.Entity
     {
         public bool AttackSound { get; set; }
 
+        public string AttackSoundFilePath { get; set; }
+
+        public int AttackSoundVolume { get; set; }
+
         public bool AttackMessage { get; set; }
 
         public bool CopyPasteUse { get; set; }

@@ -6,14 +6,18 @@
  * form type to reach the events.
  */
 using Manager.Common;
-using Manager.Controller.Notifications;
 using Manager.Model.Entity;
+using Manager.Services.Accounts;
 using Manager.Services.Connection.SocialNetworks;
+using Manager.Services.Json;
 using Manager.Services.Licence;
+using Manager.Services.Settings;
 using Manager.View.Core;
 using Manager.View.WindowSystem;
-using PureMVC.Interfaces;
 using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 
 namespace Manager.View.Accounts
 {
@@ -23,6 +27,9 @@ namespace Manager.View.Accounts
 
         private readonly ILicenceService _licenceService;
         private readonly ISocialNetworkService _socialNetworkService;
+        private readonly IAccountsService _accountsService = Dependency.DependencyResolver.Resolve<IAccountsService>();
+        private readonly ISettingsService _settingsService = Dependency.DependencyResolver.Resolve<ISettingsService>();
+        private readonly IJsonService _jsonService = Dependency.DependencyResolver.Resolve<IJsonService>();
 
         public AccountsManagerMediator(BaseComponent viewComponent) : base(NAME, viewComponent)
         {
@@ -44,6 +51,7 @@ namespace Manager.View.Accounts
 
             // Called only after all three handlers are attached.
             Component.UpdateGameData();
+            Component_Load(Component, EventArgs.Empty);
         }
 
         private IAccountsManagerForm Component
@@ -56,15 +64,26 @@ namespace Manager.View.Accounts
 
         private void Component_Load(object sender, EventArgs e)
         {
-
+            Component.Accounts = _accountsService.Accounts.ToList();
+            RefreshRules();
         }
 
         private void RefreshRules()
         {
+            Component.LoginLabelText = Component.Accounts.Count + " accounts";
+            Component.EnableRawData(Model.Networks.AuthorizationMethod.Default);
         }
 
+        /// <summary>
+        /// Adds the accounts of the file whose login the list does not hold yet.
+        /// </summary>
         private void ImportAccounts(object sender, ResultEventArgs<string> e)
         {
+            var accounts = Component.Accounts;
+            var imported = _jsonService.Deserialize<List<AccountItem>>(File.ReadAllText(e.Result)) ?? new List<AccountItem>();
+            accounts.AddRange(imported.Where(a => accounts.All(known => known.Login != a.Login)));
+            Component.Accounts = accounts;
+            RefreshRules();
         }
 
         /// <summary>
@@ -81,10 +100,21 @@ namespace Manager.View.Accounts
 
         private void ExportAccounts(object sender, ResultEventArgs<string> e)
         {
+            File.WriteAllText(e.Result, _jsonService.Serialize(Component.Accounts));
         }
 
+        /// <summary>
+        /// The edited list becomes the program's accounts: the accounts file and the main window follow it.
+        /// </summary>
         private void SaveAccounts(object sender, EventArgs e)
         {
+            var accounts = Component.Accounts;
+            _accountsService.Accounts.Clear();
+            foreach (var account in accounts)
+                _accountsService.Accounts.Add(account);
+            _settingsService.SaveAll(false, accounts, MainApplication.Instance().Settings?.SocialNetwork);
+            MainApplication.Instance().MainForm.Accounts = accounts;
+            RefreshRules();
         }
     }
 }

@@ -45,7 +45,7 @@ namespace Manager.View.Core
             DependencyResolver.Resolve<IWindowsService>().RegisterWindow(this);
 
             var facade = MainApplication.FacadeInstance();
-            foreach (var type in Mediators)
+            foreach (var type in Mediators ?? new Type[0])
             {
                 var mediator = (IMediator)Activator.CreateInstance(type, this);
                 facade.RegisterMediator(mediator);

@@ -441,6 +441,7 @@ namespace Manager.View.Settings
             this.accountsChooser.Name = "accountsChooser";
             this.accountsChooser.Size = new System.Drawing.Size(162, 65);
             this.accountsChooser.TabIndex = 0;
+            this.accountsChooser.SelectedAccountsChanged += new System.EventHandler(this.accountsChooser_SelectedAccountsChanged);
 
             this.gbAutoSave.Controls.Add(this.label2);
             this.gbAutoSave.Controls.Add(this.troopsTypeAutoSave);

@@ -531,9 +531,9 @@ namespace Manager.View.Settings
                 player.Stop();
         }
 
-        public ResetLimitResourceMode ResetLimitMode { get { return selectResetLimitResource.ResetLimitMode; } }
+        public ResetLimitResourceMode ResetLimitMode { get { return selectResetLimitResource.ResetLimitMode; } set { selectResetLimitResource.ResetLimitMode = value; } }
 
-        public List<AccountItem> ResetLimitAccounts { get { return accountsResetLimit.ResetLimitAccounts; } }
+        public List<AccountItem> ResetLimitAccounts { get { return accountsResetLimit.ResetLimitAccounts; } set { accountsResetLimit.ResetLimitAccounts = value; } }
 
         private void accountsResetLimit_CheckedAccountsChanged(object sender, EventArgs e)
         {

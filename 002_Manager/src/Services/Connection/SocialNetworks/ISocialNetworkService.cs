@@ -1,0 +1,10 @@
+/*
+ * The social network the accounts sign in through. Written with only what the accounts manager
+ * calls (nothing yet); the social-network work fills it.
+ */
+namespace Manager.Services.Connection.SocialNetworks
+{
+    public interface ISocialNetworkService
+    {
+    }
+}
