@@ -5,11 +5,15 @@ set -u
 cd "$(dirname "$0")/.."
 dotnet build tests/Manager.Tests -c Debug -v q -nologo || { echo "0 passed, 1 failed"; exit 1; }
 out=tests/Manager.Tests/bin/Debug/net48
-runner=~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe
+# The runner runs from the tests' own folder, so that the files the program keeps beside its exe
+# (accounts, settings) stay in this checkout.
+cp -r ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/. "$out/"
+runner=$out/xunit.console.exe
+rm -f "$out/TestResults.xml"
 export MONO_IOMAP=all
-xvfb-run -a mono "$runner" "$out/Manager.Tests.dll" -noshadow -xml /tmp/manager-tests.xml
+xvfb-run -a mono "$runner" "$out/Manager.Tests.dll" -noshadow -xml "$out/TestResults.xml"
 code=$?
-passed=$(grep -o 'passed="[0-9]*"' /tmp/manager-tests.xml 2>/dev/null | head -1 | grep -o '[0-9]*')
-failed=$(grep -o 'failed="[0-9]*"' /tmp/manager-tests.xml 2>/dev/null | head -1 | grep -o '[0-9]*')
+passed=$(grep -o 'passed="[0-9]*"' "$out/TestResults.xml" 2>/dev/null | head -1 | grep -o '[0-9]*')
+failed=$(grep -o 'failed="[0-9]*"' "$out/TestResults.xml" 2>/dev/null | head -1 | grep -o '[0-9]*')
 echo "${passed:-0} passed, ${failed:-1} failed"
 exit $code
