@@ -47,6 +47,7 @@ namespace Manager.View
             Component.AccountsSelectIndexChanged += Component_AccountsSelectIndexChanged;
             Component.SingInSelectedAccounts += (s, e) => SignIn(Component.SelectedAccounts);
             Component.SingInRefresh += (s, e) => SignIn(_accountsService.Accounts.Where(a => a.Enabled));
+            Component.MapFormOpen += (s, e) => new Map.MapForm().Show();
 
             _settingsService.InitMainSettings();
             _accountsService.Accounts.Clear();

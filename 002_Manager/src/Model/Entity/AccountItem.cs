@@ -131,5 +131,15 @@ namespace Manager.Model.Entity
         {
             return string.IsNullOrEmpty(Name) ? Login : Name;
         }
+
+        #region Map
+
+        /// <summary>
+        /// The map window's sector filter (MapFilterGroup as XML text); empty shows every sector.
+        /// </summary>
+        [DataMember(Name = "mapSectorsFilter")]
+        public string MapSectorsFilter { get; set; }
+
+        #endregion
     }
 }

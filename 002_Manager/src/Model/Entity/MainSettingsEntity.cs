@@ -20,5 +20,7 @@ namespace Manager.Model.Entity
         public string ストレージ { get; set; }
 
         public bool RotationEnabled { get; set; }
+
+        public bool SaveHistory { get; set; }
     }
 }

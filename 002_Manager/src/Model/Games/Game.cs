@@ -144,6 +144,15 @@ namespace Manager.Model.Games
         }
 
         /// <summary>
+        /// Whether the game reports map locations with the new notifications (MAP_LOCATION_*)
+        /// rather than the old ones (MAP_LOCATION_OLD_*).
+        /// </summary>
+        public virtual bool MapTownInfoNewVersion
+        {
+            get { return true; }
+        }
+
+        /// <summary>
         /// Parameter names for the request and response signature values, kept virtual so that a
         /// game can use other names.
         /// </summary>

@@ -299,5 +299,23 @@ Accounts = new ObservableCollection<AccountItem>();
         public void StopUpdateTimers()
         {
         }
+
+        #region Map
+
+        /// <summary>
+        /// Whether sector histories are saved; kept in the main settings, which the settings
+        /// service writes to its file.
+        /// </summary>
+        public bool SaveHistory
+        {
+            get { return Manager.Dependency.DependencyResolver.Resolve<Manager.Services.Settings.ISettingsService>().Settings?.Main.SaveHistory ?? false; }
+        }
+
+        public void Save(bool saveHistory)
+        {
+            Manager.Dependency.DependencyResolver.Resolve<Manager.Services.Settings.ISettingsService>().Settings.Main.SaveHistory = saveHistory;
+        }
+
+        #endregion
     }
 }

@@ -50,5 +50,13 @@ namespace Manager.Services.Accounts
         AccountItem GetAccountByID(int id);
 
         void StopUpdateTimers();
+
+        #region Map
+
+        bool SaveHistory { get; }
+
+        void Save(bool saveHistory);
+
+        #endregion
     }
 }

@@ -7,6 +7,7 @@
 using System;
 using System.Collections.Generic;
 using Manager.Common;
+using Manager.Entity;
 using Manager.Model.Entity;
 using Manager.View.Core;
 
@@ -29,6 +30,8 @@ namespace Manager.View.Map
         void SetAllSectorsCount(int value);
 
         void SetSelectedSectorsCount(int value);
+
+        void SetOwnResources(Resources value);
 
         event EventHandler MapGridColumnsChanged;
 

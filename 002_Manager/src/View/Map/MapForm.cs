@@ -15,7 +15,6 @@ using Manager.View.Core;
 using Manager.View.WindowSystem;
 using PureMVC.Interfaces;
 using Manager.Model.Entity;
-using Manager.Model.Enum;
 using Manager.Model.Games;
 using Manager.Model.Services;
 using Manager.Common.Utility;
@@ -235,6 +234,14 @@ namespace Manager.View.Map
             }
         }
 
+        /// <summary>
+        /// Each tab shows one view of its own kind, which is the window's view while it is active.
+        /// </summary>
+        private static MapFormView GetView(MapFormView tabView)
+        {
+            return tabView;
+        }
+
         #region Grid Columns Refresh
 
         /// <summary>
@@ -306,7 +313,7 @@ namespace Manager.View.Map
                     cmbAccounts.DataSource = accounts;
                     if (accounts.Count > 0)
                     {
-                        if (SelectedAccount == null || SelectedAccount.Id < 0 || MainService.Instance.ResourcesService.GetAccountResources(SelectedAccount.Id, false) == null)
+                        if (SelectedAccount == null || SelectedAccount.ID < 0 || MainService.Instance.ResourcesService.GetAccountResources(SelectedAccount.ID, false) == null)
                         {
                             cmbAccounts.SelectedIndex = 0;
                         }
@@ -353,7 +360,7 @@ namespace Manager.View.Map
         {
             try
             {
-                if (account == null || account.Id < 0)
+                if (account == null || account.ID < 0)
                 {
                     accountResources.AccountName = null;
                     accountResources.SetResources(null);
@@ -379,8 +386,8 @@ namespace Manager.View.Map
             try
             {
                 _selectedAccount = (AccountItem)((ComboBox)sender).SelectedItem;
-                AccountResources resources = MainService.Instance.ResourcesService.GetAccountResources(_selectedAccount == null ? 0 : _selectedAccount.Id, true);
-                accountResources.AccountName = _selectedAccount == null ? null : _selectedAccount.Account;
+                AccountResources resources = MainService.Instance.ResourcesService.GetAccountResources(_selectedAccount == null ? 0 : _selectedAccount.ID, true);
+                accountResources.AccountName = _selectedAccount == null ? null : _selectedAccount.ToString();
                 accountResources.SetResources(resources);
                 if (AccountsSelectedIndexChanged != null)
                 {
@@ -399,7 +406,7 @@ namespace Manager.View.Map
         {
             try
             {
-                return SelectedAccount == null ? 0 : SelectedAccount.Id;
+                return SelectedAccount == null ? 0 : SelectedAccount.ID;
             }
             catch (Exception ex)
             {
@@ -606,10 +613,12 @@ namespace Manager.View.Map
 
         private void tsbCopySelected_Click(object sender, EventArgs e)
         {
+            SelectedTab.CopySelectedRowToClipboard();
         }
 
         private void tsbCopyAll_Click(object sender, EventArgs e)
         {
+            SelectedTab.CopyAllRowsToClipboard();
         }
     }
 }

@@ -107,7 +107,7 @@ namespace Manager.View.Map
                     // shows the selected account even when the notification was about another one.
                     case NotifcationID.ACCOUNT_STATSED_CHANGED:
                         {
-                            if (!AccountsCache.AsList().Exists(new Predicate<AccountItem>(delegate(AccountItem a) { return a.Id == Convert.ToInt32(notification.Body); })))
+                            if (!AccountsCache.AsList().Exists(new Predicate<AccountItem>(delegate(AccountItem a) { return a.ID == Convert.ToInt32(notification.Body); })))
                             {
                                 RefreshAccounts();
                             }
@@ -201,7 +201,7 @@ namespace Manager.View.Map
         /// <summary>
         /// Captures the selection before replacing the list, because setting Accounts can reset the
         /// combo box to its first item. The captured account is looked up again in AccountsCache by
-        /// Id and may come back null. Only accounts with IsEnable set are listed. Setting
+        /// ID and may come back null. Only accounts with Enabled set are listed. Setting
         /// SelectedAccount afterwards raises AccountsSelectedIndexChanged, which calls UpdateMyRes
         /// for the selected account.
         /// </summary>
@@ -212,9 +212,9 @@ namespace Manager.View.Map
                 AccountItem selectedAccount = null;
                 if (this.Component.SelectedAccount != null)
                 {
-                    selectedAccount = AccountsCache.Get(x => x.Get(Component.SelectedAccount.Id));
+                    selectedAccount = AccountsCache.Get(x => x.Get(Component.SelectedAccount.ID));
                 }
-                this.Component.Accounts = AccountsCache.AsList().FindAll(new Predicate<AccountItem>((a) => { return a.IsEnable; }));
+                this.Component.Accounts = AccountsCache.AsList().FindAll(new Predicate<AccountItem>((a) => { return a.Enabled; }));
                 this.Component.SelectedAccount = selectedAccount;
                 RefreshSaveHistoryInfo();
             }
@@ -233,7 +233,7 @@ namespace Manager.View.Map
             {
                 if (this.Component.SelectedAccount != null)
                 {
-                    MainService.Instance.ResourcesService.UpdateMyRes(this.Component.SelectedAccount.Id);
+                    MainService.Instance.ResourcesService.UpdateMyRes(this.Component.SelectedAccount.ID);
                 }
             }
             catch (Exception ex)
@@ -259,6 +259,14 @@ namespace Manager.View.Map
         }
 
         /// <summary>
+        /// Shows whether sector histories are saved, as the account service keeps it.
+        /// </summary>
+        private void RefreshSaveHistoryInfo()
+        {
+            Component.RefreshSaveHistoryInfo(MainService.Instance.AccountService.SaveHistory);
+        }
+
+        /// <summary>
         /// Pushes the selected account's resources into the form, or null to clear the panel when
         /// no account is selected. The false argument is passed unchanged to GetAccountResources.
         /// </summary>
@@ -268,7 +276,7 @@ namespace Manager.View.Map
             {
                 if (Component.SelectedAccount != null)
                 {
-                    this.Component.SetOwnResources(MainService.Instance.ResourcesService.GetAccountResources(Component.SelectedAccount.Id, false));
+                    this.Component.SetOwnResources(MainService.Instance.ResourcesService.GetAccountResources(Component.SelectedAccount.ID, false));
                 }
                 else
                 {

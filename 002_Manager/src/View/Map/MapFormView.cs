@@ -34,6 +34,11 @@ namespace Manager.View.Map
         /// <summary>
         /// Вьюшка довольствия альянса
         /// </summary>
-        AllianceCity
+        AllianceCity,
+
+        /// <summary>
+        /// Вьюшка карты
+        /// </summary>
+        MapControl
     }
 }

@@ -10,7 +10,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using Manager.Model.Entity.Filters;
-using Manager.Model.Services;
 using Manager.Entity;
 namespace Manager.View.Map.Filters
 {

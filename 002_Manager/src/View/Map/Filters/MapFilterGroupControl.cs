@@ -10,7 +10,7 @@ using Slyce.Common;
 using System;
 using System.Windows.Forms;
 using Manager.Model.Entity.Filters;
-using Manager.Model.Entity.Filters.Fields;
+using MapFilterItemField = Manager.Model.Entity.Filters.MapFilterItemFieldType;
 
 namespace Manager.View.Map.Filters
 {

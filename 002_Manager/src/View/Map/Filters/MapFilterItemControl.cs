@@ -11,7 +11,7 @@
 using System;
 using System.Windows.Forms;
 using Manager.Model.Entity.Filters;
-using Manager.Model.Entity.Filters.Fields;
+using MapFilterItemField = Manager.Model.Entity.Filters.MapFilterItemFieldType;
 
 namespace Manager.View.Map.Filters
 {

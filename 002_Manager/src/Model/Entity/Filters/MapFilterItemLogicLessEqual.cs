@@ -1,0 +1,21 @@
+/*
+ * Filter comparison "<=": the value is at most the condition's value; a missing value never matches.
+ */
+using System;
+
+namespace Manager.Model.Entity.Filters
+{
+    [Serializable]
+    public class MapFilterItemLogicLessEqual : MapFilterItemLogic
+    {
+        public MapFilterItemLogicLessEqual()
+        {
+            DisplayName = "<=";
+        }
+
+        public override bool Check(object value, object pattern)
+        {
+            return value != null && Compare(value, pattern) <= 0;
+        }
+    }
+}

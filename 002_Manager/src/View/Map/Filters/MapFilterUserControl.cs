@@ -1,0 +1,105 @@
+/*
+ * One row of the filter editor (MapFilterContainer). A group row (its type is a
+ * MapFilterGroupLogic) picks the group's logic and offers add condition, add group and delete; a
+ * condition row picks the sector field, the comparison the field allows and the value, and offers
+ * delete. Edits go straight into the node held in Tag; a value that the field rejects is marked.
+ */
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Manager.Model.Entity.Filters;
+using Manager.Model.Entity.Filters.Fields;
+
+namespace Manager.View.Map.Filters
+{
+    public class MapFilterUserControl : UserControl
+    {
+        private readonly FlowLayoutPanel panel = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false };
+        private readonly ComboBox cmbType = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 130 };
+        private readonly ComboBox cmbComparator = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 90 };
+        private readonly TextBox txtValue = new TextBox { Width = 110 };
+        private readonly ErrorProvider error = new ErrorProvider();
+
+        public event EventHandler AddItemClick;
+        public event EventHandler AddGroupClick;
+        public event EventHandler DeleteGroupClick;
+        public event EventHandler DeleteItemClick;
+
+        public MapFilterUserControl(object type, MapFilterItemLogic comparator)
+        {
+            Size = new System.Drawing.Size(400, 25);
+            Controls.Add(panel);
+            panel.Controls.Add(cmbType);
+            var logic = type as MapFilterGroupLogic;
+            if (logic != null)
+            {
+                cmbType.Items.AddRange(MapFilterGroupLogic.All.ToArray());
+                cmbType.SelectedIndex = MapFilterGroupLogic.All.FindIndex(l => l.Enum == logic.Enum);
+                cmbType.SelectedIndexChanged += (s, e) => ((MapFilterGroup)Tag).Logic = (MapFilterGroupLogic)cmbType.SelectedItem;
+                AddButton("+ условие", () => AddItemClick);
+                AddButton("+ группа", () => AddGroupClick);
+                AddButton("x", () => DeleteGroupClick);
+                return;
+            }
+
+            cmbType.Items.AddRange(typeof(MapFilterItemField).Assembly.GetTypes()
+                .Where(t => t.IsSubclassOf(typeof(MapFilterItemField)) && !t.IsAbstract)
+                .Select(t => (object)(t == type.GetType() ? type : Activator.CreateInstance(t))).ToArray());
+            cmbType.SelectedItem = type;
+            FillComparators((MapFilterItemField)type, comparator);
+            panel.Controls.Add(cmbComparator);
+            panel.Controls.Add(txtValue);
+            AddButton("x", () => DeleteItemClick);
+            cmbType.SelectedIndexChanged += (s, e) =>
+            {
+                var field = (MapFilterItemField)cmbType.SelectedItem;
+                Item.Type = field;
+                Item.Comparator = field.DefaultLogicOperator;
+                FillComparators(field, field.DefaultLogicOperator);
+                ValidateValue();
+            };
+            cmbComparator.SelectedIndexChanged += (s, e) =>
+            {
+                if (Item != null)
+                    Item.Comparator = (MapFilterItemLogic)cmbComparator.SelectedItem;
+            };
+            txtValue.TextChanged += (s, e) =>
+            {
+                if (Item != null)
+                    Item.Value.Expression = txtValue.Text;
+                ValidateValue();
+            };
+        }
+
+        public object[] Values
+        {
+            get { return new object[] { txtValue.Text }; }
+            set { txtValue.Text = value.Length > 0 ? Convert.ToString(value[0]) : string.Empty; }
+        }
+
+        private MapFilterItem Item
+        {
+            get { return Tag as MapFilterItem; }
+        }
+
+        private void AddButton(string text, Func<EventHandler> handler)
+        {
+            var button = new Button { Text = text, AutoSize = true, Height = 21 };
+            button.Click += (s, e) => handler()?.Invoke(this, e);
+            panel.Controls.Add(button);
+        }
+
+        private void FillComparators(MapFilterItemField field, MapFilterItemLogic selected)
+        {
+            cmbComparator.Items.Clear();
+            cmbComparator.Items.AddRange(field.AllowedLogicOperators.ToArray());
+            cmbComparator.SelectedIndex = Math.Max(0, field.AllowedLogicOperators.FindIndex(l => l.GetType() == selected.GetType()));
+        }
+
+        private void ValidateValue()
+        {
+            var field = (MapFilterItemField)cmbType.SelectedItem;
+            error.SetError(txtValue, field.Validate(txtValue.Text) ? string.Empty : "Неверное значение");
+        }
+    }
+}

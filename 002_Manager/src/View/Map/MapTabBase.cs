@@ -1,0 +1,75 @@
+/*
+ * What the six tabs of the map window share: a read-only grid of the tab's rows, the account id
+ * asked from the window, the InitData event that asks the tab's mediator for data, and copying
+ * the selected or all rows (tab-separated, with the column headers) to the clipboard.
+ */
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Manager.Common;
+
+namespace Manager.View.Map
+{
+    public abstract class MapTabBase : UserControl, IMapTab
+    {
+        protected MapTabBase()
+        {
+            MapGrid = new DataGridView
+            {
+                Dock = DockStyle.Fill,
+                ReadOnly = true,
+                AllowUserToAddRows = false,
+                SelectionMode = DataGridViewSelectionMode.FullRowSelect,
+                Name = GetType().Name + "Grid"
+            };
+            Dock = DockStyle.Fill;
+            Controls.Add(MapGrid);
+        }
+
+        public DataGridView MapGrid { get; }
+
+        public GetAccountItemIdDelegate GetAccountItemId { get; set; }
+
+        public abstract MapFormView CurrentView { get; }
+
+        public event ResultEventHandler<bool> InitData;
+
+        public virtual void InitializeData(bool force = false)
+        {
+            InitData?.Invoke(this, new ResultEventArgs<bool>(force));
+        }
+
+        public virtual void UpdateGrid()
+        {
+            InitializeData(true);
+        }
+
+        public void UpdateColumns()
+        {
+            MapGrid.AutoResizeColumns();
+        }
+
+        public virtual void AddFilter()
+        {
+        }
+
+        public void CopySelectedRowToClipboard()
+        {
+            CopyRows(MapGrid.SelectedRows.Cast<DataGridViewRow>().OrderBy(r => r.Index));
+        }
+
+        public void CopyAllRowsToClipboard()
+        {
+            CopyRows(MapGrid.Rows.Cast<DataGridViewRow>());
+        }
+
+        private void CopyRows(IEnumerable<DataGridViewRow> rows)
+        {
+            var columns = MapGrid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
+            var lines = new[] { string.Join("\t", columns.Select(c => c.HeaderText)) }
+                .Concat(rows.Select(r => string.Join("\t", columns.Select(c => Convert.ToString(r.Cells[c.Index].FormattedValue)))));
+            Clipboard.SetText(string.Join(Environment.NewLine, lines));
+        }
+    }
+}

@@ -1,0 +1,175 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Manager.Model.Entity;
+using Manager.Model.Entity.Filters;
+using Manager.Model.Entity.Filters.Fields;
+using Manager.View.Map;
+using Manager.View.Map.Filters;
+using Xunit;
+
+namespace Manager.Tests.Map
+{
+    [Collection("Program")]
+    public class MapFormTests
+    {
+        private static AccountItem Account(ProgramRun run, string login) =>
+            run.Form.GridSource.Cast<AccountItem>().Single(a => a.Login == login);
+
+        /// <summary>Signs alice and bob in and opens the map window from the main menu.</summary>
+        private static MapForm OpenMap(ProgramRun run)
+        {
+            run.Wait(run.Mediator.SignIn(new[] { Account(run, "alice"), Account(run, "bob") }).ToArray());
+            var windows = (ToolStripMenuItem)run.Form.Controls.OfType<MenuStrip>().Single().Items[1];
+            windows.DropDownItems["miMap"].PerformClick();
+            run.Wait();
+            var form = Application.OpenForms.OfType<MapForm>().Single();
+            run.Wait();
+            return form;
+        }
+
+        private static T Find<T>(Form form, string name) where T : Control =>
+            (T)form.Controls.Find(name, true).Single();
+
+        private static ToolStripItem Tool(Form form, string name) =>
+            form.Controls.OfType<ToolStrip>().Select(s => s.Items[name]).Single(i => i != null);
+
+        private static string[] Rows(Form form) =>
+            Find<DataGridView>(form, "MapTabSectorsGrid").Rows.Cast<DataGridViewRow>()
+                .Select(r => ((SectorVO)r.DataBoundItem).Name).ToArray();
+
+        [Fact]
+        public void TheMapShowsTheChosenAccountsResourcesAndTheSectorsAroundIt()
+        {
+            using (var run = new ProgramRun(ProgramRun.SampleAccounts))
+            {
+                var form = OpenMap(run);
+                var accounts = Find<ComboBox>(form, "cmbAccounts");
+                Assert.Equal(new[] { "Alice", "Bob" }, accounts.Items.Cast<AccountItem>().Select(a => a.ToString()));
+                accounts.SelectedIndex = 1;
+                run.Wait();
+                Assert.Contains(": 4000 ", Find<Control>(form, "labelResources").Text);
+
+                Tool(form, "tsbUpdate").PerformClick();
+                Assert.Equal(new[] { "Bravo", "Alpha", "Delta", "Cobalt", "Foxtrot" }, Rows(form));
+                var sectors = ((MapTabSectors)Find<Control>(form, "mapSectors")).Sectors;
+                Assert.Equal(9, sectors.Single(s => s.Name == "Alpha").Distance);
+                Assert.Equal("5", ((StatusStrip)Find<Control>(form, "statusStrip1")).Items["txtSectorsCount"].Text);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void TheSavedFilterOfTheAccountSelectsTheSectors()
+        {
+            using (var run = new ProgramRun(ProgramRun.SampleAccounts))
+            {
+                var form = OpenMap(run);
+                var filter = new MapFilterGroup { Logic = MapFilterGroupLogic.Or };
+                filter.Items.Add(new MapFilterItem { Type = new MapFilterItemFieldLevel(), Comparator = new MapFilterItemLogicMore(), Value = { Expression = "11" } });
+                var group = new MapFilterGroup();
+                group.Items.Add(new MapFilterItem { Type = new MapFilterItemFieldMarks(), Comparator = new MapFilterItemLogicContains(), Value = { Expression = "FARM" } });
+                group.Items.Add(new MapFilterItem { Type = new MapFilterItemFieldLastUpdate(), Comparator = new MapFilterItemLogicSet() });
+                filter.Items.Add(group);
+                Account(run, "alice").MapSectorsFilter = filter.ToString();
+
+                Tool(form, "tsbUpdate").PerformClick();
+                Assert.Equal(new[] { "Alpha", "Bravo", "Delta" }, Rows(form));
+                Assert.Equal("3", ((StatusStrip)Find<Control>(form, "statusStrip1")).Items["txtSelectedSectorsCount"].Text);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void TheFilterEditorAddsAndDeletesConditionsAndGroupsAndOkSavesTheFilter()
+        {
+            using (var run = new ProgramRun(ProgramRun.SampleAccounts))
+            {
+                var form = OpenMap(run);
+                var timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    var editor = Application.OpenForms.OfType<MapEditFilterForm>().SingleOrDefault();
+                    if (editor == null)
+                        return;
+                    timer.Stop();
+                    Func<MapFilterUserControl[]> rows = () => editor.Controls.Find("pnlBox", true).Single().Controls.Cast<MapFilterUserControl>().ToArray();
+                    Func<Control, string, Button> button = (row, text) => row.Controls[0].Controls.OfType<Button>().Single(b => b.Text == text);
+                    Assert.Equal(2, rows().Length);
+                    button(rows()[0], "+ группа").PerformClick();
+                    button(rows()[2], "+ условие").PerformClick();
+                    Assert.Equal(4, rows().Length);
+                    var condition = rows()[3];
+                    var fields = condition.Controls[0].Controls.OfType<ComboBox>().First();
+                    fields.SelectedItem = fields.Items.Cast<object>().Single(f => f is MapFilterItemFieldLevel);
+                    condition.Controls[0].Controls.OfType<TextBox>().Single().Text = "10";
+                    button(rows()[1], "x").PerformClick();
+                    Assert.Equal(3, rows().Length);
+                    editor.Controls.OfType<Button>().Single(b => b.Text == "Ok").PerformClick();
+                };
+                timer.Start();
+                Tool(form, "tsbAddFilter").PerformClick();
+
+                var saved = MapFilterGroup.FromXmlString(Account(run, "alice").MapSectorsFilter);
+                var inner = (MapFilterGroup)saved.Items.Single();
+                var item = inner.Items.Single();
+                Assert.IsType<MapFilterItemFieldLevel>(item.Type);
+                Assert.IsType<MapFilterItemLogicMore>(item.Comparator);
+                Assert.Equal("10", item.Value.Expression);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void OkOnAnEmptyFilterLeavesOneBlankCondition()
+        {
+            using (var run = new ProgramRun(null))
+            using (var editor = new MapEditFilterForm())
+            {
+                editor.Filter = new MapFilterGroup();
+                editor.Show();
+                editor.Controls.OfType<Button>().Single(b => b.Text == "Ok").PerformClick();
+                var blank = editor.Filter.Items.Single();
+                Assert.True(blank.Check(new SectorVO { Title = "any" }));
+            }
+        }
+
+        [Fact]
+        public void TheSaveHistorySwitchIsSavedThroughTheAccountService()
+        {
+            using (var run = new ProgramRun(ProgramRun.SampleAccounts))
+            {
+                var form = OpenMap(run);
+                var label = ((StatusStrip)Find<Control>(form, "statusStrip1")).Items["txtSaveHistory"];
+                Assert.Equal("OFF", label.Text);
+                label.PerformClick();
+                Assert.Equal("ON", label.Text);
+                Assert.True(Manager.Model.Services.MainService.Instance.AccountService.SaveHistory);
+                label.PerformClick();
+                Assert.Equal("OFF", label.Text);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void CopyPutsTheSelectedOrAllRowsOfTheActiveTabOnTheClipboard()
+        {
+            using (var run = new ProgramRun(ProgramRun.SampleAccounts))
+            {
+                var form = OpenMap(run);
+                Tool(form, "tsbUpdate").PerformClick();
+                var grid = Find<DataGridView>(form, "MapTabSectorsGrid");
+                grid.ClearSelection();
+                grid.Rows[2].Selected = true;
+                Tool(form, "tsbCopySelected").PerformClick();
+                var lines = Clipboard.GetText().Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+                Assert.Equal(2, lines.Length);
+                Assert.StartsWith("Name\t", lines[0]);
+                Assert.StartsWith("Cobalt\t", lines[1]);
+                Tool(form, "tsbCopyAll").PerformClick();
+                Assert.Equal(6, Clipboard.GetText().Split(new[] { Environment.NewLine }, StringSplitOptions.None).Length);
+                form.Close();
+            }
+        }
+    }
+}
