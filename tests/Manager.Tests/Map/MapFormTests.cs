@@ -94,16 +94,17 @@ namespace Manager.Tests.Map
                         return;
                     timer.Stop();
                     Func<MapFilterUserControl[]> rows = () => editor.Controls.Find("pnlBox", true).Single().Controls.Cast<MapFilterUserControl>().ToArray();
-                    Func<Control, string, Button> button = (row, text) => row.Controls[0].Controls.OfType<Button>().Single(b => b.Text == text);
+                    Action<Control, string> menu = (row, text) => row.Controls[0].ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == text).PerformClick();
                     Assert.Equal(2, rows().Length);
-                    button(rows()[0], "+ группа").PerformClick();
-                    button(rows()[2], "+ условие").PerformClick();
+                    menu(rows()[0], "+ группа");
+                    menu(rows()[2], "+ условие");
+                    menu(rows()[2], "или");
                     Assert.Equal(4, rows().Length);
                     var condition = rows()[3];
                     var fields = condition.Controls[0].Controls.OfType<ComboBox>().First();
                     fields.SelectedItem = fields.Items.Cast<object>().Single(f => f is MapFilterItemFieldLevel);
                     condition.Controls[0].Controls.OfType<TextBox>().Single().Text = "10";
-                    button(rows()[1], "x").PerformClick();
+                    rows()[1].Controls[0].Controls.OfType<Button>().Single(b => b.Text == "x").PerformClick();
                     Assert.Equal(3, rows().Length);
                     editor.Controls.OfType<Button>().Single(b => b.Text == "Ok").PerformClick();
                 };
@@ -112,6 +113,7 @@ namespace Manager.Tests.Map
 
                 var saved = MapFilterGroup.FromXmlString(Account(run, "alice").MapSectorsFilter);
                 var inner = (MapFilterGroup)saved.Items.Single();
+                Assert.Equal(MapFilterGroupLogicEnum.OR, inner.Logic.Enum);
                 var item = inner.Items.Single();
                 Assert.IsType<MapFilterItemFieldLevel>(item.Type);
                 Assert.IsType<MapFilterItemLogicMore>(item.Comparator);

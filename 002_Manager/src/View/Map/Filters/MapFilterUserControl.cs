@@ -1,7 +1,7 @@
 /*
  * One row of the filter editor (MapFilterContainer). A group row (its type is a
- * MapFilterGroupLogic) picks the group's logic and offers add condition, add group and delete; a
- * condition row picks the sector field, the comparison the field allows and the value, and offers
+ * MapFilterGroupLogic) is a narrow marker ("&" and, "|" or, "!" not or) whose menu picks the
+ * group's logic and offers add condition, add group and delete; a condition row picks the sector field, the comparison the field allows and the value, and offers
  * delete. Edits go straight into the node held in Tag; a value that the field rejects is marked.
  */
 using System;
@@ -19,6 +19,7 @@ namespace Manager.View.Map.Filters
         private readonly ComboBox cmbComparator = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 90 };
         private readonly TextBox txtValue = new TextBox { Width = 110 };
         private readonly ErrorProvider error = new ErrorProvider();
+        private static readonly string[] Marks = { "&", "|", "!" };
 
         public event EventHandler AddItemClick;
         public event EventHandler AddGroupClick;
@@ -27,21 +28,32 @@ namespace Manager.View.Map.Filters
 
         public MapFilterUserControl(object type, MapFilterItemLogic comparator)
         {
-            Size = new System.Drawing.Size(400, 25);
-            Controls.Add(panel);
-            panel.Controls.Add(cmbType);
             var logic = type as MapFilterGroupLogic;
             if (logic != null)
             {
-                cmbType.Items.AddRange(MapFilterGroupLogic.All.ToArray());
-                cmbType.SelectedIndex = MapFilterGroupLogic.All.FindIndex(l => l.Enum == logic.Enum);
-                cmbType.SelectedIndexChanged += (s, e) => ((MapFilterGroup)Tag).Logic = (MapFilterGroupLogic)cmbType.SelectedItem;
-                AddButton("+ условие", () => AddItemClick);
-                AddButton("+ группа", () => AddGroupClick);
-                AddButton("x", () => DeleteGroupClick);
+                // A group row is the 15-pixel marker left of the group's first condition; its menu
+                // picks the logic and adds or deletes.
+                Size = new System.Drawing.Size(15, 25);
+                var marker = new Button { Dock = DockStyle.Fill, Text = Marks[(int)logic.Enum], Padding = Padding.Empty, ContextMenuStrip = new ContextMenuStrip() };
+                marker.Click += (s, e) => marker.ContextMenuStrip.Show(marker, 0, marker.Height);
+                foreach (var choice in MapFilterGroupLogic.All)
+                {
+                    var item = new ToolStripMenuItem(choice.DisplayName) { Checked = choice.Enum == logic.Enum };
+                    item.Click += (s, e) => ((MapFilterGroup)Tag).Logic = choice;
+                    item.Click += (s, e) => marker.Text = Marks[(int)choice.Enum];
+                    marker.ContextMenuStrip.Items.Add(item);
+                }
+                marker.ContextMenuStrip.Items.Add(new ToolStripSeparator());
+                marker.ContextMenuStrip.Items.Add("+ условие", null, (s, e) => AddItemClick?.Invoke(this, e));
+                marker.ContextMenuStrip.Items.Add("+ группа", null, (s, e) => AddGroupClick?.Invoke(this, e));
+                marker.ContextMenuStrip.Items.Add("x", null, (s, e) => DeleteGroupClick?.Invoke(this, e));
+                Controls.Add(marker);
                 return;
             }
 
+            Size = new System.Drawing.Size(380, 25);
+            Controls.Add(panel);
+            panel.Controls.Add(cmbType);
             cmbType.Items.AddRange(typeof(MapFilterItemField).Assembly.GetTypes()
                 .Where(t => t.IsSubclassOf(typeof(MapFilterItemField)) && !t.IsAbstract)
                 .Select(t => (object)(t == type.GetType() ? type : Activator.CreateInstance(t))).ToArray());
@@ -49,7 +61,9 @@ namespace Manager.View.Map.Filters
             FillComparators((MapFilterItemField)type, comparator);
             panel.Controls.Add(cmbComparator);
             panel.Controls.Add(txtValue);
-            AddButton("x", () => DeleteItemClick);
+            var delete = new Button { Text = "x", Width = 25, Height = 21 };
+            delete.Click += (s, e) => DeleteItemClick?.Invoke(this, e);
+            panel.Controls.Add(delete);
             cmbType.SelectedIndexChanged += (s, e) =>
             {
                 var field = (MapFilterItemField)cmbType.SelectedItem;
@@ -82,12 +96,6 @@ namespace Manager.View.Map.Filters
             get { return Tag as MapFilterItem; }
         }
 
-        private void AddButton(string text, Func<EventHandler> handler)
-        {
-            var button = new Button { Text = text, AutoSize = true, Height = 21 };
-            button.Click += (s, e) => handler()?.Invoke(this, e);
-            panel.Controls.Add(button);
-        }
 
         private void FillComparators(MapFilterItemField field, MapFilterItemLogic selected)
         {

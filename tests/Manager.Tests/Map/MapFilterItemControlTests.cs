@@ -1,0 +1,28 @@
+using Manager.Model.Entity.Filters;
+using Manager.View.Map.Filters;
+using Xunit;
+
+namespace Manager.Tests.Map
+{
+    public class MapFilterItemControlTests
+    {
+        [Theory]
+        [InlineData(MapFilterItemFieldType.Status, "2", true)]
+        [InlineData(MapFilterItemFieldType.Status, "open", false)]
+        [InlineData(MapFilterItemFieldType.Criticality, "1.5", true)]
+        [InlineData(MapFilterItemFieldType.Criticality, "", false)]
+        [InlineData(MapFilterItemFieldType.Code, "A-12", true)]
+        [InlineData(MapFilterItemFieldType.Code, "123", false)]
+        [InlineData(MapFilterItemFieldType.Title, "", false)]
+        [InlineData(MapFilterItemFieldType.Tag, "7", false)]
+        [InlineData(MapFilterItemFieldType.DateTime, "", true)]
+        public void ValidateFilterChecksTheValueForTheField(MapFilterItemFieldType field, string value, bool valid)
+        {
+            using (var control = new MapFilterItemControl())
+            {
+                control.MapFilterItem = new MapFilterItem { MapField = field, Value = { Expression = value } };
+                Assert.Equal(valid, control.ValidateFilter());
+            }
+        }
+    }
+}
