@@ -61,7 +61,7 @@ namespace Manager.View.Map.Filters
             FillComparators((MapFilterItemField)type, comparator);
             panel.Controls.Add(cmbComparator);
             panel.Controls.Add(txtValue);
-            var delete = new Button { Text = "x", Width = 25, Height = 21 };
+            var delete = new Button { Text = "x", Width = 25, Height = 21, Padding = Padding.Empty };
             delete.Click += (s, e) => DeleteItemClick?.Invoke(this, e);
             panel.Controls.Add(delete);
             cmbType.SelectedIndexChanged += (s, e) =>
