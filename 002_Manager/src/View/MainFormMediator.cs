@@ -48,6 +48,7 @@ namespace Manager.View
             Component.SingInSelectedAccounts += (s, e) => SignIn(Component.SelectedAccounts);
             Component.SingInRefresh += (s, e) => SignIn(_accountsService.Accounts.Where(a => a.Enabled));
             RegisterSettingsWindows();
+            Component.MapFormOpen += (s, e) => new Map.MapForm().Show();
 
             _settingsService.InitMainSettings();
             _accountsService.Accounts.Clear();

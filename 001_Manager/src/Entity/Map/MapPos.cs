@@ -13,5 +13,10 @@ namespace Manager.Entity.Map
 
         [DataMember(Name = "y")]
         public int Y { get; set; }
+
+        public override string ToString()
+        {
+            return X + ":" + Y;
+        }
     }
 }
