@@ -24,6 +24,10 @@ using Manager.Services.BO.Interface;
 using Manager.Services.Licence;
 using Manager.Services.Settings;
 using Manager.Services.Accounts;
+using Manager.Services.Clan;
+using Manager.Services.ClientToServerMethodsConverter;
+using Manager.Services.Loyality;
+using Manager.Services.Occupation;
 using Manager.Services.Connection.GameServer;
 using Manager.Services.Json;
 using Manager.Services.Logging;
@@ -108,6 +112,12 @@ namespace Manager.Dependency
             builder.RegisterType<LogService>().As<ILogService>();
             builder.RegisterType<ServerService>().As<IServerService>();
             builder.RegisterType<UserService>().As<IUserService>();
+
+            // Clans, loyalty, occupations, user and utility services
+            builder.RegisterType<ClientToServerMethodsConverterService>().As<IClientToServerMethodsConverterService>();
+            builder.RegisterType<ClanService>().As<IClanService>();
+            builder.RegisterType<LoyalityService>().As<ILoyalityService>();
+            builder.RegisterType<OccupationService>().As<IOccupationService>().SingleInstance();
 
             // The registrations are fixed once Build runs, so adding a type needs a new line
             // above.

@@ -22,5 +22,17 @@ namespace Manager.Model
         public const string SEND_USER_INFO = "SEND_USER_INFO";
 
         public const string SEND_USER_INFO_SCHEDULE_START = "SEND_USER_INFO_SCHEDULE_START";
+
+        public const string GAME_CLAN_ACCEPT = "GAME_CLAN_ACCEPT";
+
+        public const string GAME_CLAN_CANCEL = "GAME_CLAN_CANCEL";
+
+        public const string GAME_CLAN_INVITE = "GAME_CLAN_INVITE";
+
+        public const string GAME_GIVE_LOYALITY_PROGRAM_PRIZE = "GAME_GIVE_LOYALITY_PROGRAM_PRIZE";
+
+        public const string GAME_OCCUPATION_SET = "GAME_OCCUPATION_SET";
+
+        public const string GAME_OCCUPATION_REMOVE = "GAME_OCCUPATION_REMOVE";
     }
 }

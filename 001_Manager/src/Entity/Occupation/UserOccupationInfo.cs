@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.Runtime.Serialization;
+using Manager.Model.Entity;
 
 namespace Manager.Entity.Occupation
 {
@@ -29,5 +31,17 @@ namespace Manager.Entity.Occupation
 
         [DataMember(Name = "s")]
         public OccupationState State { get; set; }
+
+        /// <summary>
+        /// The sectors the user occupies, sorted by id, each with the accounts attacking it.
+        /// </summary>
+        public List<SectorInfo> SectorInfoList { get; set; } = new List<SectorInfo>();
+
+        public class SectorInfo
+        {
+            public int Id { get; set; }
+
+            public List<SectorInfoItem> Accounts { get; } = new List<SectorInfoItem>();
+        }
     }
 }

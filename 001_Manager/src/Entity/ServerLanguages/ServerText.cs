@@ -12,5 +12,31 @@ namespace Manager.Entity.ServerLanguages
         public string UserNotLoggedOn { get; set; } = "User is not logged on";
 
         public string UserLoggedOn { get; set; } = "User is logged on";
+
+        public string None { get; set; } = "None";
+
+        public string YouHaveSentApplicationTo { get; set; } = "You have sent an application to a clan";
+
+        public string YouHaveSentApplication { get; set; } = "You have sent an application to the clan ";
+
+        public string Wait { get; set; } = ", wait for the answer";
+
+        public string Clan_will_be_left { get; set; } = "The clan will be left";
+
+        public string Clan_will_not_be_left { get; set; } = "The clan will not be left";
+
+        public string OfferAccepted { get; set; } = "The clan's offer is accepted";
+
+        public string InvitationCanceled { get; set; } = "The clan application is cancelled";
+
+        public string InvitationNotCanceled { get; set; } = "The clan application is not cancelled";
+
+        public string AlreadyHasClanMessage { get; set; } = "The player already has a clan";
+
+        public string You_already_have_clan { get; set; } = "You already have a clan: ";
+
+        public string Loyality_program_viewed { get; set; } = "The loyalty program is viewed";
+
+        public string Packages_has_received { get; set; } = "The loyalty program's packages are received";
     }
 }

@@ -14,7 +14,6 @@ using Manager.Model.Messages.Client;
 using Manager.Services.Clan;
 using Manager.Services.ClientToServerMethodsConverter;
 using Manager.Services.Logging;
-using Manager.Services.LogSystem;
 using Manager.View.Mediators;
 using PureMVC.Interfaces;
 

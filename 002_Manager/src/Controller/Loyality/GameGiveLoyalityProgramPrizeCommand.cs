@@ -13,7 +13,6 @@ using Manager.Model.Entity;
 using Manager.Model.Messages.Client;
 using Manager.Services.Loyality;
 using Manager.Services.Logging;
-using Manager.Services.LogSystem;
 using Manager.View.Mediators;
 using PureMVC.Interfaces;
 

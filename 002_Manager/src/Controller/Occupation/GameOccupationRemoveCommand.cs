@@ -12,7 +12,6 @@ using Manager.Entity.Occupation;
 using Manager.Entity.ServerLanguages;
 using Manager.Model;
 using Manager.Model.Entity;
-using Manager.Model.Messages.Server;
 using Manager.Model.Senders;
 using Manager.Services.ClientToServerMethodsConverter;
 using Manager.Services.Logging;

@@ -1,6 +1,8 @@
 /*
- * The clan of an account's player: its id and name.
+ * The clan of an account's player: its id, name and the player's standing with it.
  */
+using Manager.Model.Enums;
+
 namespace Manager.Model.Entity
 {
     public class ClanInfo
@@ -8,5 +10,7 @@ namespace Manager.Model.Entity
         public int Id { get; set; }
 
         public string Name { get; set; }
+
+        public EClanState State { get; set; }
     }
 }

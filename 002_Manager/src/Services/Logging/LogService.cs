@@ -4,6 +4,7 @@
 using System.Collections.Generic;
 using System.Web.Script.Serialization;
 using log4net;
+using Manager.Services.Log;
 
 namespace Manager.Services.Logging
 {
@@ -19,6 +20,11 @@ namespace Manager.Services.Logging
 
         public void Log(object entry)
         {
+            // An exception's object graph loops back on itself; its type, message and stack stand
+            // for it.
+            var ex = entry as System.Exception;
+            if (ex != null)
+                entry = new { Exception = ex.GetType().FullName, ex.Message, ex.StackTrace };
             var text = new JavaScriptSerializer().Serialize(entry);
             lock (Entries)
             {
@@ -27,6 +33,11 @@ namespace Manager.Services.Logging
                     Entries.RemoveAt(0);
             }
             Logger.Info(text);
+        }
+
+        public void LogOccupationStart(OccupationLog occupationLog)
+        {
+            Log(new { OccupationStart = occupationLog });
         }
     }
 }

@@ -1,0 +1,71 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Manager.Model.Entity;
+using PureMVC.Interfaces;
+using PureMVC.Patterns.Mediator;
+
+namespace Manager.Tests.Commands
+{
+    /// <summary>
+    /// The program started against the game server stand-in with alice and bob signed in; sends
+    /// notifications through its facade, records the ones it is told to hear, and waits for what
+    /// the commands do in the background.
+    /// </summary>
+    public sealed class SignedInRun : IDisposable
+    {
+        private readonly Recorder _recorder;
+
+        public SignedInRun(params string[] heard)
+        {
+            Run = new ProgramRun(ProgramRun.SampleAccounts);
+            Until(() => Run.Form.GridSource.Count > 0);
+            Alice = Account("alice");
+            Bob = Account("bob");
+            Run.Wait(Run.Mediator.SignIn(new[] { Alice, Bob }).ToArray());
+            _recorder = new Recorder(heard);
+            MainApplication.FacadeInstance().RegisterMediator(_recorder);
+        }
+
+        public ProgramRun Run { get; }
+
+        public AccountItem Alice { get; }
+
+        public AccountItem Bob { get; }
+
+        public List<INotification> Heard => _recorder.Heard;
+
+        public AccountItem Account(string login) =>
+            Run.Form.GridSource.Cast<AccountItem>().Single(a => a.Login == login);
+
+        public void Send(string name, object body) =>
+            MainApplication.FacadeInstance().SendNotification(name, body);
+
+        /// <summary>Waits (up to 10 s) until the condition holds, and then a little more.</summary>
+        public void Until(Func<bool> done)
+        {
+            var until = DateTime.Now.AddSeconds(10);
+            while (!done() && DateTime.Now < until)
+                Run.Wait();
+            Run.Wait();
+        }
+
+        public void Dispose() => Run.Dispose();
+
+        private sealed class Recorder : Mediator
+        {
+            private readonly string[] _names;
+
+            public Recorder(string[] names) : base("TestRecorder") => _names = names;
+
+            public List<INotification> Heard { get; } = new List<INotification>();
+
+            public override IEnumerable<string> ListNotificationInterests => _names;
+
+            public override void HandleNotification(INotification notification)
+            {
+                lock (Heard) Heard.Add(notification);
+            }
+        }
+    }
+}
