@@ -5,9 +5,11 @@ using Manager.Controller;
 using Manager.Controller.Clan;
 using Manager.Controller.Loyality;
 using Manager.Controller.Occupation;
+using Manager.Controller.Utility;
 using Manager.Controller.User;
 using Manager.Model;
 using Manager.Model.Proxy;
+using Manager.View.Mediators;
 using PureMVC.Patterns.Facade;
 
 namespace Manager
@@ -36,6 +38,16 @@ namespace Manager
             RegisterCommand(CommandList.GAME_GIVE_LOYALITY_PROGRAM_PRIZE, () => new GameGiveLoyalityProgramPrizeCommand());
             RegisterCommand(CommandList.GAME_OCCUPATION_SET, () => new GameOccupationSetCommand());
             RegisterCommand(CommandList.GAME_OCCUPATION_REMOVE, () => new GameOccupationRemoveCommand());
+            RegisterCommand(CommandList.ADD_FRIEND, () => new AddFriendCommand());
+            RegisterCommand(CommandList.GAME_LOG_ROULETTE_WINDOW_OPEN, () => new GameLogRouletteWindowOpenCommand());
+            RegisterCommand(CommandList.GAME_TOUCH, () => new GameTouchCommand());
+            RegisterCommand(CommandList.MARK_ALL_BATTLE_RESULT_READ, () => new MarkAllBattleResultReadCommand());
+            RegisterCommand(CommandList.MARK_ALL_MESSAGES_READ, () => new MarkAllMessagesReadCommand());
+            RegisterCommand(CommandList.DATABASE_CORRUPT, () => new DatabaseCorruptCommand());
+            RegisterCommand(CommandList.GARBAGE_COLLECTOR, () => new GarbageCollectorCommand());
+            RegisterCommand(CommandList.MANAGE_DATABASE, () => new ManageDatabaseCommand());
+            RegisterCommand(CommandList.UPGRADE_DATABASE, () => new UpgradeDatabaseCommand());
+            RegisterMediator(new UIMediator());
         }
     }
 }

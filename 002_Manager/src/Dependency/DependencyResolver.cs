@@ -24,11 +24,14 @@ using Manager.Services.BO.Interface;
 using Manager.Services.Licence;
 using Manager.Services.Settings;
 using Manager.Services.Accounts;
+using Manager.Helpers;
 using Manager.Services.Clan;
 using Manager.Services.ClientToServerMethodsConverter;
 using Manager.Services.Loyality;
 using Manager.Services.Occupation;
+using Manager.Services.Rewards;
 using Manager.Services.Connection.GameServer;
+using Manager.Services.Database;
 using Manager.Services.Json;
 using Manager.Services.Logging;
 using Manager.Services.Server;
@@ -118,6 +121,9 @@ namespace Manager.Dependency
             builder.RegisterType<ClanService>().As<IClanService>();
             builder.RegisterType<LoyalityService>().As<ILoyalityService>();
             builder.RegisterType<OccupationService>().As<IOccupationService>().SingleInstance();
+            builder.RegisterType<DateTimeService>().As<IDateTimeService>();
+            builder.RegisterType<RewardsService>().As<IRewardsService>().SingleInstance();
+            builder.RegisterType<DatabaseService>().As<IDatabaseService>().SingleInstance();
 
             // The registrations are fixed once Build runs, so adding a type needs a new line
             // above.

@@ -34,5 +34,27 @@ namespace Manager.Model
         public const string GAME_OCCUPATION_SET = "GAME_OCCUPATION_SET";
 
         public const string GAME_OCCUPATION_REMOVE = "GAME_OCCUPATION_REMOVE";
+
+        public const string ADD_FRIEND = "ADD_FRIEND";
+
+        public const string GAME_LOG_ROULETTE_WINDOW_OPEN = "GAME_LOG_ROULETTE_WINDOW_OPEN";
+
+        public const string GAME_TOUCH = "GAME_TOUCH";
+
+        public const string MARK_ALL_BATTLE_RESULT_READ = "MARK_ALL_BATTLE_RESULT_READ";
+
+        public const string MARK_ALL_MESSAGES_READ = "MARK_ALL_MESSAGES_READ";
+
+        public const string DATABASE_CORRUPT = "DATABASE_CORRUPT";
+
+        public const string DATABASE_LOAD_COMPLETE = "DATABASE_LOAD_COMPLETE";
+
+        public const string GARBAGE_COLLECTOR = "GARBAGE_COLLECTOR";
+
+        public const string MANAGE_DATABASE = "MANAGE_DATABASE";
+
+        public const string PLAY_ALERT_SOUND = "PLAY_ALERT_SOUND";
+
+        public const string UPGRADE_DATABASE = "UPGRADE_DATABASE";
     }
 }

@@ -70,6 +70,9 @@ namespace Manager.View
             miAccounts.DropDownItems.Add(new ToolStripMenuItem("Sign in again", null, (s, e) => Raise(SingInRefresh)));
             miAccounts.DropDownItems.Add(miEnableAccount);
             miAccounts.DropDownItems.Add(miRestoreSession);
+            miActions.DropDownItems.Add(new ToolStripMenuItem("Mark all battle results read", null, (s, e) => Raise(MarkAllBattleResultRead)) { Name = "miMarkAllBattleResultRead" });
+            miActions.DropDownItems.Add(new ToolStripMenuItem("Mark all messages read", null, (s, e) => Raise(MarkAllMessagesRead)) { Name = "miMarkAllMessagesRead" });
+            miActions.DropDownItems.Add(new ToolStripMenuItem("Manage database", null, (s, e) => Raise(ManageDatabaseFormOpen)) { Name = "miManageDatabase" });
             menuMain.Items.AddRange(new ToolStripItem[] { miAccounts, miWindows, miActions });
             menuMain.Dock = DockStyle.Top;
 

@@ -47,6 +47,14 @@ namespace Manager.View
             Component.AccountsSelectIndexChanged += Component_AccountsSelectIndexChanged;
             Component.SingInSelectedAccounts += (s, e) => SignIn(Component.SelectedAccounts);
             Component.SingInRefresh += (s, e) => SignIn(_accountsService.Accounts.Where(a => a.Enabled));
+            Component.MarkAllBattleResultRead += (s, e) =>
+            {
+                if (Component.SelectedAccount != null)
+                    SendNotification(CommandList.MARK_ALL_BATTLE_RESULT_READ, Component.SelectedAccount);
+            };
+            Component.MarkAllMessagesRead += (s, e) => SendNotification(CommandList.MARK_ALL_MESSAGES_READ, Component.SelectedAccount);
+            Component.ManageDatabaseFormOpen += (s, e) => SendNotification(CommandList.MANAGE_DATABASE,
+                new Model.Senders.ManageDatabaseCommandSender { ShowSelectAccount = true });
 
             _settingsService.InitMainSettings();
             _accountsService.Accounts.Clear();

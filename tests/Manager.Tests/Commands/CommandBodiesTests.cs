@@ -14,6 +14,8 @@ namespace Manager.Tests.Commands
         [InlineData(CommandList.GAME_GIVE_LOYALITY_PROGRAM_PRIZE)]
         [InlineData(CommandList.GAME_OCCUPATION_SET)]
         [InlineData(CommandList.GAME_OCCUPATION_REMOVE)]
+        [InlineData(CommandList.ADD_FRIEND)]
+        [InlineData(CommandList.GAME_TOUCH)]
         public void ACommandWithoutItsBodyThrowsDataAreNull(string notification)
         {
             using (new ProgramRun(null))

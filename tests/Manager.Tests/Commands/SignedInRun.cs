@@ -14,7 +14,7 @@ namespace Manager.Tests.Commands
     /// </summary>
     public sealed class SignedInRun : IDisposable
     {
-        private readonly Recorder _recorder;
+        private readonly NotificationRecorder _recorder;
 
         public SignedInRun(params string[] heard)
         {
@@ -23,8 +23,7 @@ namespace Manager.Tests.Commands
             Alice = Account("alice");
             Bob = Account("bob");
             Run.Wait(Run.Mediator.SignIn(new[] { Alice, Bob }).ToArray());
-            _recorder = new Recorder(heard);
-            MainApplication.FacadeInstance().RegisterMediator(_recorder);
+            _recorder = new NotificationRecorder(heard);
         }
 
         public ProgramRun Run { get; }
@@ -52,20 +51,31 @@ namespace Manager.Tests.Commands
 
         public void Dispose() => Run.Dispose();
 
-        private sealed class Recorder : Mediator
+        /// <summary>Clicks the main window's menu item of that name.</summary>
+        public static void Click(System.Windows.Forms.Form form, string item) =>
+            form.MainMenuStrip.Items.OfType<System.Windows.Forms.ToolStripMenuItem>()
+                .SelectMany(m => m.DropDownItems.OfType<System.Windows.Forms.ToolStripMenuItem>())
+                .Single(m => m.Name == item).PerformClick();
+    }
+
+    /// <summary>Registers itself with the facade and keeps the notifications it is told to hear.</summary>
+    public sealed class NotificationRecorder : Mediator
+    {
+        private readonly string[] _names;
+
+        public NotificationRecorder(params string[] names) : base("TestRecorder" + Guid.NewGuid())
         {
-            private readonly string[] _names;
+            _names = names;
+            MainApplication.FacadeInstance().RegisterMediator(this);
+        }
 
-            public Recorder(string[] names) : base("TestRecorder") => _names = names;
+        public List<INotification> Heard { get; } = new List<INotification>();
 
-            public List<INotification> Heard { get; } = new List<INotification>();
+        public override IEnumerable<string> ListNotificationInterests => _names;
 
-            public override IEnumerable<string> ListNotificationInterests => _names;
-
-            public override void HandleNotification(INotification notification)
-            {
-                lock (Heard) Heard.Add(notification);
-            }
+        public override void HandleNotification(INotification notification)
+        {
+            lock (Heard) Heard.Add(notification);
         }
     }
 }

@@ -38,5 +38,33 @@ namespace Manager.Entity.ServerLanguages
         public string Loyality_program_viewed { get; set; } = "The loyalty program is viewed";
 
         public string Packages_has_received { get; set; } = "The loyalty program's packages are received";
+
+        public string ResultSns { get; set; } = "Sent through the social network";
+
+        public string InvitationToFriendsSentBySNS { get; set; } = "The friend invitation is sent through the social network";
+
+        public string InvitationToFriendsSent { get; set; } = "The friend invitation is sent";
+
+        public string AlreadyFriend { get; set; } = "The player is already a friend";
+
+        public string ToYourBlacklist { get; set; } = "The player is in your blacklist";
+
+        public string ToCurrentUser { get; set; } = "You cannot invite yourself";
+
+        public string ToBlackList { get; set; } = "You are in the player's blacklist";
+
+        public string AlreadyBeenOfferedFriendship { get; set; } = "The player has already offered you friendship";
+
+        public string ResultNo { get; set; } = "No such player";
+
+        public string InvitationAlreadySended { get; set; } = "The friend invitation was already sent";
+
+        public string SecurityCheck { get; set; } = "The game server asks for a security check";
+
+        public string InvitationError { get; set; } = "The friend invitation failed";
+
+        public string GetLetterPrisonersWindowOpenResults { get; set; } = "The daily reward window is open: {0} minutes left, {1} captures";
+
+        public string GetLetterOfProzessioniert { get; set; } = "The daily reward window is open: the next reward comes tomorrow";
     }
 }

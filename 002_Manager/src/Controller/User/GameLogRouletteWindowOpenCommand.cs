@@ -13,7 +13,6 @@ using Manager.Helpers;
 using Manager.Model;
 using Manager.Model.Entity;
 using Manager.Model.Enums;
-using Manager.Services.DateTime;
 using Manager.Services.Logging;
 using Manager.Services.Rewards;
 using Manager.Services.UserServices;

@@ -11,6 +11,7 @@ using Manager.Dependency;
 using Manager.Enums;
 using Manager.Helpers;
 using Manager.Model.Messages.Client;
+using Manager.Model;
 using Manager.Model.Messages.Server;
 using Manager.Model.Senders;
 using Manager.Services;
@@ -20,7 +21,6 @@ using Manager.Services.Database;
 using Manager.View.Mediators;
 using System.Collections.Generic;
 using Manager.Entity.Users.Messages;
-using Manager.Services.DateTime;
 
 namespace Manager.Controller.Utility
 {

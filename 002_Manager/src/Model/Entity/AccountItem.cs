@@ -131,5 +131,27 @@ namespace Manager.Model.Entity
         {
             return string.IsNullOrEmpty(Name) ? Login : Name;
         }
+
+        #region Commands
+        /// <summary>
+        /// The account gets no daily reward offers.
+        /// </summary>
+        [DataMember(Name = "notOffer")]
+        public bool NotOffer { get; set; }
+
+        private List<DiscountOfferRecord> _discountOffers;
+
+        [DataMember(Name = "discountOffers")]
+        public List<DiscountOfferRecord> DiscountOffers
+        {
+            get { return _discountOffers ?? (_discountOffers = new List<DiscountOfferRecord>()); }
+            set { _discountOffers = value; }
+        }
+
+        /// <summary>
+        /// The program's settings while this account is the one the settings are shown for.
+        /// </summary>
+        public SettingsEntity Settings { get; set; }
+        #endregion
     }
 }

@@ -38,5 +38,17 @@ namespace Manager.Services.WindowsSystem
         /// <param name="wnd">Window component containing the parameter ID to search for</param>
         /// <returns>Found window component or null if not found</returns>
         IBaseComponent FindWindowByParameters(IBaseComponent wnd);
+
+        #region Database and accounts windows
+        /// <summary>
+        /// Tells that the local database is corrupt (waits for the user) and records when.
+        /// </summary>
+        void ShowDatabaseCorruptMessage();
+
+        /// <summary>
+        /// Shows the select-account window and waits until it is closed.
+        /// </summary>
+        void ShowSelectAccountWindow();
+        #endregion
     }
 }

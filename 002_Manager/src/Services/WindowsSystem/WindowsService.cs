@@ -66,5 +66,24 @@ namespace Manager.Services.WindowsSystem
 
             return components.Find(c => c == wnd);
         }
+
+        #region Database and accounts windows
+        public void ShowDatabaseCorruptMessage()
+        {
+            LastDatabaseCorruptMessageSnownTime = DateTime.Now;
+            System.Windows.Forms.MessageBox.Show("The local database is corrupt; the program ends.", "Database");
+        }
+
+        /// <summary>
+        /// The window runs on a thread of its own, so a caller on any thread can wait for it.
+        /// </summary>
+        public void ShowSelectAccountWindow()
+        {
+            var thread = new System.Threading.Thread(() => System.Windows.Forms.Application.Run(new View.SelectAccountForm()));
+            thread.SetApartmentState(System.Threading.ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+        }
+        #endregion
     }
 }
