@@ -47,6 +47,7 @@ namespace Manager
             RegisterCommand(CommandList.GARBAGE_COLLECTOR, () => new GarbageCollectorCommand());
             RegisterCommand(CommandList.MANAGE_DATABASE, () => new ManageDatabaseCommand());
             RegisterCommand(CommandList.UPGRADE_DATABASE, () => new UpgradeDatabaseCommand());
+            RegisterCommand(CommandList.PLAY_ALERT_SOUND, () => new PlayAlertSoundCommand());
             RegisterMediator(new UIMediator());
         }
     }

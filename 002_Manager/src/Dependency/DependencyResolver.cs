@@ -32,6 +32,7 @@ using Manager.Services.Occupation;
 using Manager.Services.Rewards;
 using Manager.Services.Connection.GameServer;
 using Manager.Services.Database;
+using Manager.Services.Files;
 using Manager.Services.Json;
 using Manager.Services.Logging;
 using Manager.Services.Server;
@@ -108,6 +109,7 @@ namespace Manager.Dependency
             builder.RegisterType<XmlSettingsService>().As<ISettingsService>().SingleInstance();
             builder.RegisterType<JsonService>().As<IJsonService>();
             builder.RegisterType<ProxyService>().As<IProxyService>().SingleInstance();
+            builder.RegisterType<Manager.Services.Connection.SocialNetworks.SocialNetworkService>().As<Manager.Services.Connection.SocialNetworks.ISocialNetworkService>().SingleInstance();
             builder.RegisterType<WindowsService>().As<IWindowsService>().SingleInstance();
             builder.RegisterType<TimerService>().As<ITimerService>();
             builder.RegisterType<AccountsService>().As<IAccountsService>().SingleInstance();
@@ -124,6 +126,7 @@ namespace Manager.Dependency
             builder.RegisterType<DateTimeService>().As<IDateTimeService>();
             builder.RegisterType<RewardsService>().As<IRewardsService>().SingleInstance();
             builder.RegisterType<DatabaseService>().As<IDatabaseService>().SingleInstance();
+            builder.RegisterType<FilesService>().As<IFilesService>().SingleInstance();
 
             // The registrations are fixed once Build runs, so adding a type needs a new line
             // above.

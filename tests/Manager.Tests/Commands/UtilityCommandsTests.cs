@@ -12,11 +12,14 @@ using Manager.Model.Messages.Server;
 using Manager.Model.Senders;
 using Manager.Services;
 using Manager.Services.Database;
+using Manager.Services.Files;
 using Manager.Services.Logging;
+using Manager.Services.Settings;
 using Manager.Services.WindowsSystem;
 using Manager.View;
 using Manager.View.Mediators;
 using PureMVC.Patterns.Observer;
+using PVS.AVPlayer;
 using Xunit;
 
 namespace Manager.Tests.Commands
@@ -80,17 +83,28 @@ namespace Manager.Tests.Commands
         }
 
         [Fact]
-        public void GarbageCollectionIsLoggedAndUpgradeShowsItsProgress()
+        public void GarbageCollectionIsLoggedTheAlertSoundPlaysAndUpgradeShowsItsProgress()
         {
             using (new ProgramRun(null))
             {
+                var wave = Path.GetTempFileName();
+                var header = new byte[44];
+                "RIFF....WAVE".Select((c, i) => header[i] = (byte)c).ToList();
+                BitConverter.GetBytes(1000).CopyTo(header, 28);
+                BitConverter.GetBytes(5000).CopyTo(header, 40);
+                File.WriteAllBytes(wave, header);
+                DependencyResolver.Resolve<ISettingsService>().Profile.AttackSoundFilePath = wave;
                 var logged = LogService.LastEntries.Count;
                 var progress = new ProgressForm();
+
                 MainApplication.FacadeInstance().SendNotification(CommandList.GARBAGE_COLLECTOR);
+                MainApplication.FacadeInstance().SendNotification(CommandList.PLAY_ALERT_SOUND);
                 MainApplication.FacadeInstance().SendNotification(CommandList.UPGRADE_DATABASE, new DatabaseLoadCompleteCommandSender { ProgressForm = progress });
 
                 Assert.Contains(LogService.LastEntries.Skip(logged), e => e.Contains("\"GarbageCollector\":{\"Id\":0"));
+                Assert.Equal(Player.States.Playing, ((FilesService)DependencyResolver.Resolve<IFilesService>()).Player.PlayState);
                 Assert.Equal(new object[] { 1, "Upgrading database" }, new object[] { progress.Progress1, progress.Progress1Text });
+                File.Delete(wave);
             }
         }
 
