@@ -74,6 +74,9 @@ namespace Manager.View
             miWindows.DropDownItems.Add(new ToolStripMenuItem("Save sector", null, (s, e) => Raise(SaveSectorFormOpen)));
             miWindows.DropDownItems.Add(new ToolStripMenuItem("Accounts manager", null, (s, e) => Raise(AccountsManagerOpen)));
             miWindows.DropDownItems.Add(new ToolStripMenuItem("Map", null, (s, e) => Raise(MapFormOpen)) { Name = "miMap" });
+            miActions.DropDownItems.Add(new ToolStripMenuItem("Mark all battle results read", null, (s, e) => Raise(MarkAllBattleResultRead)) { Name = "miMarkAllBattleResultRead" });
+            miActions.DropDownItems.Add(new ToolStripMenuItem("Mark all messages read", null, (s, e) => Raise(MarkAllMessagesRead)) { Name = "miMarkAllMessagesRead" });
+            miActions.DropDownItems.Add(new ToolStripMenuItem("Manage database", null, (s, e) => Raise(ManageDatabaseFormOpen)) { Name = "miManageDatabase" });
             menuMain.Items.AddRange(new ToolStripItem[] { miAccounts, miWindows, miActions });
             menuMain.Dock = DockStyle.Top;
 
