@@ -57,6 +57,12 @@ namespace Manager.Model.Entity
         }
 
         /// <summary>
+        /// The web proxy at Ip and Port (signing in with Login and Password), or null without an Ip.
+        /// </summary>
+        public System.Net.WebProxy WebProxy =>
+            string.IsNullOrEmpty(Ip) ? null : new Manager.Services.NetworkProxy.IPWebProxy(Port == 0 ? Ip : Ip + ":" + Port, Login, Password);
+
+        /// <summary>
         /// A copy of this proxy that the proxy service can point at one address.
         /// </summary>
         public ProxyEntity ToIpProxy()

@@ -11,8 +11,8 @@ namespace Manager.View.CustomControls
 {
     public class ChooseCoordinate : UserControl
     {
-        private readonly NumericUpDown _x = new NumericUpDown { Maximum = 100000, Width = 70 };
-        private readonly NumericUpDown _y = new NumericUpDown { Maximum = 100000, Width = 70 };
+        private readonly NumericUpDown _x = new NumericUpDown { Maximum = 100000, Width = 55 };
+        private readonly NumericUpDown _y = new NumericUpDown { Maximum = 100000, Width = 55 };
         private bool _filling;
 
         public ChooseCoordinate()

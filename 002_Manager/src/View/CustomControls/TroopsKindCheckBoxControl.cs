@@ -21,12 +21,13 @@ namespace Manager.View.CustomControls
             var panel = new FlowLayoutPanel { Dock = DockStyle.Fill };
             foreach (var kind in new[] { TroopsKindId.ATTACKING, TroopsKindId.DEFENSIVE, TroopsKindId.RECON, TroopsKindId.FUTURE })
             {
-                var box = new CheckBox { Text = kind.ToString().ToLower(), AutoSize = true };
+                var box = new CheckBox { Text = kind.ToString().ToLower(), Width = 70, Height = 18, Margin = Padding.Empty };
                 box.CheckStateChanged += (s, e) => { if (!_filling) TroopsKindsChanged?.Invoke(this, e); };
                 _boxes[kind] = box;
                 panel.Controls.Add(box);
             }
             Controls.Add(panel);
+            Size = new System.Drawing.Size(142, 40);
         }
 
         public event EventHandler TroopsKindsChanged;
