@@ -73,6 +73,7 @@ namespace Manager.View
             miWindows.DropDownItems.Add(new ToolStripMenuItem("Settings", null, (s, e) => Raise(SettingsFormOpen)));
             miWindows.DropDownItems.Add(new ToolStripMenuItem("Save sector", null, (s, e) => Raise(SaveSectorFormOpen)));
             miWindows.DropDownItems.Add(new ToolStripMenuItem("Accounts manager", null, (s, e) => Raise(AccountsManagerOpen)));
+            miWindows.DropDownItems.Add(new ToolStripMenuItem("Map", null, (s, e) => Raise(MapFormOpen)) { Name = "miMap" });
             menuMain.Items.AddRange(new ToolStripItem[] { miAccounts, miWindows, miActions });
             menuMain.Dock = DockStyle.Top;
 

@@ -169,5 +169,15 @@ namespace Manager.Model.Entity
         [DataMember(Name = "resetLimitEnabled")]
         public bool ResetLimitEnabled { get; set; }
         #endregion
+
+        #region Map
+
+        /// <summary>
+        /// The map window's sector filter (MapFilterGroup as XML text); empty shows every sector.
+        /// </summary>
+        [DataMember(Name = "mapSectorsFilter")]
+        public string MapSectorsFilter { get; set; }
+
+        #endregion
     }
 }

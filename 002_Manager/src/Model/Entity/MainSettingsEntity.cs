@@ -70,5 +70,6 @@ namespace Manager.Model.Entity
 
         public List<string> Friends { get; set; } = new List<string>();
         #endregion
+        public bool SaveHistory { get; set; }
     }
 }
