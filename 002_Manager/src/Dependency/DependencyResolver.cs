@@ -25,6 +25,7 @@ using Manager.Services.Licence;
 using Manager.Services.Settings;
 using Manager.Services.Accounts;
 using Manager.Services.Connection.GameServer;
+using Manager.Services.Game.Storages;
 using Manager.Services.Json;
 using Manager.Services.Logging;
 using Manager.Services.Server;
@@ -108,6 +109,7 @@ namespace Manager.Dependency
             builder.RegisterType<LogService>().As<ILogService>();
             builder.RegisterType<ServerService>().As<IServerService>();
             builder.RegisterType<UserService>().As<IUserService>();
+            builder.RegisterType<StorageService>().As<IStorageService>();
 
             // The registrations are fixed once Build runs, so adding a type needs a new line
             // above.

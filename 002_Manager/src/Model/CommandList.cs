@@ -22,5 +22,15 @@ namespace Manager.Model
         public const string SEND_USER_INFO = "SEND_USER_INFO";
 
         public const string SEND_USER_INFO_SCHEDULE_START = "SEND_USER_INFO_SCHEDULE_START";
+
+        public const string SEND_TROOPS = "SEND_TROOPS";
+
+        public const string CANCEL_UNIT = "CANCEL_UNIT";
+
+        public const string SEND_CARAVAN = "SEND_CARAVAN";
+
+        public const string SEND_RESOURCES_GROUP = "SEND_RESOURCES_GROUP";
+
+        public const string AUTO_SEND_RESOURCES = "AUTO_SEND_RESOURCES";
     }
 }

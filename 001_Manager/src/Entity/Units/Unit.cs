@@ -1,4 +1,5 @@
 using System.Runtime.Serialization;
+using Manager.Entity.Units.Payloads;
 using Manager.Entity.Units.States;
 
 namespace Manager.Entity.Units
@@ -10,6 +11,18 @@ namespace Manager.Entity.Units
     [DataContract]
     public class Unit
     {
+        [DataMember(Name = "i")]
+        public long Id { get; set; }
+
+        [DataMember(Name = "o")]
+        public int OwnerUserID { get; set; }
+
+        [DataMember(Name = "ti")]
+        public TroopsPayload TroopsPayload { get; set; }
+
+        [DataMember(Name = "di")]
+        public TradingPayload TradingPayload { get; set; }
+
         [DataMember(Name = "t")]
         public MapObjectTypeId TargetTypeID { get; set; }
 

@@ -131,5 +131,30 @@ namespace Manager.Model.Entity
         {
             return string.IsNullOrEmpty(Name) ? Login : Name;
         }
+
+        #region Send troops
+        private List<AttackEntity> _attacks;
+
+        /// <summary>
+        /// The attacks that this account sent while the program runs.
+        /// </summary>
+        public List<AttackEntity> Attacks => _attacks ?? (_attacks = new List<AttackEntity>());
+
+        /// <summary>
+        /// Takes the troops, resources, units and counters of the game server's answer to an order.
+        /// </summary>
+        public void Refresh(Manager.Entity.Users.UserGameData data)
+        {
+            if (data == null)
+                return;
+            Troops = data.Troops ?? new Troops();
+            Resources = data.Resources ?? new Resources();
+            Units = data.Units ?? new List<Unit>();
+            AttackCount = data.AttackCount;
+            Occupied = data.Occupied;
+            FreeCaravansCount = data.FreeCaravansCount;
+            RobberyCounter = data.RobberyCounter;
+        }
+        #endregion
     }
 }

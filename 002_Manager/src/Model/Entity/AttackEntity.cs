@@ -80,7 +80,7 @@ namespace Manager.Model.Entity
             {
                 try
                 {
-                    return this.Unit.ID;
+                    return this.Unit.Id;
                 }
                 catch (Exception e)
                 {

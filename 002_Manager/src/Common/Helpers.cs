@@ -1,0 +1,18 @@
+/*
+ * Conversions that the entities share.
+ */
+using System;
+
+namespace Manager.Common
+{
+    public static class Helpers
+    {
+        /// <summary>
+        /// A game server time stamp (milliseconds since 1970, UTC) as a UTC date.
+        /// </summary>
+        public static DateTime ConvertTimestampToDateTime(double timestamp)
+        {
+            return new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddMilliseconds(timestamp);
+        }
+    }
+}

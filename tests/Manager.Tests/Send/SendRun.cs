@@ -1,0 +1,38 @@
+using System.Linq;
+using GameServer;
+using Manager.Dependency;
+using Manager.Model.Entity;
+using Manager.Services.Accounts;
+using Newtonsoft.Json.Linq;
+
+namespace Manager.Tests.Send
+{
+    /// <summary>
+    /// The program with alice and bob signed in to the stand-in, alice selected.
+    /// </summary>
+    public sealed class SendRun : System.IDisposable
+    {
+        public SendRun()
+        {
+            Run = new ProgramRun(ProgramRun.SampleAccounts);
+            Alice = Account("alice");
+            Bob = Account("bob");
+            Run.Wait(Run.Mediator.SignIn(new[] { Alice, Bob }).ToArray());
+            DependencyResolver.Resolve<IAccountsService>().SelectedAccount = Alice;
+        }
+
+        public ProgramRun Run { get; }
+
+        public AccountItem Alice { get; }
+
+        public AccountItem Bob { get; }
+
+        public GameServerHost Server => Run.Server;
+
+        public AccountItem Account(string login) => Run.Form.GridSource.Cast<AccountItem>().Single(a => a.Login == login);
+
+        public JObject Game(string login) => (JObject)Server.Users.Single(u => (string)u["login"] == login)["user"]["g"];
+
+        public void Dispose() => Run.Dispose();
+    }
+}
