@@ -3,7 +3,8 @@
  * the sender, a unit is added to its units with its start and arrival times), cancelling a unit
  * that has not set out, and recalling units (the unit is removed and its troops come home). Each
  * answer carries the user's game data after the order. Travel time is the distance between the
- * two users' positions (seed.units.json) over the slowest troop's speed (static data).
+ * two users' positions (seed.units.json) over the slowest troop's speed (static data). The users'
+ * sectors with their positions are the notes on the map.
  */
 using System;
 using System.Linq;
@@ -26,6 +27,20 @@ namespace GameServer
                     throw new GameServerException(400, "the order cannot be cancelled");
                 ComeHome(game, unit);
                 return new JObject { ["g"] = game };
+            });
+            Handle("user-notes", request =>
+            {
+                UserBySession(request);
+                return new JObject
+                {
+                    ["z"] = new JArray(World["unitsWorld"]["positions"].Select(p => new JObject
+                    {
+                        ["i"] = p["u"],
+                        ["a"] = Users.First(u => (int)u["user"]["i"] == (int)p["u"])["user"]["g"]["s"]?.FirstOrDefault()?["i"],
+                        ["m"] = new JObject { ["x"] = p["x"], ["y"] = p["y"] },
+                        ["o"] = p["u"]
+                    }))
+                };
             });
             Handle("return-units", request =>
             {

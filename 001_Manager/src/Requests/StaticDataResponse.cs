@@ -424,6 +424,21 @@ namespace Manager.Requests
         public StaticSeasonLoyaltyProgramData SeasonLoyaltyProgramData { get; set; }
 
         /// <summary>
+        /// The units of each game (by game name) as the send-troops window shows them.
+        /// </summary>
+        [DataMember(Name = "tui")]
+        public Dictionary<string, List<TroopsInformationInfo>> TroopsTypeUnitInfos { get; set; }
+
+        /// <summary>
+        /// The attack and defence attributes of a sector and its bunker.
+        /// </summary>
+        [DataMember(Name = "ai")]
+        public Dictionary<Manager.Model.Helpers.Enums.Resource, double> AttributeInfos { get; set; }
+
+        [DataMember(Name = "sd")]
+        public StaticSettingsData SettingsData { get; set; }
+
+        /// <summary>
         /// Returns null both before types are assigned and for an unknown ID, so callers cannot
         /// tell the two apart.
         /// </summary>

@@ -70,6 +70,7 @@ namespace Manager.View
             miAccounts.DropDownItems.Add(new ToolStripMenuItem("Sign in again", null, (s, e) => Raise(SingInRefresh)));
             miAccounts.DropDownItems.Add(miEnableAccount);
             miAccounts.DropDownItems.Add(miRestoreSession);
+            miWindows.DropDownItems.Add(new ToolStripMenuItem("Send troops", null, (s, e) => Raise(SendTroopsFormOpen)) { Name = "miSendTroops" });
             menuMain.Items.AddRange(new ToolStripItem[] { miAccounts, miWindows, miActions });
             menuMain.Dock = DockStyle.Top;
 

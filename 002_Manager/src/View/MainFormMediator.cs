@@ -16,6 +16,8 @@ using Manager.Model.Games;
 using Manager.Model.Proxy;
 using Manager.Services.Accounts;
 using Manager.Services.Settings;
+using Manager.Model.Senders;
+using Manager.View.Attacks;
 using Manager.View.WindowSystem;
 using PureMVC.Interfaces;
 
@@ -47,6 +49,7 @@ namespace Manager.View
             Component.AccountsSelectIndexChanged += Component_AccountsSelectIndexChanged;
             Component.SingInSelectedAccounts += (s, e) => SignIn(Component.SelectedAccounts);
             Component.SingInRefresh += (s, e) => SignIn(_accountsService.Accounts.Where(a => a.Enabled));
+            Component.SendTroopsFormOpen += (s, e) => OpenSendTroops();
 
             _settingsService.InitMainSettings();
             _accountsService.Accounts.Clear();
@@ -90,6 +93,17 @@ namespace Manager.View
             _settingsService.Account = e.Result;
             _accountsService.SelectedAccount = e.Result;
             ShowAccount(e.Result);
+        }
+
+        /// <summary>
+        /// The send-troops window of the selected (signed-in) account.
+        /// </summary>
+        private void OpenSendTroops()
+        {
+            var account = _accountsService.SelectedAccount;
+            if (account?.SID == null)
+                return;
+            new SendTroopsForm { SelectedAccount = account, LoadParameters = new SendTroopsFormSender { SocialID = account.SocialProfileID } }.Show();
         }
 
         private void ShowAccount(AccountItem account)

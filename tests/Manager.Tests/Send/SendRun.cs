@@ -17,6 +17,8 @@ namespace Manager.Tests.Send
             Run = new ProgramRun(ProgramRun.SampleAccounts);
             Alice = Account("alice");
             Bob = Account("bob");
+            // Other tests leave their own static data behind; the sign-in loads the stand-in's.
+            Manager.Entity.StaticDataManager.Data = null;
             Run.Wait(Run.Mediator.SignIn(new[] { Alice, Bob }).ToArray());
             DependencyResolver.Resolve<IAccountsService>().SelectedAccount = Alice;
         }
@@ -33,6 +35,12 @@ namespace Manager.Tests.Send
 
         public JObject Game(string login) => (JObject)Server.Users.Single(u => (string)u["login"] == login)["user"]["g"];
 
-        public void Dispose() => Run.Dispose();
+        /// <summary>Closes the windows that the test left open, then the program.</summary>
+        public void Dispose()
+        {
+            foreach (var form in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f != Run.Form).ToList())
+                form.Close();
+            Run.Dispose();
+        }
     }
 }

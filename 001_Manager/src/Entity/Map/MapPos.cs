@@ -8,5 +8,10 @@ namespace Manager.Entity.Map
     [DataContract]
     public class MapPos
     {
+        [DataMember(Name = "x")]
+        public int X { get; set; }
+
+        [DataMember(Name = "y")]
+        public int Y { get; set; }
     }
 }

@@ -14,6 +14,7 @@ using Manager.Entity.Users.Troops;
 using Manager.Model.Entity;
 using Manager.Model.Simulator;
 using Manager.View.Core;
+using Manager.View.Users;
 
 namespace Manager.View.Attacks
 {
@@ -83,6 +84,11 @@ namespace Manager.View.Attacks
         void TroopsTypeRaidLocation(bool isAttack);
 
         void SetGenerals(List<GeneralViewModel> generals);
+
+        /// <summary>
+        /// The targets to choose from, and the point the troops set out from.
+        /// </summary>
+        void SetTargets(List<BaseNote> targets, System.Drawing.Point origin);
 
         event EventHandler BaseNoteChanged;
 

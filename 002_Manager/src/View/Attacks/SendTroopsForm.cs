@@ -533,6 +533,7 @@ namespace Manager.View.Attacks
                 else
                 {
                     control = new CustomControls.TroopsUnitControl(name, panel == this.panelAttack);
+                    control.Key = tui.Id;
                     control.Width = panel.Width - 10;
                     control.ValueChanged += new System.EventHandler(this.control_ValueChanged);
 
@@ -837,6 +838,12 @@ namespace Manager.View.Attacks
         public void SetGenerals(List<GeneralViewModel> generals)
         {
             RefreshGeneralsInternal(generals);
+        }
+
+        public void SetTargets(List<BaseNote> targets, Point origin)
+        {
+            this.coordinateChooser.OriginCoordinate = origin;
+            this.coordinateChooser.Notes = targets;
         }
 
         private List<GeneralViewModel> _generals = new List<GeneralViewModel>();

@@ -1071,6 +1071,35 @@ namespace Manager.Entity.Users.Troops
         }
 
         /// <summary>
+        /// The game the troops belong to (null: the current game). Internal, like Data and
+        /// HealtData, so that the reflection loops over the public properties still see ints only.
+        /// </summary>
+        internal string Type { get; set; }
+
+        /// <summary>
+        /// The counts keyed by unit code (the DataMember names), read and written through the
+        /// properties.
+        /// </summary>
+        internal TroopsCounts Data => new TroopsCounts(this);
+
+        [NonSerialized]
+        private System.Collections.Generic.Dictionary<string, long> _healtData;
+
+        /// <summary>
+        /// The wounded units by unit code, which the server does not send.
+        /// </summary>
+        internal System.Collections.Generic.Dictionary<string, long> HealtData =>
+            _healtData ?? (_healtData = new System.Collections.Generic.Dictionary<string, long>());
+
+        /// <summary>
+        /// The number of units of every type together.
+        /// </summary>
+        public int MaxPopulation()
+        {
+            return Count();
+        }
+
+        /// <summary>
         /// Counts how many unit types hold a positive number of units. Zero and negative entries do
         /// not count; {1:3, 2:0, 4:-1} gives 1.
         /// </summary>
