@@ -6,6 +6,7 @@ using Manager.Controller.Clan;
 using Manager.Controller.Loyality;
 using Manager.Controller.Occupation;
 using Manager.Controller.Utility;
+using Manager.Controller.Send;
 using Manager.Controller.User;
 using Manager.Model;
 using Manager.Model.Proxy;
@@ -49,6 +50,10 @@ namespace Manager
             RegisterCommand(CommandList.UPGRADE_DATABASE, () => new UpgradeDatabaseCommand());
             RegisterCommand(CommandList.PLAY_ALERT_SOUND, () => new PlayAlertSoundCommand());
             RegisterMediator(new UIMediator());
+            RegisterCommand(CommandList.SEND_TROOPS, () => new SendTroopsCommand());
+            RegisterCommand(CommandList.CANCEL_UNIT, () => new CancelUnitCommand());
+            RegisterCommand(CommandList.SEND_CARAVAN, () => new SendCaravanCommand());
+            RegisterCommand(CommandList.SEND_RESOURCES_GROUP, () => new SendResourcesGroupCommand());
         }
     }
 }

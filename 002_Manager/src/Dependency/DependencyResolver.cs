@@ -33,6 +33,7 @@ using Manager.Services.Rewards;
 using Manager.Services.Connection.GameServer;
 using Manager.Services.Database;
 using Manager.Services.Files;
+using Manager.Services.Game.Storages;
 using Manager.Services.Json;
 using Manager.Services.Logging;
 using Manager.Services.Server;
@@ -117,6 +118,7 @@ namespace Manager.Dependency
             builder.RegisterType<LogService>().As<ILogService>();
             builder.RegisterType<ServerService>().As<IServerService>();
             builder.RegisterType<UserService>().As<IUserService>();
+            builder.RegisterType<StorageService>().As<IStorageService>();
 
             // Clans, loyalty, occupations, user and utility services
             builder.RegisterType<ClientToServerMethodsConverterService>().As<IClientToServerMethodsConverterService>();

@@ -56,5 +56,14 @@ namespace Manager.Model
         public const string PLAY_ALERT_SOUND = "PLAY_ALERT_SOUND";
 
         public const string UPGRADE_DATABASE = "UPGRADE_DATABASE";
+        public const string SEND_TROOPS = "SEND_TROOPS";
+
+        public const string CANCEL_UNIT = "CANCEL_UNIT";
+
+        public const string SEND_CARAVAN = "SEND_CARAVAN";
+
+        public const string SEND_RESOURCES_GROUP = "SEND_RESOURCES_GROUP";
+
+        public const string AUTO_SEND_RESOURCES = "AUTO_SEND_RESOURCES";
     }
 }

@@ -77,6 +77,7 @@ namespace Manager.View
             miActions.DropDownItems.Add(new ToolStripMenuItem("Mark all battle results read", null, (s, e) => Raise(MarkAllBattleResultRead)) { Name = "miMarkAllBattleResultRead" });
             miActions.DropDownItems.Add(new ToolStripMenuItem("Mark all messages read", null, (s, e) => Raise(MarkAllMessagesRead)) { Name = "miMarkAllMessagesRead" });
             miActions.DropDownItems.Add(new ToolStripMenuItem("Manage database", null, (s, e) => Raise(ManageDatabaseFormOpen)) { Name = "miManageDatabase" });
+            miWindows.DropDownItems.Add(new ToolStripMenuItem("Send troops", null, (s, e) => Raise(SendTroopsFormOpen)) { Name = "miSendTroops" });
             menuMain.Items.AddRange(new ToolStripItem[] { miAccounts, miWindows, miActions });
             menuMain.Dock = DockStyle.Top;
 

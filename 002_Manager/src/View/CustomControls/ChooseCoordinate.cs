@@ -1,33 +1,74 @@
 /*
- * Chooses a coordinate on the world map (X and Y); SelectedItem is a note at that place, or null
- * while no coordinate is given (both 0). Raises BaseNoteChanged when the user changes it.
+ * Chooses a target on the world map: one of the known targets (notes on the map) from the list,
+ * or any coordinate typed as X and Y. BaseNote (SelectedItem) is the chosen target, or a note at
+ * the typed place, or null while no coordinate is given (both 0). Raises BaseNoteChanged when the
+ * user changes it, and shows the origin's and the target's coordinates.
  */
 using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.Windows.Forms;
 using Manager.Entity.Map;
 using Manager.Entity.Users;
+using Manager.Entity.Users.Raids;
 
 namespace Manager.View.CustomControls
 {
     public class ChooseCoordinate : UserControl
     {
-        private readonly NumericUpDown _x = new NumericUpDown { Maximum = 100000, Width = 55 };
-        private readonly NumericUpDown _y = new NumericUpDown { Maximum = 100000, Width = 55 };
+        private readonly ComboBox _targets = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 280, Name = "cbTargets" };
+        private readonly NumericUpDown _x = new NumericUpDown { Maximum = 100000, Width = 55, Name = "numX" };
+        private readonly NumericUpDown _y = new NumericUpDown { Maximum = 100000, Width = 55, Name = "numY" };
+        private readonly Label _coordinates = new Label { AutoSize = true, Name = "lblCoordinates" };
+        private List<BaseNote> _notes = new List<BaseNote>();
         private bool _filling;
 
         public ChooseCoordinate()
         {
             var panel = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoSize = true };
+            panel.Controls.Add(_targets);
             panel.Controls.Add(new Label { Text = "X", AutoSize = true });
             panel.Controls.Add(_x);
             panel.Controls.Add(new Label { Text = "Y", AutoSize = true });
             panel.Controls.Add(_y);
+            panel.Controls.Add(_coordinates);
             Controls.Add(panel);
+            _targets.Visible = false;
             _x.ValueChanged += Coordinate_ValueChanged;
             _y.ValueChanged += Coordinate_ValueChanged;
+            _targets.SelectedIndexChanged += (s, e) =>
+            {
+                if (_targets.SelectedIndex >= 0)
+                    Fill(_notes[_targets.SelectedIndex]);
+                Changed(e);
+            };
         }
 
         public event EventHandler BaseNoteChanged;
+
+        public bool IsHomeCoordinateChangedByCenter { get; set; }
+
+        public RaidLocation RaidLocation { get; set; }
+
+        public Point OriginCoordinate { get; set; }
+
+        public Point DestinCoordinate => BaseNote?.MapPos == null ? OriginCoordinate : new Point(BaseNote.MapPos.X, BaseNote.MapPos.Y);
+
+        /// <summary>
+        /// The known targets to choose from; the list shows only when there are some.
+        /// </summary>
+        public List<BaseNote> Notes
+        {
+            get { return _notes; }
+            set
+            {
+                _notes = value ?? new List<BaseNote>();
+                _targets.Items.Clear();
+                foreach (var note in _notes)
+                    _targets.Items.Add(note.SectorName + " (" + note.MapPos?.X + ":" + note.MapPos?.Y + ")");
+                _targets.Visible = _notes.Count > 0;
+            }
+        }
 
         public BaseNote BaseNote
         {
@@ -39,23 +80,50 @@ namespace Manager.View.CustomControls
         {
             get
             {
+                if (_targets.SelectedIndex >= 0)
+                {
+                    var note = _notes[_targets.SelectedIndex];
+                    if (note.MapPos != null && note.MapPos.X == (int)_x.Value && note.MapPos.Y == (int)_y.Value)
+                        return note;
+                }
                 if (_x.Value == 0 && _y.Value == 0)
                     return null;
                 return new BaseNote { MapPos = new MapPos { X = (int)_x.Value, Y = (int)_y.Value } };
             }
             set
             {
-                _filling = true;
-                _x.Value = value?.MapPos?.X ?? 0;
-                _y.Value = value?.MapPos?.Y ?? 0;
-                _filling = false;
+                var index = _notes.IndexOf(value);
+                if (index >= 0)
+                    _targets.SelectedIndex = index;
+                else
+                    Fill(value);
             }
+        }
+
+        private void Fill(BaseNote note)
+        {
+            _filling = true;
+            _x.Value = note?.MapPos?.X ?? 0;
+            _y.Value = note?.MapPos?.Y ?? 0;
+            _filling = false;
+            ShowCoordinates();
         }
 
         private void Coordinate_ValueChanged(object sender, EventArgs e)
         {
             if (!_filling)
-                BaseNoteChanged?.Invoke(this, e);
+                Changed(e);
+        }
+
+        private void Changed(EventArgs e)
+        {
+            ShowCoordinates();
+            BaseNoteChanged?.Invoke(this, e);
+        }
+
+        private void ShowCoordinates()
+        {
+            _coordinates.Text = string.Format("({0}:{1}) -> ({2}:{3})", OriginCoordinate.X, OriginCoordinate.Y, DestinCoordinate.X, DestinCoordinate.Y);
         }
     }
 }
