@@ -55,5 +55,13 @@ namespace Manager
 
             return settings;
         }
+
+        /// <summary>
+        /// Orders rows by the text of their first value (the account's name).
+        /// </summary>
+        public static int CompareStrings(object[] x, object[] y)
+        {
+            return string.Compare(Convert.ToString(x.Length > 0 ? x[0] : null), Convert.ToString(y.Length > 0 ? y[0] : null), StringComparison.CurrentCultureIgnoreCase);
+        }
     }
 }

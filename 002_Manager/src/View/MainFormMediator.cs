@@ -40,7 +40,8 @@ namespace Manager.View
 
         public override IEnumerable<string> ListNotificationInterests => new[]
         {
-            NotificationNames.ACCOUNTS_LIST_CHANGED
+            NotificationNames.ACCOUNTS_LIST_CHANGED,
+            Notifications.MSG_SHOW_SENDDRAWINGFORM
         };
 
         protected override void InternalOnRegister()
@@ -60,6 +61,7 @@ namespace Manager.View
             Component.ManageDatabaseFormOpen += (s, e) => SendNotification(CommandList.MANAGE_DATABASE,
                 new Model.Senders.ManageDatabaseCommandSender { ShowSelectAccount = true });
             Component.SendTroopsFormOpen += (s, e) => OpenSendTroops();
+            Component.SkillsFormOpenClick += (s, e) => new Skills.SkillsForm().Show();
 
             _settingsService.InitMainSettings();
             _accountsService.Accounts.Clear();
@@ -84,6 +86,9 @@ namespace Manager.View
                     var selected = Component.SelectedAccount;
                     if (selected != null)
                         ShowAccount(selected);
+                    break;
+                case Notifications.MSG_SHOW_SENDDRAWINGFORM:
+                    new Drawing.SendDrawingForm { LoadParameters = notification.Body }.Show();
                     break;
             }
         }

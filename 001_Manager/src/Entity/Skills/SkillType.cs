@@ -27,5 +27,43 @@ namespace Manager.Entity.Skills
 
         [DataMember(Name = "l")]
         public List<SkillLevelInfo> LevelInfos { get; set; }
+
+        /// <summary>
+        /// The group of the skills window that the skill belongs to: the ID of one of the groups
+        /// below.
+        /// </summary>
+        [DataMember(Name = "k")]
+        public int Kind { get; set; }
+
+        /// <summary>
+        /// Whether skill points are spent on it (only Characteristics and Passives tell).
+        /// </summary>
+        [DataMember(Name = "d")]
+        public bool Distributable { get; set; }
+
+        /// <summary>
+        /// The groups of the skills window; a skill's Kind is the ID of its group.
+        /// </summary>
+        public static readonly SkillType Characteristics = Group(0, "Characteristics"), Passives = Group(1, "Passives"), Crafts = Group(2, "Crafts"), Professions = Group(3, "Professions");
+
+        private static readonly SkillType[] Groups = { Characteristics, Passives, Crafts, Professions };
+
+        private static SkillType Group(int id, string name)
+        {
+            return new SkillType { ID = id, Kind = id, Name = new DescriptionEntity { Value = name } };
+        }
+
+        /// <summary>
+        /// The group of the given Kind.
+        /// </summary>
+        public static explicit operator SkillType(int kind)
+        {
+            return Groups[kind];
+        }
+
+        public override string ToString()
+        {
+            return Name?.Value ?? ID.ToString();
+        }
     }
 }

@@ -32,8 +32,17 @@ namespace Manager.Entity.Static
                 this.FillRequiredLevels();
 
                 this.CreateHashById();
+
+                Items = new SkillItems();
+                foreach (var type in _skillTypes)
+                    Items.Add(new KeyValuePair<SkillType, Skill>((SkillType)type.Kind, new Skill { TypeId = type.ID, Type = type }));
             }
         }
+
+        /// <summary>
+        /// Every skill, keyed by its group of the skills window.
+        /// </summary>
+        public SkillItems Items { get; private set; }
 
         private Dictionary<int, SkillType> skillTypeById;
         /// <summary>

@@ -59,5 +59,17 @@ namespace Manager.Entity.Users
 
         [DataMember(Name = "mc")]
         public int MissileCount { get; set; }
+
+        [DataMember(Name = "sk", EmitDefaultValue = false)]
+        public Skills.UserSkillData SkillData { get; set; }
+
+        /// <summary>
+        /// The researched technologies, each with its level and the end of a running research.
+        /// </summary>
+        [DataMember(Name = "te", EmitDefaultValue = false)]
+        public List<Scene.Objects.GeoSceneObject> Technologies { get; set; }
+
+        [DataMember(Name = "dr", EmitDefaultValue = false)]
+        public Drawings.DrawingArchive DrawingArchive { get; set; }
     }
 }

@@ -8,5 +8,15 @@ namespace Manager.Controller.Notifications
         public const string ACCOUNTS_LIST_CHANGED = "ACCOUNTS_LIST_CHANGED";
 
         public const string STATIC_SKILLS_LOADED = "STATIC_SKILLS_LOADED";
+
+        public const string ACCOUNTS_CHARACTERISTICS_CHANGED = "ACCOUNTS_CHARACTERISTICS_CHANGED";
+
+        public const string ACCOUNTS_SKILLS_CHANGED = "ACCOUNTS_SKILLS_CHANGED";
+
+        public const string DELAYEDSAVE_SET = "DELAYEDSAVE_SET";
+
+        public const string SKILLSFORM_SAVE_ON = "SKILLSFORM_SAVE_ON";
+
+        public const string PROGRAM_ENTER_DEBUG_MODE = "PROGRAM_ENTER_DEBUG_MODE";
     }
 }

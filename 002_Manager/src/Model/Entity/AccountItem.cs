@@ -3,10 +3,14 @@
  * state it has while it is connected to the game server (filled from the sign-in answer).
  */
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.Serialization;
 using Manager.Entity;
+using Manager.Entity.Scene.Objects;
+using Manager.Entity.Skills;
 using Manager.Entity.Units;
 using Manager.Entity.Users.Buildings;
+using Manager.Entity.Users.Drawings;
 using Manager.Entity.Users.Troops;
 using Manager.Entity.Scene.Types.Info;
 using Manager.Entity.Users;
@@ -225,6 +229,52 @@ namespace Manager.Model.Entity
             FreeCaravansCount = data.FreeCaravansCount;
             RobberyCounter = data.RobberyCounter;
         }
+        #endregion
+
+        #region Skills and technologies
+        /// <summary>
+        /// The name the skills window keys the account's queue by.
+        /// </summary>
+        public string Pseudo => Login;
+
+        /// <summary>
+        /// A connected account stands on the world map.
+        /// </summary>
+        public AccountLocation Location => State == AccountState.Connected ? AccountLocation.Map : AccountLocation.None;
+
+        /// <summary>
+        /// The account's skills and skill points, from the game server.
+        /// </summary>
+        public UserSkillData SkillData { get; set; }
+
+        /// <summary>
+        /// The account's skills of one group of the skills window, by skill id.
+        /// </summary>
+        public Dictionary<int, Skill> SkillsOf(SkillType group)
+        {
+            return (SkillData?.Skills ?? new List<Skill>()).Where(s => s.Group == group).ToDictionary(s => s.Id);
+        }
+
+        public Dictionary<int, Skill> CraftSkills => SkillsOf(SkillType.Crafts);
+
+        public Dictionary<int, Skill> GatheringSkills => SkillsOf(SkillType.Professions);
+
+        /// <summary>
+        /// The target levels of the skills window: skill id to level.
+        /// </summary>
+        [DataMember(Name = "skillsQueue")]
+        public Dictionary<int, int> SkillsAutoUpdateQueue { get; set; }
+
+        /// <summary>
+        /// The account's technologies (level, and the end of a running research), from the game
+        /// server.
+        /// </summary>
+        public List<GeoSceneObject> Technologies { get; set; } = new List<GeoSceneObject>();
+
+        /// <summary>
+        /// The account's drawings and the parts of each that it holds, from the game server.
+        /// </summary>
+        public DrawingArchive DrawingArchive { get; set; }
         #endregion
     }
 }

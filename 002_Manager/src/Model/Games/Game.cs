@@ -53,6 +53,16 @@ namespace Manager.Model.Games
         /// value without a case, which covers all the interface entries, gets an empty string, so a
         /// subclass that passes such a value on to base.GetName also gets an empty string.
         /// </summary>
+        /// <summary>
+        /// The name under a key: a Names member's name, else the key's part after its prefix
+        /// ("SACOLUMN_Passives" gives "Passives").
+        /// </summary>
+        public string GetName(string key)
+        {
+            Names value;
+            return Enum.TryParse(key, out value) ? GetName(value) : key.Substring(key.IndexOf('_') + 1);
+        }
+
         public virtual string GetName(Names value)
         {
             switch (value)

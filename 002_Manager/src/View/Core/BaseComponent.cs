@@ -21,7 +21,6 @@ namespace Manager.View.Core
         public BaseComponent()
         {
             ComponentID = Guid.NewGuid();
-            Load += BaseComponent_Load;
             FormClosed += BaseComponent_FormClosed;
         }
 
@@ -39,6 +38,15 @@ namespace Manager.View.Core
         public bool UniqueByParameters { get; set; }
 
         public ApplicationClosingDelegate ApplicationClosing { get; set; }
+
+        /// <summary>
+        /// The mediators are registered before the Load event, so that their own Load handlers run.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            BaseComponent_Load(this, e);
+            base.OnLoad(e);
+        }
 
         private void BaseComponent_Load(object sender, EventArgs e)
         {

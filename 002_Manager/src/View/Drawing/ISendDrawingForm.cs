@@ -4,7 +4,6 @@
  */
 using System;
 using Manager.Entity.Users;
-using Manager.Model.Entity;
 using Manager.View.Core;
 
 namespace Manager.View.Drawing

@@ -38,9 +38,13 @@ namespace Manager.View.Drawing
         public override IList<Type> Mediators { get { return new[] { typeof(SendDrawingMediator) }; } }
 
         /// <summary>
-        /// Set from outside and read by the mediator when sending; the form itself never uses it.
+        /// The target chosen in the coordinate chooser; the mediator reads it when sending.
         /// </summary>
-        public BaseNote BaseNote { get; set; }
+        public BaseNote BaseNote
+        {
+            get { return coordinateChooser.BaseNote; }
+            set { coordinateChooser.BaseNote = value; }
+        }
 
         /// <summary>
         /// Each write replaces the whole label text, so the prefix is never repeated.

@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using Manager.Common;
 using Manager.Model.Context.Commands;
 using Manager.Model.Entity;
+using Manager.Model.Senders;
 using PureMVC.Interfaces;
 
 namespace Manager.View.Drawing
@@ -71,6 +72,11 @@ namespace Manager.View.Drawing
         {
             Component.ResourceCaravansSentToday = 0;
             account = ProxyProvider.AccountProxy.CurrentAccount;
+
+            // The technologies window names the drawing and its number.
+            var formSender = (SendDrawingFormSender)Component.LoadParameters;
+            drawingType = formSender.DrawingType;
+            drawingNumber = formSender.DrawingNumber;
 
             Component.DrawingName = drawingType.ToString();
             Component.DrawingNumber = drawingNumber;

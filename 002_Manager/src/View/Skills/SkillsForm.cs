@@ -113,6 +113,15 @@ namespace Manager.View.Skills
                 _skillsData = value;
 
                 comboUpdateLevel.Items.Clear();
+                // Each load of the static skills builds the columns anew: first the account's
+                // name, which the rows are found and sorted by.
+                table.Clear();
+                table.Columns.Clear();
+                dgv.Columns.Clear();
+                // The table holds one column for each grid column, in the grid's order, each added
+                // before the grid's so that the grid binds to it.
+                table.Columns.Add("Pseudo", typeof(string));
+                dgv.Columns.Add(new DataGridViewTextBoxColumn() { DataPropertyName = "Pseudo", HeaderText = "Account", ReadOnly = true, Frozen = true });
 
                 // Entries are grouped by key and each group key is cast to SkillType, so one combo
                 // entry is added per type present in the data.
@@ -151,10 +160,15 @@ namespace Manager.View.Skills
                     // hidden until RefreshAutoUpdate shows them.
                     foreach (Skill skill in listCurrenSkills)
                     {
-                        dgv.Columns.Add(new DataGridViewTextBoxColumn() { DataPropertyName = skill.Name, HeaderText = skill.Text, ReadOnly = true, Visible = false, ValueType = typeof(int) });
-                        dgv.Columns.Add(new DataGridViewNumericUpDownColumn() { DataPropertyName = string.Format("{0}_new", skill.Name), HeaderText = skill.Text, Visible = false });
+                        table.Columns.Add(skill.Name, typeof(int));
+                        table.Columns.Add(skill.Name + "_new", typeof(int));
+                        dgv.Columns.Add(new DataGridViewTextBoxColumn() { DataPropertyName = skill.Name, Name = skill.Name, HeaderText = skill.Text, ReadOnly = true, Visible = false, ValueType = typeof(int) });
+                        dgv.Columns.Add(new DataGridViewNumericUpDownColumn() { DataPropertyName = string.Format("{0}_new", skill.Name), Name = skill.Name + "_new", HeaderText = skill.Text, Visible = false });
                     }
                 }
+
+                if (comboUpdateLevel.Items.Count > 0)
+                    comboUpdateLevel.SelectedIndex = 0;
 
             }
         }
@@ -184,10 +198,12 @@ namespace Manager.View.Skills
                     // A target column shows the queued level from autoUpdateHash for this account
                     // and skill Id when one exists, otherwise the same value as the current
                     // column.
-                    if (column.DataPropertyName.EndsWith("_new"))
+                    if (column.Index == 0)
+                        values[columnIndex] = a.Pseudo;
+                    else if (column.DataPropertyName.EndsWith("_new"))
                     {
                         string skillname = column.DataPropertyName.Replace("_new", "");
-                        int skillIdValue = GetVisibleSkill(skillname).Id;
+                        int skillIdValue = GetVisibleSkill(skillname, a).Id;
                         // With no matching account, FirstOrDefault on the dictionary gives a
                         // default pair whose Value is null, which the next test handles.
                         var levels = autoUpdateHash.FirstOrDefault(entry => entry.Key.Equals(a.Pseudo));
@@ -197,11 +213,11 @@ namespace Manager.View.Skills
                         }
                         else
                         {
-                            values[columnIndex] = GetVisibleSkill(column.DataPropertyName.Replace("_new", "")).CurrentValue;
+                            values[columnIndex] = GetVisibleSkill(column.DataPropertyName.Replace("_new", ""), a).CurrentValue;
                         }
                     }
                     else
-                        values[columnIndex] = GetVisibleSkill(column.DataPropertyName).CurrentValue;
+                        values[columnIndex] = GetVisibleSkill(column.DataPropertyName, a).CurrentValue;
 
                     columnIndex++;
                 }
@@ -246,8 +262,26 @@ namespace Manager.View.Skills
             table.AcceptChanges();
         }
 
+        /// <summary>
+        /// The account's skill of that name, or the skill at level 0 when the account has none
+        /// (or no account is given).
+        /// </summary>
+        private Skill GetVisibleSkill(string skillName, AccountItem account = null)
+        {
+            var skill = account?.SkillData?.Skills?.FirstOrDefault(s => s.Name == skillName);
+            if (skill != null)
+                return skill;
+            var type = _skillsData.Items.First(item => item.Value.Name == skillName).Value.Type;
+            return new Skill { TypeId = type.ID, Type = type, Owner = account };
+        }
+
         private void dgv_SelectionChanged(object sender, EventArgs e)
         {
+            // Each row carries its account's skill of the current column, which the buttons act on
+            // (none while the account's name is current).
+            string skillName = dgv.CurrentCell?.ColumnIndex > 0 ? dgv.CurrentCell.OwningColumn.DataPropertyName.Replace("_new", "") : null;
+            foreach (DataGridViewRow row in dgv.Rows)
+                row.Tag = skillName == null ? null : GetVisibleSkill(skillName, _accounts.FirstOrDefault(a => a.Pseudo == Convert.ToString(row.Cells[0].Value)));
             // Only a selection that includes a cell from the type column changes the combo and the
             // visible columns; other selections leave them as they are.
             if (dgv.SelectedCells.Count > 0)
@@ -263,6 +297,15 @@ namespace Manager.View.Skills
             }
         }
 
+        /// <summary>
+        /// Shows the columns of the group chosen in the combo box.
+        /// </summary>
+        private void ShowSelectedGroup()
+        {
+            if (comboUpdateLevel.SelectedItem != null)
+                RefreshAutoUpdate((SkillType)((ComboBoxItem)comboUpdateLevel.SelectedItem).Value);
+        }
+
         private void RefreshAutoUpdate(SkillType skillType)
         {
             // Nothing changes while the grid is hidden. If the given type equals the combo's
@@ -275,8 +318,11 @@ namespace Manager.View.Skills
                 // whose name matches no skill of that type is left unchanged.
                 foreach (DataGridViewColumn dataGridViewColumn in dgv.Columns)
                 {
-                    Skill skill = _skillsData.Items[skillType].FirstOrDefault((Skill t) => t.Value.Name == dataGridViewColumn.DataPropertyName.Replace("_new", "")).Value;
-                    if (skill != null)
+                    Skill skill = _skillsData.Items[skillType].FirstOrDefault(t => t.Value.Name == dataGridViewColumn.DataPropertyName.Replace("_new", "")).Value;
+                    // Only the chosen group's columns show.
+                    if (skill == null && dataGridViewColumn.Index > 0)
+                        dataGridViewColumn.Visible = false;
+                    else if (skill != null)
                     {
                         dataGridViewColumn.Visible = GetVisibleSkill(skill.Name).Visible;
                         if (dataGridViewColumn.DataPropertyName.EndsWith("_new"))
@@ -312,7 +358,7 @@ namespace Manager.View.Skills
 
         private void btUpdateSet_Click(object sender, EventArgs e)
         {
-            if (dgv.CurrentCell == null)
+            if (dgv.CurrentCell?.OwningRow.Tag == null)
             {
                 MessageBox.Show(Localization.Labels.Skills_NotSelectedSkill);
                 return;
@@ -321,7 +367,7 @@ namespace Manager.View.Skills
             // The row Tag must hold the Skill and cell 0 the SkillType; the account is the one
             // that owns the selected skill.
             var selectedSkill = (Manager.Entity.Skills.Skill)dgv.CurrentCell.OwningRow.Tag;
-            var skillType = (SkillType)dgv.Rows[dgv.CurrentCell.RowIndex].Cells[0].Value;
+            var skillType = selectedSkill.Group;
             var account = _accounts.Single(a => a.Equals(selectedSkill.Owner));
             Dictionary<int, int> skillsAndValues = null;
 
@@ -386,12 +432,12 @@ namespace Manager.View.Skills
         private void btUpdateReset_Click(object sender, EventArgs e)
         {
 
-            if (dgv.CurrentCell == null)
+            if (dgv.CurrentCell?.OwningRow.Tag == null)
                 MessageBox.Show(Localization.Labels.Skills_NotSelectedSkill);
             else
             {
                 var selectedSkill = (Manager.Entity.Skills.Skill)dgv.CurrentCell.OwningRow.Tag;
-                var skillType = (SkillType)dgv.Rows[dgv.CurrentCell.RowIndex].Cells[0].Value;
+                var skillType = selectedSkill.Group;
                 var account = _accounts.Single(a => a.Equals(selectedSkill.Owner));
 
                 try
@@ -423,19 +469,19 @@ namespace Manager.View.Skills
 
         private void btUpdateSetAllAccounts_Click(object sender, EventArgs e)
         {
-            if (dgv.CurrentCell == null)
+            if (dgv.CurrentCell?.OwningRow.Tag == null)
                 MessageBox.Show("Please select a skill to update. Clic On a skill between Characteristics, Passives, Crafting and Jobs");
             else
             {
                 var selectedSkill = (Manager.Entity.Skills.Skill)dgv.CurrentCell.OwningRow.Tag;
-                var skillType = (SkillType)dgv.Rows[dgv.CurrentCell.RowIndex].Cells[0].Value;
+                var skillType = selectedSkill.Group;
                 var account = _accounts.Single(a => a.Equals(selectedSkill.Owner));
 
-                // Only the selected row's account gets a queue entry here; the other accounts
-                // change only in their grid cells below.
+                // Every account gets the level of the selected row's target cell queued.
                 if (!dgv.CurrentRow.Cells[dgv.CurrentCell.ColumnIndex + 1].Value.ToString().Trim().Equals(""))
                 {
-                    SetHashValue(account, skillType, Convert.ToInt32(dgv.CurrentRow.Cells[dgv.CurrentCell.ColumnIndex + 1].Value));
+                    foreach (var each in _accounts)
+                        SetHashValue(each, skillType, Convert.ToInt32(dgv.CurrentRow.Cells[dgv.CurrentCell.ColumnIndex + 1].Value));
                 }
 
                 Dictionary<int, int> skillsAndValues = null;
@@ -470,18 +516,19 @@ namespace Manager.View.Skills
 
         private void btUpdateResetAllAccounts_Click(object sender, EventArgs e)
         {
-            if (dgv.CurrentCell == null)
+            if (dgv.CurrentCell?.OwningRow.Tag == null)
                 MessageBox.Show(Localization.Labels.Skills_NotSelectedSkill);
             else
             {
 
                 var selectedSkill = (Manager.Entity.Skills.Skill)dgv.CurrentCell.OwningRow.Tag;
-                var skillType = (SkillType)dgv.Rows[dgv.CurrentCell.RowIndex].Cells[0].Value;
+                var skillType = selectedSkill.Group;
                 var account = _accounts.Single(a => a.Equals(selectedSkill.Owner));
 
-                // Only the selected row's account loses its queued levels; the rows below have
-                // both columns reset to the current level.
-                ResetHashValue(account, skillType);
+                // Every account loses its queued levels; the rows below have both columns reset
+                // to the current level.
+                foreach (var each in _accounts)
+                    ResetHashValue(each, skillType);
 
                 dgv.CurrentCell.Value = 0;
                 foreach (DataGridViewRow row in dgv.Rows)
@@ -517,7 +564,7 @@ namespace Manager.View.Skills
 
             foreach (int skillId in listSkillInHashList)
             {
-                Skill skill = _skillsData.Items[skillType].FirstOrDefault(t => t.Value.Id == skillId).Value;
+                Skill skill = GetVisibleSkill(_skillsData.Items[skillType].FirstOrDefault(t => t.Value.Id == skillId).Value.Name, account);
 
 
                 if (skillType == SkillType.Passives && skill.CurrentValue >= 70)
@@ -605,8 +652,23 @@ namespace Manager.View.Skills
             // dgv
             // 
             dgv.Dock = DockStyle.Fill;
+            dgv.Name = "dgv";
+            dgv.AllowUserToAddRows = false;
+            dgv.AllowUserToDeleteRows = false;
+            dgv.RowHeadersVisible = false;
+            // 
+            // lblSkillPoints, txtSkillPoints
+            // 
+            lblSkillPoints.Dock = DockStyle.Top;
+            lblSkillPoints.Height = 18;
+            txtSkillPoints.Dock = DockStyle.Top;
+            txtSkillPoints.Height = 18;
+            txtSkillPoints.Name = "txtSkillPoints";
             dgv.SelectionChanged += dgv_SelectionChanged;
             dgv.DataError += dgv_DataError;
+            comboUpdateLevel.DropDownStyle = ComboBoxStyle.DropDownList;
+            comboUpdateLevel.SelectedIndexChanged += (s, e) => ShowSelectedGroup();
+            Shown += (s, e) => ShowSelectedGroup();
             // 
             // groupAutoUpdate
             // 
@@ -616,28 +678,54 @@ namespace Manager.View.Skills
             groupAutoUpdate.Controls.Add(btUpdateReset);
             groupAutoUpdate.Controls.Add(btUpdateSetAllAccounts);
             groupAutoUpdate.Controls.Add(btUpdateResetAllAccounts);
+            groupAutoUpdate.Dock = DockStyle.Bottom;
+            groupAutoUpdate.Height = 84;
+            groupAutoUpdate.Text = "Target level";
+            label1.Text = "Group:";
+            label1.Location = new System.Drawing.Point(8, 22);
+            label1.AutoSize = true;
+            comboUpdateLevel.Name = "comboUpdateLevel";
+            comboUpdateLevel.Location = new System.Drawing.Point(60, 18);
+            comboUpdateLevel.Width = 160;
             // 
             // btUpdateSet
             // 
             btUpdateSet.Click += btUpdateSet_Click;
+            btUpdateSet.Name = "btUpdateSet";
+            btUpdateSet.Text = "Set";
+            btUpdateSet.Location = new System.Drawing.Point(8, 50);
+            btUpdateSet.Width = 110;
             // 
             // btUpdateReset
             // 
             btUpdateReset.Click += btUpdateReset_Click;
+            btUpdateReset.Name = "btUpdateReset";
+            btUpdateReset.Text = "Reset";
+            btUpdateReset.Location = new System.Drawing.Point(128, 50);
+            btUpdateReset.Width = 110;
             // 
             // btUpdateSetAllAccounts
             // 
             btUpdateSetAllAccounts.Click += btUpdateSetAllAccounts_Click;
+            btUpdateSetAllAccounts.Name = "btUpdateSetAllAccounts";
+            btUpdateSetAllAccounts.Text = "Set for all accounts";
+            btUpdateSetAllAccounts.Location = new System.Drawing.Point(248, 50);
+            btUpdateSetAllAccounts.Width = 150;
             // 
             // btUpdateResetAllAccounts
             // 
             btUpdateResetAllAccounts.Click += btUpdateResetAllAccounts_Click;
+            btUpdateResetAllAccounts.Name = "btUpdateResetAllAccounts";
+            btUpdateResetAllAccounts.Text = "Reset for all accounts";
+            btUpdateResetAllAccounts.Location = new System.Drawing.Point(408, 50);
+            btUpdateResetAllAccounts.Width = 150;
             // 
             // SkillsForm
             // 
             AutoScaleMode = AutoScaleMode.Inherit;
             AutoScroll = true;
-            AutoSize = true;
+            // Not auto-sized: Mono lays out no docked child of an auto-sized form.
+            AutoSize = false;
             BackgroundImageLayout = ImageLayout.None;
             ClientSize = new System.Drawing.Size(624, 562);
             DoubleBuffered = true;
@@ -648,6 +736,7 @@ namespace Manager.View.Skills
             ((System.ComponentModel.ISupportInitialize)dgv).EndInit();
             groupAutoUpdate.ResumeLayout(false);
             ResumeLayout(false);
+            PerformLayout();
         }
 
         /// <summary>

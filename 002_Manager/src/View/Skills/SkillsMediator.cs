@@ -7,7 +7,10 @@
  * restarts it.
  */
 using Manager.Controller.Notifications;
+using Manager.Dependency;
+using Manager.Entity;
 using Manager.Model.Entity;
+using Manager.Services.Accounts;
 using Manager.View.Core;
 using Manager.View.WindowSystem;
 using PureMVC.Interfaces;
@@ -15,6 +18,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Timers;
+using System.Windows.Forms;
 
 
 namespace Manager.View.Skills
@@ -43,6 +47,12 @@ namespace Manager.View.Skills
             // Subscribes once per registration; every queue change in the form leads to SaveQueue
             // below.
             Component.SaveQueue += SaveQueue;
+            Component.FormClosing += Component_FormClosing;
+
+            // A window opened after sign-in gets the skills and accounts that are already there.
+            if (StaticDataManager.IsLoaded)
+                Component.StaticSkillsData = StaticDataManager.Data.SkillData;
+            Refresh();
         }
 
         public override IEnumerable<string> ListNotificationInterests
@@ -88,6 +98,10 @@ namespace Manager.View.Skills
                 case NotificationNames.PROGRAM_ENTER_DEBUG_MODE:
                     Refresh(false);
                     break;
+                case NotificationNames.ACCOUNTS_SKILLS_CHANGED:
+                case NotificationNames.ACCOUNTS_CHARACTERISTICS_CHANGED:
+                    StartRefreshTimer();
+                    break;
             }
         }
 
@@ -128,6 +142,9 @@ namespace Manager.View.Skills
         private void DelayedRefreshTimer_Elapsed(object sender, ElapsedEventArgs e)
         {
             delayedRefreshTimer.Stop(); // We don't want the interval to repeat, only on schedule from code.
+            var control = (Control)ViewComponent;
+            if (control.IsHandleCreated)
+                control.BeginInvoke(new MethodInvoker(Refresh));
         }
 
         #endregion GUI Stuff
@@ -142,8 +159,20 @@ namespace Manager.View.Skills
             Refresh(true);
         }
 
+        /// <summary>
+        /// Shows the connected accounts' skills and the skill points; with updateHash the form's
+        /// queue is first taken from the accounts' kept queues.
+        /// </summary>
         private void Refresh( bool updateHash)
         {
+            var accountsService = DependencyResolver.Resolve<IAccountsService>();
+            var accounts = accountsService.Accounts.Where(a => a.State == AccountState.Connected).ToList();
+            if (updateHash)
+                Component.AutoUpdateHash = CreateAutoUpdateHash(accounts);
+            Component.RefreshSkills(accounts);
+            var account = accounts.Contains(accountsService.SelectedAccount) ? accountsService.SelectedAccount : accounts.FirstOrDefault();
+            Component.RefreshSkillPoints(account?.SkillData?.SkillPoints ?? 0);
+            lastRefreshTime = DateTime.Now;
         }
 
         /// <summary>
@@ -151,8 +180,30 @@ namespace Manager.View.Skills
         /// </summary>
         private void SaveQueue(object sender, System.EventArgs e)
         {
-            // Sends the notification with no body.
-            SendNotification(NotificationNames.DELAYEDSAVE_SET);
+            // Sends the form's queue to be kept.
+            SendNotification(NotificationNames.DELAYEDSAVE_SET, Component.AutoUpdateHash);
+        }
+
+        /// <summary>
+        /// Keeps each connected account's part of the queue as its settings, and shows the queue.
+        /// </summary>
+        private void SaveAutoUpdateQueue(Dictionary<string, Dictionary<int, int>> hash)
+        {
+            foreach (var account in DependencyResolver.Resolve<IAccountsService>().Accounts.Where(a => a.State == AccountState.Connected))
+            {
+                Dictionary<int, int> levels;
+                account.SkillsAutoUpdateQueue = hash.TryGetValue(account.Pseudo, out levels) ? new Dictionary<int, int>(levels) : new Dictionary<int, int>();
+            }
+            Component.AutoUpdateHash = hash;
+            Refresh(false);
+        }
+
+        /// <summary>
+        /// The account's kept target levels (a copy, which the form edits).
+        /// </summary>
+        private static Dictionary<int, int> GetAutoUpdateHash(AccountItem account)
+        {
+            return new Dictionary<int, int>(account.SkillsAutoUpdateQueue ?? new Dictionary<int, int>());
         }
 
         #endregion

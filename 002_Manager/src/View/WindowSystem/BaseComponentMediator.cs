@@ -5,6 +5,7 @@
  */
 using System.Collections.Generic;
 using System.Windows.Forms;
+using Manager.Model.Proxy;
 using PureMVC.Interfaces;
 using PureMVC.Patterns.Mediator;
 
@@ -18,6 +19,8 @@ namespace Manager.View.WindowSystem
         }
 
         public override IEnumerable<string> ListNotificationInterests => new string[0];
+
+        public ProxyProvider ProxyProvider => ProxyProvider.Instance;
 
         public override void OnRegister()
         {

@@ -30,6 +30,14 @@ namespace Manager.Entity.Scene.Types
 
         [DataMember(Name = "g")]
         public GraphicsTypeInfo GraphicsInfo { get; set; }
+
+        [DataMember(Name = "n")]
+        public DescriptionEntity Name { get; set; }
+
+        public override string ToString()
+        {
+            return Name?.Value ?? ID.ToString();
+        }
     
         /// <summary>
         /// The id as a troops type, for the game classes that patch troop types.
