@@ -45,10 +45,10 @@ namespace GameServer
             Handle("return-units", request =>
             {
                 var game = GameData(request);
-                var units = new JArray(request.Json["o"]["i"].Select(id => FindUnit(game, (long)id)));
-                foreach (JObject unit in units)
+                var units = request.Json["o"]["i"].Select(id => FindUnit(game, (long)id)).ToList();
+                foreach (var unit in units)
                     ComeHome(game, unit);
-                return new JObject { ["o"] = new JObject { ["r"] = units }, ["g"] = game };
+                return new JObject { ["o"] = new JObject { ["r"] = new JArray(units) }, ["g"] = game };
             });
         }
 
@@ -99,6 +99,7 @@ namespace GameServer
                 ["sf"] = new JObject { ["s"] = start, ["a"] = start + hours * 3600000 },
                 ["tr"] = troops
             };
+            Place(unit, (int)order["o"]);
             ((JArray)(game["u"] ?? (game["u"] = new JArray()))).Add(WithoutNulls(unit));
             return new JObject { ["o"] = unit, ["g"] = game };
         }

@@ -130,6 +130,13 @@ namespace Manager.Dependency
             builder.RegisterType<DatabaseService>().As<IDatabaseService>().SingleInstance();
             builder.RegisterType<FilesService>().As<IFilesService>().SingleInstance();
 
+            // Units viewer
+            builder.RegisterType<Manager.Services.Game.Resource.ResourceHelperService>().As<Manager.Services.Game.Resource.IResourceHelperService>();
+            builder.RegisterType<Manager.Services.Connection.SocialNetworks.LogoService>().As<Manager.Services.Connection.SocialNetworks.ILogoService>();
+            builder.RegisterType<Manager.Services.Game.Troops.UserTroopsFactory>().As<Manager.Services.Game.Troops.IUserTroopsFactory>();
+            builder.RegisterType<Manager.Services.Game.Map.MapService>().As<Manager.Services.Game.Map.IMapService>();
+            builder.RegisterType<AccountAccessRules>().As<IAccountAccessRules>();
+
             // The registrations are fixed once Build runs, so adding a type needs a new line
             // above.
             _container = builder.Build();

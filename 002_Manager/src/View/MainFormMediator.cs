@@ -62,6 +62,11 @@ namespace Manager.View
                 new Model.Senders.ManageDatabaseCommandSender { ShowSelectAccount = true });
             Component.SendTroopsFormOpen += (s, e) => OpenSendTroops();
             Component.SkillsFormOpenClick += (s, e) => new Skills.SkillsForm().Show();
+            Component.ViewerFormOpen += (s, e) =>
+            {
+                if (_accountsService.SelectedAccount?.SID != null)
+                    new Attacks.UnitsViewerForm { LoadParameters = _accountsService.SelectedAccount }.Show();
+            };
 
             _settingsService.InitMainSettings();
             _accountsService.Accounts.Clear();

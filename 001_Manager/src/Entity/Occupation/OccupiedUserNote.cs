@@ -18,5 +18,18 @@ namespace Manager.Entity.Occupation
 
         [DataMember(Name = "v")]
         public double LastVisitDate { get; set; }
+
+        /// <summary>
+        /// Where the occupied sector stands, and when its occupation is fixed (seconds since 1970;
+        /// 0 when it is).
+        /// </summary>
+        [DataMember(Name = "x")]
+        public int X { get; set; }
+
+        [DataMember(Name = "y")]
+        public int Y { get; set; }
+
+        [DataMember(Name = "e")]
+        public long EventEnd { get; set; }
     }
 }

@@ -1,4 +1,9 @@
+using System.Drawing;
+using System.Linq;
 using System.Runtime.Serialization;
+using Manager.Entity.Game;
+using Manager.Entity.Users.Troops;
+using Manager.Model.Entity;
 using Manager.Entity.Units.Payloads;
 using Manager.Entity.Units.States;
 
@@ -37,5 +42,73 @@ namespace Manager.Entity.Units
 
         [DataMember(Name = "sp")]
         public UnitStateMoving StatePendingArrival { get; set; }
+
+        #region The units viewer
+        /// <summary>
+        /// Where the unit goes and where it comes from (the game server tells both).
+        /// </summary>
+        [DataMember(Name = "d")]
+        public SectorDestination Destination { get; set; }
+
+        [DataMember(Name = "b")]
+        public Base SourceBase { get; set; }
+
+        /// <summary>
+        /// Whether the target belongs to the owner's alliance (the game server tells it).
+        /// </summary>
+        [DataMember(Name = "al")]
+        public bool IsAlliance { get; set; }
+
+        public UnitAction Action => new UnitAction(StateMovingForward ?? StatePendingArrival);
+
+        public UnitType Type => TradingPayload != null ? UnitType.Caravan : (UnitType)(int)(TroopsPayload?.Order ?? TroopsOrderId.None);
+
+        public int Mission => (int)Type;
+
+        public UnitDetachment Detachment => new UnitDetachment(TroopsPayload?.TroopsSectorEntity?.Troops);
+
+        public int MoveDuration => (int)(Action.Arrival - Action.Begin).TotalSeconds;
+
+        public bool EnterToContoller => Type == UnitType.Control;
+
+        public bool HasControlledUnit => EnterToContoller;
+
+        /// <summary>
+        /// An occupation that has reached its sector can be removed.
+        /// </summary>
+        public bool OccupationRemove => Type == UnitType.Occupation && ServerTime.ServerNow >= Action.Arrival;
+
+        /// <summary>
+        /// A target with no owner (a location) is not a known city.
+        /// </summary>
+        public bool IsUndefined => Destination.Base.UserId == 0;
+
+        public SectorDestination DestinationCity => Destination;
+
+        public Point DestinationCityPoint => GetDestination();
+
+        public bool IsDestinationCapital => Destination.IsCapital;
+
+        public int DestinationCityLevel => Destination.Level;
+
+        public UnitResource Resource
+        {
+            get
+            {
+                var resources = TradingPayload?.Resources;
+                var greatest = new[] { ResourceTypeId.MONEY, ResourceTypeId.URANIUM, ResourceTypeId.TITANITE, ResourceTypeId.BIOCHIPS }
+                    .Select(t => new UnitResource { Type = t, Amount = resources == null ? 0 : t == ResourceTypeId.MONEY ? resources.Money
+                        : t == ResourceTypeId.URANIUM ? resources.Uranium : t == ResourceTypeId.TITANITE ? resources.Titanite : resources.Biochips })
+                    .OrderByDescending(r => r.Amount).First();
+                return greatest.Amount > 0 ? greatest : null;
+            }
+        }
+
+        public Point GetDestination() => Destination == null ? Point.Empty : new Point(Destination.X, Destination.Y);
+
+        public Point GetBase() => SourceBase?.Point ?? Point.Empty;
+
+        public Base GetBaseDestination() => Destination?.Base;
+        #endregion
     }
 }

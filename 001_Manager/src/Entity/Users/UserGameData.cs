@@ -71,5 +71,19 @@ namespace Manager.Entity.Users
 
         [DataMember(Name = "dr", EmitDefaultValue = false)]
         public Drawings.DrawingArchive DrawingArchive { get; set; }
+
+        #region Units viewer
+        [DataMember(Name = "cp", EmitDefaultValue = false)]
+        public Units.Base Capital { get; set; }
+
+        [DataMember(Name = "ra", EmitDefaultValue = false)]
+        public Race Race { get; set; }
+
+        [DataMember(Name = "co", EmitDefaultValue = false)]
+        public List<Occupation.OccupiedUserNote> Colonies { get; set; }
+
+        [DataMember(Name = "oi", EmitDefaultValue = false)]
+        public List<Occupation.OccupationInfo> OccupationInfo { get; set; }
+        #endregion
     }
 }

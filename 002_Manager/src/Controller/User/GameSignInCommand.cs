@@ -98,6 +98,7 @@ namespace Manager.Controller.User
             account.RobberyCounter = data.RobberyCounter;
             account.BuildingWorkers = data.BuildingWorkers;
             account.MissileCount = data.MissileCount;
+            account.RefreshOccupations(data);
             account.SkillData = data.SkillData;
             account.SkillData?.Skills?.ForEach(skill => skill.Owner = account);
             account.Technologies = data.Technologies ?? account.Technologies;

@@ -228,6 +228,7 @@ namespace Manager.Model.Entity
             Occupied = data.Occupied;
             FreeCaravansCount = data.FreeCaravansCount;
             RobberyCounter = data.RobberyCounter;
+            RefreshOccupations(data);
         }
         #endregion
 
@@ -275,6 +276,28 @@ namespace Manager.Model.Entity
         /// The account's drawings and the parts of each that it holds, from the game server.
         /// </summary>
         public DrawingArchive DrawingArchive { get; set; }
+        #endregion
+
+        #region Units viewer
+        public Base Capital { get; set; } = new Base();
+
+        public Race Race { get; set; } = new Race();
+
+        public List<Manager.Entity.Occupation.OccupiedUserNote> Colonies { get; set; } = new List<Manager.Entity.Occupation.OccupiedUserNote>();
+
+        public List<Manager.Entity.Occupation.OccupationInfo> OccupationInfo { get; set; } = new List<Manager.Entity.Occupation.OccupationInfo>();
+
+        /// <summary>
+        /// Takes the capital, race, colonies and occupations of the game server's answer.
+        /// </summary>
+        public void RefreshOccupations(Manager.Entity.Users.UserGameData data)
+        {
+            Capital = data.Capital ?? Capital ?? new Base();
+            Race = data.Race ?? Race ?? new Race();
+            Colonies = data.Colonies ?? new List<Manager.Entity.Occupation.OccupiedUserNote>();
+            OccupationInfo = data.OccupationInfo ?? new List<Manager.Entity.Occupation.OccupationInfo>();
+            OccupationInfo.ForEach(o => o.Account = this);
+        }
         #endregion
     }
 }

@@ -255,6 +255,15 @@ namespace Manager.Model.Senders
 			}
 		}
         //------------------------------------------------------------------------------------
+        public SendTroopsCommandSender()
+        {
+        }
+        //------------------------------------------------------------------------------------
+        public void BeginAsyncCall(Manager.Common.Queue queue, System.Threading.WaitCallback call, object state, System.Threading.WaitCallback completed, System.Action<System.Exception> failed)
+        {
+            Manager.Common.AsyncCalls.Begin(queue, call, state, completed, failed);
+        }
+        //------------------------------------------------------------------------------------
         public SendTroopsCommandSender(string sender, int ownerUserID, int targetUserID, bool isLocation, Manager.Entity.Users.Troops.Troops troops, Manager.Entity.Users.Troops.Troops troopsBunker, Manager.Entity.Units.MapObjectTypeId targetTypeId, Manager.Entity.Users.Troops.TroopsOrderId orderId, bool fast) : this(sender, ownerUserID, targetUserID, isLocation, troops, troopsBunker, targetTypeId, orderId, fast, false) {
         }
         //------------------------------------------------------------------------------------

@@ -79,6 +79,19 @@ namespace Manager.View.Attacks
 
         void RefreshUnits(List<UnitsViewerViewModel> items);
 
+        /// <summary>
+        /// The unit of the selected row and that row's view model; null when no row is selected.
+        /// </summary>
+        Unit SelectedUnit { get; }
+
+        UnitsViewerViewModel ViewModel { get; }
+
+        System.Windows.Forms.ToolStripItem MenuLogo { get; }
+
+        void Hide();
+
+        void Reload();
+
         void RefreshUnitsTime(AccountItem account);
 
         void SelectFirstUnit();

@@ -22,7 +22,6 @@ using Manager.Services.Connection.GameServer;
 using Manager.Services.Connection.SocialNetworks;
 using Manager.Services.Game.Map;
 using Manager.Services.Game.Troops;
-using Manager.Services.Game.Units;
 using Manager.View.Core;
 using Manager.View.WindowSystem;
 using Manager.Model.Entity;
@@ -79,14 +78,14 @@ namespace Manager.View.Attacks
             {
                 Component.Load += Component_Load;
                 Component.RefreshUnit += Component_RefreshUnit;
-                Component.List.SelectedIndexChanged += ListUnitSelectedIndexChanged;
+                Component.ListAttackSelectedIndexChanged += ListUnitSelectedIndexChanged;
                 // Sets IsControl on the form's own view model from the list's selected unit; the
                 // callback logs errors itself instead of letting them reach the list.
-                Component.List.ViewModel.TimeTouchControlSet = delegate(object at)
+                Component.RefreshTimerTick += delegate
                 {
 	                try
 	                {
-		                UnitCheckControl(Component.ViewModel, Component.List.ViewModel.SelectedUnit);
+		                UnitCheckControl(Component.ViewModel, Component.SelectedUnit);
 
 	                }
 	                catch (Exception ex)
@@ -96,26 +95,26 @@ namespace Manager.View.Attacks
                 };
                 // A click on the logo menu item only asks the logo service to open the logo.
                 Component.MenuLogo.Click += delegate { _logoService.OpenLogo(); };
-                Component.List.ReturnAllUnit += ReturnAllUnit;
-                Component.List.ReturnUnit += ReturnUnit;
-                Component.List.CancelUnit += CancelUnit;
-                Component.List.ReturnReinforcement += ReturnReinforcement;
-                Component.List.FreeSector += FreeSector;
-                Component.List.OccupationSet += OccupationSet;
-                Component.List.OccupationRemove += OccupationRemove;
-                Component.List.SetSaveSector += SetSaveSector;
-                Component.List.FriendAdd += FriendAdd;
-                Component.List.SendCaravansBeforeAttack += SendCaravansBeforeAttack;
-                Component.List.ReturnOccupationAfterAttack += Component_ReturnOccupationAfterAttack;
-                Component.List.SendCaravan += SendCaravan;
-                Component.List.SendIntelligence += SendIntelligence;
-                Component.List.SendAttack += SendAttack;
-                Component.List.SendOccupation += SendOccupation;
-                Component.List.SendReinforcement += SendReinforcement;
-                Component.List.SendMissile += SendMissile;
-                Component.List.ControlSet += ControlSet;
-                Component.List.ControlUnset += ControlUnset;
-                Component.List.SocialIdClicked += SocialIdClicked;
+                Component.ReturnAllUnit += ReturnAllUnit;
+                Component.ReturnUnit += ReturnUnit;
+                Component.CancelUnit += CancelUnit;
+                Component.ReturnReinforcement += ReturnReinforcement;
+                Component.FreeSector += FreeSector;
+                Component.OccupationSet += OccupationSet;
+                Component.OccupationRemove += OccupationRemove;
+                Component.SetSaveSector += SetSaveSector;
+                Component.FriendAdd += FriendAdd;
+                Component.SendCaravansBeforeAttack += SendCaravansBeforeAttack;
+                Component.ReturnOccupationAfterAttack += Component_ReturnOccupationAfterAttack;
+                Component.SendCaravan += SendCaravan;
+                Component.SendIntelligence += SendIntelligence;
+                Component.SendAttack += SendAttack;
+                Component.SendOccupation += SendOccupation;
+                Component.SendReinforcement += SendReinforcement;
+                Component.SendMissile += SendMissile;
+                Component.AttackControlSet += ControlSet;
+                Component.AttackControlUnset += ControlUnset;
+                Component.SocialIdClicked += SocialIdClicked;
             }
             catch(Exception ex)
             {
@@ -233,6 +232,20 @@ namespace Manager.View.Attacks
             return units.ToList();
         }
 
+        /// <summary>
+        /// Shows the account's units again, marks the ones whose occupation returns after the
+        /// attack, and shows the server time.
+        /// </summary>
+        void RefreshManual()
+        {
+            var units = FilterUnits(accountItem.Units);
+            RefreshUnits(units, accountItem);
+            var returnOccupationAfterAttack = GetRegister("returnOccupationAfterAttack", new List<long>()) as List<long>;
+            foreach (var unit in units)
+                Component.SetReturnOccupation(unit.Id, returnOccupationAfterAttack.Contains(unit.Id) ? "+" : "");
+            Component.RefreshUnitsTime(accountItem);
+        }
+
 		/// <summary>
 		/// обновление юнитов 
 		/// </summary>
@@ -246,11 +259,11 @@ namespace Manager.View.Attacks
 				// is lazy, so the helpers for each row run only when ToList materializes it on the
 				// next line.
 				var viewModel = units.OrderBy(u => u.Action.Arrival).Select(u => { var model = new UnitsViewerViewModel(u); UnitAddSectorInfo(model, u, account); UnitAddTime(model, u); UnitAddTimeControl(model, u); UnitAddDestination(model, u); UnitAddResources(model, u); UnitCheckResetLimit(model, u); return model; });
-				Component.List.ViewModel.SetItems(viewModel.ToList());
+				Component.RefreshUnits(viewModel.ToList());
 				// After the rows are replaced, the menu is re-evaluated for the selected unit;
 				// with no selection RefreshUnitInfo does nothing and the items keep their previous
 				// enabled states.
-				RefreshUnitInfo(Component.List.ViewModel.SelectedUnit);
+				RefreshUnitInfo(Component.SelectedUnit);
 			}
 			catch
 			{
@@ -329,7 +342,7 @@ namespace Manager.View.Attacks
 				model.TimeArrival = unit.Action.End.ToString("HH:mm:ss");
 				// Each row gets its own 66x36 progress control built from the action's begin, end
 				// and arrival times, stored as the row's progress panel.
-				TimePloting templeButton = new TimePloting(Component.List.ViewModel.View)
+				TimePloting templeButton = new TimePloting()
 				{
 					BeginTime = unit.Action.Begin,
 					EndTime = unit.Action.End,
@@ -490,15 +503,15 @@ namespace Manager.View.Attacks
 					// disabled; every other unit enables it.
 					if (unit.Type == UnitType.Caravan)
 					{
-						Component.ContextMenuItemControlSet.Enabled = false;
+						Component.MenuControlAttackEnable = false;
 					}
 					else
 					if (unit.Mission == (int)Model.Entity.UnitType.Control)
 					{
-						Component.ContextMenuItemControlSet.Enabled = false;
+						Component.MenuControlAttackEnable = false;
 					}
 					else
-						Component.ContextMenuItemControlSet.Enabled = true;
+						Component.MenuControlAttackEnable = true;
 				}
 			}
 			catch
@@ -520,7 +533,7 @@ namespace Manager.View.Attacks
 					// after Begin and before Arrival, and its mission is Attack, Control,
 					// Occupation, Intelligence or Caravan; e.g. Begin 10:00, Arrival 10:05, now
 					// 10:02 on an Attack enables it, while at 10:06 it is disabled.
-					Component.ContextMenuItemReturnUnit.Enabled =
+					Component.MenuReturnUnitEnable =
 						ServerTime.ServerNow.IsBefore(unit.Action.Arrival) &&
 						ServerTime.ServerNow.IsAfter(unit.Action.Begin) &&
 						(
@@ -563,7 +576,7 @@ namespace Manager.View.Attacks
 				{
 					// Cancel is allowed only before the action begins and never for Attack or
 					// Caravan missions.
-					Component.ContextMenuItemCancelUnit.Enabled =
+					Component.MenuCancelUnitEnable =
 						ServerTime.ServerNow.IsBefore(unit.Action.Begin) &&
 						!(unit.Mission == (int)UnitType.Attack) && !(unit.Mission == (int)UnitType.Caravan);
 				}
@@ -585,7 +598,7 @@ namespace Manager.View.Attacks
 				{
 					// Uses the same in-flight window as the free-sector item below, so both items
 					// for a Reinforcement mission are enabled and disabled together.
-					Component.ContextMenuItemReturnReinforcement.Enabled =
+					Component.MenuReturnReinforcementEnable =
 						ServerTime.ServerNow.IsBefore(unit.Action.Arrival) &&
 						ServerTime.ServerNow.IsAfter(unit.Action.Begin) &&
 						(unit.Mission == (int)Model.Entity.UnitType.Reinforcement);
@@ -606,7 +619,7 @@ namespace Manager.View.Attacks
 			{
 				if (unit != null)
 				{
-					Component.ContextMenuItemFreeSector.Enabled =
+					Component.MenuFreeSectorEnable =
 						ServerTime.ServerNow.IsBefore(unit.Action.Arrival) &&
 						ServerTime.ServerNow.IsAfter(unit.Action.Begin) &&
 						(unit.Mission == (int)Model.Entity.UnitType.Reinforcement);
@@ -630,7 +643,7 @@ namespace Manager.View.Attacks
 					// Occupation needs an Occupation-type unit in flight on an Occupation mission
 					// carrying at least two peasants and at least one archer, and not belonging to
 					// the alliance.
-					Component.ContextMenuItemOccupationSet.Enabled =
+					Component.MenuOccupationSetEnable =
 						(unit.Type == UnitType.Occupation) &&
 						ServerTime.ServerNow.IsBefore(unit.Action.Arrival) &&
 						ServerTime.ServerNow.IsAfter(unit.Action.Begin) &&
@@ -666,7 +679,7 @@ namespace Manager.View.Attacks
 						isOccupationIsFixing = (colony.EventEnd != 0) && DateExtension.FromUnixTime(colony.EventEnd).IsAfter(ServerTime.ServerNow);
 					}
 
-					Component.ContextMenuItemOccupationRemove.Enabled =
+					Component.MenuOccupationRemoveEnable =
 						unit.OccupationRemove &&
 						!isOccupationIsFixing;
 				}
@@ -690,7 +703,7 @@ namespace Manager.View.Attacks
 					// unit with active reset limits and a controlled unit.
 					IUserTroopsFactory userTroopsFactory = DependencyResolver.Resolve<IUserTroopsFactory>();
 					bool resetLimitsActive = userTroopsFactory.GetLimits(unit);
-					Component.ContextMenuItemResetLimitsBeforAttack.Enabled = unit.IsAlliance && (resetLimitsActive && unit.HasControlledUnit);
+					Component.MenuResetLimitsBeforeAttack = unit.IsAlliance && (resetLimitsActive && unit.HasControlledUnit);
 				}
 			}
 			catch
@@ -709,7 +722,7 @@ namespace Manager.View.Attacks
 				if (unit != null)
 				{
 					// Enabled for every alliance unit, regardless of mission or timing.
-					Component.ContextMenuItemReturnOccupationAfterAttack.Enabled = unit.IsAlliance;
+					Component.MenuReturnOccupationAfterAttack = unit.IsAlliance;
 				}
 			}
 			catch
@@ -728,7 +741,7 @@ namespace Manager.View.Attacks
 				if (unit != null)
 				{
 					// For any selected unit the missile item is disabled.
-					Component.ContextMenuItemMissileStrike.Enabled = false;
+					Component.MenuSendMissileStrike = false;
 				}
 			}
 			catch
@@ -748,7 +761,7 @@ namespace Manager.View.Attacks
 				{
 					// Save-sector needs an in-flight Reinforcement whose destination is not the
 					// account capital's coordinates.
-					Component.ContextMenuItemSetSaveSector.Enabled =
+					Component.MenuSaveSector =
 						ServerTime.ServerNow.IsBefore(unit.Action.Arrival) &&
 						ServerTime.ServerNow.IsAfter(unit.Action.Begin) &&
 						(unit.Mission == (int)Model.Entity.UnitType.Reinforcement) &&
@@ -1090,7 +1103,7 @@ namespace Manager.View.Attacks
 			{
 				// The unit is read from the list selection on the calling thread; a null selection
 				// throws inside the worker, where it is logged.
-				Unit unit = Component.List.ViewModel.SelectedUnit;
+				Unit unit = Component.SelectedUnit;
 				UnitsViewerMediator currMediator = this;
 				ThreadPool.QueueUserWorkItem(delegate(object at)
 				{
@@ -1171,7 +1184,7 @@ namespace Manager.View.Attacks
 			{
 				// The unit comes from the list selection, not from the event, and is not checked
 				// for null; a null selection throws in the worker and is logged.
-				Unit unit = Component.List.ViewModel.SelectedUnit;
+				Unit unit = Component.SelectedUnit;
 				UnitsViewerMediator currMediator = this;
 				ThreadPool.QueueUserWorkItem(delegate(object at)
 				{
@@ -1253,7 +1266,7 @@ namespace Manager.View.Attacks
 			{
 				// Opens the reinforcement troop window for the selected unit and then reloads the
 				// form; errors are logged rather than rethrown.
-				var unit = Component.List.ViewModel.SelectedUnit;
+				var unit = Component.SelectedUnit;
 				SendTroops(TroopsOrderId.Reinforcement, unit);
 				Component.Reload();
 			}
@@ -1267,10 +1280,10 @@ namespace Manager.View.Attacks
 		{
 			try
 			{
-				var unit = Component.List.ViewModel.SelectedUnit;
+				var unit = Component.SelectedUnit;
 				// Only units that have a matching entry in the account's attacks by AttackId can
 				// be toggled; otherwise nothing changes.
-				AttackEntity controlInfo = accountItem.Attacks.FirstOrDefault(u => u.AttackId == unit.Id);
+				AttackEntity controlInfo = accountItem.Attacks.FirstOrDefault(u => u.UnitID == unit.Id);
 				if (controlInfo == null)
 				{
 					return;
@@ -1280,14 +1293,14 @@ namespace Manager.View.Attacks
 				List<long> returnOccupationAfterAttack = GetRegister("returnOccupationAfterAttack", new List<long>()) as List<long>;
 				// exists is true when the id is not yet in the list, so each click toggles it: id
 				// 42 absent is added, and the next click removes it.
-				bool exists = !returnOccupationAfterAttack.Contains(controlInfo.AttackId);
+				bool exists = !returnOccupationAfterAttack.Contains(controlInfo.UnitID);
 				if (exists)
 				{
-					returnOccupationAfterAttack.Add(controlInfo.AttackId);
+					returnOccupationAfterAttack.Add(controlInfo.UnitID);
 				}
 				else
 				{
-					returnOccupationAfterAttack.Remove(controlInfo.AttackId);
+					returnOccupationAfterAttack.Remove(controlInfo.UnitID);
 				}
 				// Redraws the list so the changed list of ids is reflected.
 				RefreshManual();
@@ -1304,8 +1317,8 @@ namespace Manager.View.Attacks
 			{
 				// Each Send handler maps to one TroopsOrderId and rethrows errors to the list that
 				// raised the event.
-				var unit = Component.List.ViewModel.SelectedUnit;
-				SendTroops(TroopsOrderId.Trade, unit);
+				var unit = Component.SelectedUnit;
+				SendTroops(TroopsOrderId.Caravan, unit);
 			}
 			catch
 			{
@@ -1317,7 +1330,7 @@ namespace Manager.View.Attacks
 		{
 			try
 			{
-				var unit = Component.List.ViewModel.SelectedUnit;
+				var unit = Component.SelectedUnit;
 				SendTroops(TroopsOrderId.Intelligence, unit);
 			}
 			catch
@@ -1330,7 +1343,7 @@ namespace Manager.View.Attacks
 		{
 			try
 			{
-				var unit = Component.List.ViewModel.SelectedUnit;
+				var unit = Component.SelectedUnit;
 				SendTroops(TroopsOrderId.Attack, unit);
 			}
 			catch
@@ -1343,7 +1356,7 @@ namespace Manager.View.Attacks
 		{
 			try
 			{
-				var unit = Component.List.ViewModel.SelectedUnit;
+				var unit = Component.SelectedUnit;
 				SendTroops(TroopsOrderId.Occupation, unit);
 			}
 			catch
@@ -1356,7 +1369,7 @@ namespace Manager.View.Attacks
 		{
 			try
 			{
-				var unit = Component.List.ViewModel.SelectedUnit;
+				var unit = Component.SelectedUnit;
 				SendTroops(TroopsOrderId.Reinforcement, unit);
 			}
 			catch
@@ -1374,14 +1387,14 @@ namespace Manager.View.Attacks
 				Component.Hide();
 				Point pointDestination = unit.GetDestination();
 				Point pointBase = unit.GetBase();
-				Base baseDestination = unit.GetBaseDestination();
+				Manager.Entity.Units.Base baseDestination = unit.GetBaseDestination();
 				
 				// System.Drawing's Point.IsEmpty is true when both X and Y are zero, so a
 				// destination at (0,0) is treated as having no destination.
 				if (!pointDestination.IsEmpty)
 				{
 					IMapService mapService = DependencyResolver.Resolve<IMapService>();
-					Base baseSource = null;
+					Manager.Entity.Units.Base baseSource = null;
 					// The source base is looked up on the map only when the unit has a non-empty
 					// base point; otherwise the window gets null.
 					if (!pointBase.IsEmpty)
@@ -1410,9 +1423,9 @@ namespace Manager.View.Attacks
 		{
 			try
 			{
-				var unit = Component.List.ViewModel.SelectedUnit;
+				var unit = Component.SelectedUnit;
 				// Opens the troop window with the Missile order for the selected unit.
-				SendTroops(TroopsOrderId.Missile, unit);
+				SendTroops(TroopsOrderId.MissileStrike, unit);
 			}
 			catch
 			{

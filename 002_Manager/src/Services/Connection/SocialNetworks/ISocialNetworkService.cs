@@ -6,5 +6,9 @@ namespace Manager.Services.Connection.SocialNetworks
 {
     public interface ISocialNetworkService
     {
+        /// <summary>
+        /// Opens the profile of a player, named by its social id, in the browser.
+        /// </summary>
+        void OpenLink(string socialId);
     }
 }

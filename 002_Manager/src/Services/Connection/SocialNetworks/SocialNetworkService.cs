@@ -6,5 +6,12 @@ namespace Manager.Services.Connection.SocialNetworks
 {
     public class SocialNetworkService : ISocialNetworkService
     {
+        /// <summary>
+        /// The player's page on the game server (a setting).
+        /// </summary>
+        public void OpenLink(string socialId)
+        {
+            System.Diagnostics.Process.Start(Manager.Services.Connection.GameServer.GameServerClient.BaseUrl + "profile/" + socialId);
+        }
     }
 }

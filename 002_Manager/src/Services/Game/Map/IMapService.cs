@@ -1,5 +1,9 @@
+using System;
 using System.Collections.Generic;
+using System.Drawing;
 using Manager.Entity.Map;
+using Manager.Entity.Units;
+using Manager.Entity.Users.Troops;
 
 namespace Manager.Services.Game.Map
 {
@@ -14,5 +18,25 @@ namespace Manager.Services.Game.Map
         /// Определение множетсва секторов для карты
         /// </summary>
         List<List<MapPos>> GetMapPosCollection(MapPos coor, int distance);
+
+        /// <summary>
+        /// The base that stands at a place on the map, null where none is known.
+        /// </summary>
+        Base GetBase(int x, int y);
+
+        /// <summary>
+        /// Moves the base to where its owner's sector stands now.
+        /// </summary>
+        void RefreshBaseCoordinates(Base value);
+
+        /// <summary>
+        /// Shows the place on the map, then calls back.
+        /// </summary>
+        void FocusOnPoint(int x, int y, Action callback);
+
+        /// <summary>
+        /// Opens the send-troops window from the source base to the destination with the order chosen.
+        /// </summary>
+        void InfoWindowShowTroops(TroopsOrderId order, Base source, Base destination, Point point);
     }
 }

@@ -9,5 +9,7 @@ namespace Manager.Services.Game.Resource
         /// аналогично методу ToString(true) из ResourceTypeIdExt
         /// </summary>
         string GetResourceTypeName(ResourceTypeId value);
+
+        string GetResourceLocalizedName(ResourceTypeId value);
     }
 }

@@ -59,9 +59,9 @@ namespace Manager.View.Mediators.Attacks
             Component.SetTargets(notes, home == null ? Point.Empty : new Point(home.X, home.Y));
             Component.BaseNote = notes.FirstOrDefault(n => n.ID == (Sender?.TargetUserID ?? 0))
                 ?? notes.FirstOrDefault(n => n.ID != Account.UserId);
-            if (Sender != null && Sender.TroopsOrderId != TroopsOrderId.None)
-                Component.TroopsType = Sender.TroopsOrderId;
             RefreshTarget();
+            if (Sender != null && Sender.TroopsOrderId > 0)
+                Component.TroopsType = Sender.TroopsOrderId;
         }
 
         /// <summary>
