@@ -19,6 +19,14 @@ namespace Manager
     {
         public const string AppSettingsFileName = "appsettings.json";
 
+        /// <summary>
+        /// The troop tables are built once, before the start reads them.
+        /// </summary>
+        static Program()
+        {
+            Model.Entity.Enums.Init();
+        }
+
         [STAThread]
         private static void Main(string[] args)
         {

@@ -102,8 +102,8 @@ namespace Manager.Model.Entity {
 
         /// <summary>
         /// Registers one troop kind per public static field of YaderkaUnits except Luk1. Ids
-        /// advance by 3 (100001, 100004, 100007), and the sort value starts at 10011 and rises by
-        /// one per unit.
+        /// run consecutively from 100001, and the sort value starts at 10011 and rises by one per
+        /// unit.
         /// </summary>
         private static void InitHashYaderka() {
             // If the second-to-last character is '1', only the last character is kept, so "x13"
@@ -137,7 +137,7 @@ namespace Manager.Model.Entity {
                 _troopsVOHashById.Add(id, vo);
                 _troopsVOList.Add(vo);
 
-                id += 3;
+                id += 1;
                 if (id == 104000) {
                     id = 100001;
                     unitss = 10021;

@@ -26,29 +26,29 @@ namespace Manager.Model.Entity {
         }
 
         /// <summary>
-        /// Takes each decimal digit of TroopsID, lowers it by one, joins the first six, and appends
-        /// Count padded to five digits.
+        /// Takes each decimal digit of TroopsID, lowers it by one (0 becomes 9), joins the first
+        /// six, and appends Count padded to five digits.
         /// </summary>
         public string ToQueueItem() {
-            string[] numbers = TroopsVO.TroopsID.ToString().Select(x => Int32.Parse(x.ToString()) - 1).Select(x => x.ToString()).ToArray();
+            string[] numbers = TroopsVO.TroopsID.ToString().Select(x => (Int32.Parse(x.ToString()) + 9) % 10).Select(x => x.ToString()).ToArray();
             return numbers[ 0 ] + numbers[ 1 ] + numbers[ 2 ] + numbers[ 3 ] + numbers[ 4 ] + numbers[ 5 ] + Count.ToString().PadLeft(5, '0');
         }
 
         /// <summary>
-        /// Reads six digit characters, raises each by one and weighs them by place value, so
-        /// "12345600042" gives id 234567 and count 42. Input shorter than 11 characters or with
-        /// non-digits throws, and characters past the eleventh are ignored.
+        /// Reads six digit characters, raises each by one (9 becomes 0) and weighs them by place
+        /// value, so "12345600042" gives id 234567 and count 42. Input shorter than 11 characters
+        /// or with non-digits throws, and characters past the eleventh are ignored.
         /// </summary>
         public static TroopsCountQueueEntity Create(string value) {
             string numbers = value.Substring(0, 6);
             int count = Int32.Parse(value.Substring(6, 5));
 
-            int id = (Int32.Parse(numbers[ 0 ].ToString()) + 1) * 100000;
-            id += (Int32.Parse(numbers[ 1 ].ToString()) + 1) * 10000;
-            id += (Int32.Parse(numbers[ 2 ].ToString()) + 1) * 1000;
-            id += (Int32.Parse(numbers[ 3 ].ToString()) + 1) * 100;
-            id += (Int32.Parse(numbers[ 4 ].ToString()) + 1) * 10;
-            id += (Int32.Parse(numbers[ 5 ].ToString()) + 1);
+            int id = (Int32.Parse(numbers[ 0 ].ToString()) + 1) % 10 * 100000;
+            id += (Int32.Parse(numbers[ 1 ].ToString()) + 1) % 10 * 10000;
+            id += (Int32.Parse(numbers[ 2 ].ToString()) + 1) % 10 * 1000;
+            id += (Int32.Parse(numbers[ 3 ].ToString()) + 1) % 10 * 100;
+            id += (Int32.Parse(numbers[ 4 ].ToString()) + 1) % 10 * 10;
+            id += (Int32.Parse(numbers[ 5 ].ToString()) + 1) % 10;
 
             // Returns null instead of throwing when the decoded id has no registered troop kind.
             if (!Enums.HasTroopsVO(id)) {

@@ -67,5 +67,11 @@ namespace Manager.Entity.Scene.Types
                 SaleableInfo.RequiredObjects = value;
             }
         }
+
+        /// <summary>
+        /// The five factions' unit sets, which each row of the troop tables (Enums) lists.
+        /// </summary>
+        public static readonly GeoSceneObjectType eggheads = new GeoSceneObjectType(), Pirates = new GeoSceneObjectType(),
+            Prestol = new GeoSceneObjectType(), Military = new GeoSceneObjectType(), Sparta = new GeoSceneObjectType();
 }
 }
