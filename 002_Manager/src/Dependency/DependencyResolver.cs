@@ -130,6 +130,12 @@ namespace Manager.Dependency
             builder.RegisterType<DatabaseService>().As<IDatabaseService>().SingleInstance();
             builder.RegisterType<FilesService>().As<IFilesService>().SingleInstance();
 
+            // The manager's web service; its Url, Settings and Tips are given at start
+            builder.RegisterType<Manager.Services.WebService.WebService>().As<Manager.Services.WebService.IWebService>().SingleInstance();
+            builder.RegisterType<CryptographyService>().As<ICryptographyService>();
+            builder.RegisterType<CompressionService>().As<ICompressionService>();
+            builder.RegisterType<AccountAccessRules>().As<IAccountAccessRules>();
+
             // The registrations are fixed once Build runs, so adding a type needs a new line
             // above.
             _container = builder.Build();

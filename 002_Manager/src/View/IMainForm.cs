@@ -218,6 +218,7 @@ namespace Manager.View
         event EventHandler FavoritesClick;
 
         event EventHandler BalanceClick;
+        event EventHandler TariffPlanPaymentClick;
         event EventHandler AccountMenuOpened;
 
         event EventHandler UpgradeAllGemsClicked;

@@ -11,6 +11,7 @@ namespace Manager.View
         private ToolStripMenuItem miRestoreSession;
         private ToolStripMenuItem miWindows;
         private ToolStripMenuItem miActions;
+        private ToolStripMenuItem miBalance;
         private DataGridView gridAccounts;
         private StatusStrip statusStrip;
         private ToolStripStatusLabel statusLabel;
@@ -80,6 +81,10 @@ namespace Manager.View
             miWindows.DropDownItems.Add(new ToolStripMenuItem("Send troops", null, (s, e) => Raise(SendTroopsFormOpen)) { Name = "miSendTroops" });
             miWindows.DropDownItems.Add(new ToolStripMenuItem("Skills", null, (s, e) => Raise(SkillsFormOpenClick)) { Name = "miSkills" });
             menuMain.Items.AddRange(new ToolStripItem[] { miAccounts, miWindows, miActions });
+            miBalance = new ToolStripMenuItem("Balance") { Name = "miBalance" };
+            miBalance.DropDownItems.Add(new ToolStripMenuItem("Balance", null, (s, e) => Raise(BalanceClick)) { Name = "miBalanceWindow" });
+            miBalance.DropDownItems.Add(new ToolStripMenuItem("Tariff plan payment", null, (s, e) => Raise(TariffPlanPaymentClick)) { Name = "miTariffPlanPayment" });
+            menuMain.Items.Add(miBalance);
             menuMain.Dock = DockStyle.Top;
 
             statusStrip.Items.Add(statusLabel);

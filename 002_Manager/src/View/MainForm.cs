@@ -194,7 +194,7 @@ namespace Manager.View
             statusLabel.Text = string.IsNullOrEmpty(title) ? text : title + ": " + text;
         }
 
-        public void EnableBalanceMenu(bool value) { }
+        public void EnableBalanceMenu(bool value) { miBalance.Enabled = value; }
         public void EnableSendTroopsGroup(bool value) { }
         public void EnableSendResourcesGroup(bool value) { }
         public void EnableAutoSave(bool value) { }
@@ -316,6 +316,7 @@ namespace Manager.View
         public event EventHandler SendFeedbackClick;
         public event EventHandler FavoritesClick;
         public event EventHandler BalanceClick;
+        public event EventHandler TariffPlanPaymentClick;
         public event EventHandler AccountMenuOpened;
         public event EventHandler UpgradeAllGemsClicked;
         public event EventHandler TreatMassacreTroops;

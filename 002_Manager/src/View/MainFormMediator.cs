@@ -64,6 +64,7 @@ namespace Manager.View
             Component.SkillsFormOpenClick += (s, e) => new Skills.SkillsForm().Show();
 
             _settingsService.InitMainSettings();
+            RegisterBalanceWindow();
             _accountsService.Accounts.Clear();
             var accounts = _settingsService.LoadAccounts(MainApplication.Instance().Settings?.SocialNetwork);
             foreach (var account in accounts)

@@ -276,5 +276,21 @@ namespace Manager.Model.Entity
         /// </summary>
         public DrawingArchive DrawingArchive { get; set; }
         #endregion
+
+        #region Balance
+        /// <summary>
+        /// The account's payment at the manager's web service (the balance window): its payment
+        /// account id, how it is paid and whether the payment is active. Not kept in the accounts
+        /// file while unset.
+        /// </summary>
+        [DataMember(Name = "paymentAccountId", EmitDefaultValue = false)]
+        public int PaymentAccountId { get; set; }
+
+        [DataMember(Name = "accountType", EmitDefaultValue = false)]
+        public Manager.Domain.WebService.Balance.AccountType AccountType { get; set; }
+
+        [DataMember(Name = "isActive", EmitDefaultValue = false)]
+        public bool IsActive { get; set; }
+        #endregion
     }
 }

@@ -4,6 +4,7 @@
  */
 using System;
 using System.Collections.Generic;
+using Manager.Domain.WebService.GameEntity;
 
 namespace Manager.Model.Entity
 {
@@ -18,5 +19,22 @@ namespace Manager.Model.Entity
         public List<SectorHistoryVO> History { get { return mHistory; } set { mHistory = value; } }
 
         public string ErrorMessage { get { return mErrorMessage; } set { mErrorMessage = value; } }
+
+        /// <summary>
+        /// The sector as the web service last knew it (null when it knows no history).
+        /// </summary>
+        public SectorInfo Sector { get; private set; }
+
+        /// <summary>
+        /// When the web service's answer was taken (UTC); the web service reuses it for seven minutes.
+        /// </summary>
+        public DateTime UpdateUtc { get; set; }
+
+        public void SetSector(SectorInfo sector)
+        {
+            Sector = sector;
+            if (sector != null)
+                mSectorID = sector.ID;
+        }
     }
 }

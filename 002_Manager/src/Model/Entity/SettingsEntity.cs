@@ -26,5 +26,15 @@ namespace Manager.Model.Entity
 
         [DataMember]
         public ColumnSettingsEntity ColumnSettings { get; set; } = new ColumnSettingsEntity();
+
+        #region Web service
+        /// <summary>Map uploads to the manager's web service counted in one minute.</summary>
+        [DataMember]
+        public int UpdateMessagesPerMinute { get; set; } = 10;
+
+        /// <summary>A found sector's tip must also match its distance.</summary>
+        [DataMember]
+        public bool CalculateFarelTime { get; set; }
+        #endregion
     }
 }

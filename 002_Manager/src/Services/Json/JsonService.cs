@@ -23,8 +23,13 @@ namespace Manager.Services.Json
             return JsonSerializer.DeserializeFromString<T>(json);
         }
 
+        /// <summary>
+        /// No text (a web call that got no answer) gives the type's default.
+        /// </summary>
         public T Deserialize<T>(string value)
         {
+            if (value == null)
+                return default(T);
             using (var stream = new MemoryStream(Encoding.UTF8.GetBytes(value)))
             {
                 return (T)new DataContractJsonSerializer(typeof(T)).ReadObject(stream);

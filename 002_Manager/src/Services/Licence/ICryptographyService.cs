@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using Manager.Domain.WebService.GameEntity;
 using System.Security.Cryptography;
 using System.Text;
 
@@ -59,5 +61,26 @@ namespace Manager.Services.Licence
         /// Получить SHA512 хеш строки
         /// </summary>
         string GetSHA512Hash(string input);
+
+        /// <summary>
+        /// Base64 of a string of bytes (one char per byte, as ICompressionService gives it)
+        /// </summary>
+        string EncodeBase64(string value);
+
+        /// <summary>
+        /// The bytes of a Base64 text as a string (one char per byte); square brackets and quotes
+        /// around it are left out
+        /// </summary>
+        string DecodeBase64(string value);
+
+        /// <summary>
+        /// CRC-64 of the sectors' ids, positions and levels; false for no sectors
+        /// </summary>
+        bool CalculateCRC64(IEnumerable<SectorInfo> sectors, out double crc);
+
+        /// <summary>
+        /// MD5 of the file of the loaded assembly with that name
+        /// </summary>
+        string GetMD5HashFromAssembly(string assemblyName);
     }
 }

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Threading.Tasks;
 using Manager.Domain.WebService;
+using Manager.Domain.WebService.Balance;
 using Manager.Domain.WebService.GameEntity;
 using Manager.Domain.WebService.Request;
 using Manager.Domain.WebService.Response;
@@ -88,5 +90,15 @@ namespace Manager.Services.WebService
         /// Добавление секторов для обновления
         /// </summary>
         void AddSectorsForUpdate(List<SectorInfo> sectors);
+
+        /// <summary>
+        /// Sends a call to its method and returns the answer; without an answer, an Error result
+        /// </summary>
+        TResult ExecSyncResult<TResult>(ExecuteData data) where TResult : WebResult, new();
+
+        /// <summary>
+        /// ExecSyncResult on a pool thread
+        /// </summary>
+        Task<TResult> ExecAsyncResult<TResult>(ExecuteData data) where TResult : WebResult, new();
     }
 }

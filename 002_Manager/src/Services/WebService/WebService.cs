@@ -14,35 +14,23 @@ using System.IO.Compression;
 using System.Linq;
 using System.Net;
 using System.Collections.Generic;
-using System.Xml.Serialization;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Web.Script.Serialization;
-using Manager.Controller.Client;
-using Manager.Model.Connection.SocialNetworks;
 using Manager.Domain.WebService;
 using Manager.Domain.WebService.Request;
 using Manager.Domain.WebService.Response;
 using Manager.Domain.WebService.GameEntity;
-using Manager.Model.Data.Game;
+using Manager.Domain.WebService.Balance;
 using Manager.Helpers;
-using Manager.Helpers.Crypto;
-using Manager.Model;
-using Manager.Model.Account;
-using Manager.Model.Agent;
 using Manager.Model.Entity;
-using Manager.Model.Game.Sector;
 using Manager.Services.Accounts;
 using Manager.Services.Json;
 using Manager.Services.Licence;
-using System.Collections;
 using log4net;
-using ServiceStack.Text;
 using Manager.Services.Connection.SocialNetworks;
 using Manager.Services;
-using Manager.Services.Async;
-using Manager.Core;
-using Manager.Model.Settings;
 
 namespace Manager.Services.WebService
 {
@@ -230,7 +218,7 @@ namespace Manager.Services.WebService
             // On a cache hit, an entry refreshed within the last seven minutes is returned without
             // a request. Example: if a sector was fetched at T, a call at T+6 min returns the
             // cached item and a call at T+8 min goes to the server.
-            if (sectorsHistoryHash.TryGetValue(request.SectorId, out sectorHistoryItem)
+            if (sectorsHistoryHash.TryGetValue(request.SectorID, out sectorHistoryItem)
                 && sectorHistoryItem.UpdateUtc >= DateTime.UtcNow.AddMinutes(-7))
                 return sectorHistoryItem;
 
@@ -246,10 +234,10 @@ namespace Manager.Services.WebService
                 if (searchSectorsResponses.Count != 0)
                 {
                     SectorInfo sectorInfo = new SectorInfo(searchSectorsResponses[0]);
-                    if (!sectorsHistoryHash.TryGetValue(request.SectorId, out sectorHistoryItem))
+                    if (!sectorsHistoryHash.TryGetValue(request.SectorID, out sectorHistoryItem))
                     {
                         sectorHistoryItem = new SectorHistoryItem();
-                        sectorsHistoryHash[request.SectorId] = sectorHistoryItem;
+                        sectorsHistoryHash[request.SectorID] = sectorHistoryItem;
                     }
                     sectorHistoryItem.SetSector(sectorInfo);
                     sectorHistoryItem.UpdateUtc = DateTime.UtcNow;
@@ -258,10 +246,10 @@ namespace Manager.Services.WebService
                 {
                     // An empty reply is cached too, with a null sector, so a sector with no
                     // history is not requested again for seven minutes.
-                    if (!sectorsHistoryHash.TryGetValue(request.SectorId, out sectorHistoryItem))
+                    if (!sectorsHistoryHash.TryGetValue(request.SectorID, out sectorHistoryItem))
                     {
                         sectorHistoryItem = new SectorHistoryItem();
-                        sectorsHistoryHash[request.SectorId] = sectorHistoryItem;
+                        sectorsHistoryHash[request.SectorID] = sectorHistoryItem;
                     }
                     sectorHistoryItem.SetSector(null);
                     sectorHistoryItem.UpdateUtc = DateTime.UtcNow;
@@ -319,6 +307,21 @@ namespace Manager.Services.WebService
             }
         }
 
+        public TResult ExecSyncResult<TResult>(ExecuteData data) where TResult : WebResult, new()
+        {
+            AddHash(data);
+            var response = SendRequest(data.Method, new JavaScriptSerializer().Serialize(data));
+            // As SendRequest logs a failed call, the caller gets an Error result to show.
+            if (response == null)
+                return new TResult { Status = ExecuteResponseStatus.Error, ErrorMessage = "The web service did not answer: " + Url };
+            return _jsonService.Deserialize<TResult>(response);
+        }
+
+        public Task<TResult> ExecAsyncResult<TResult>(ExecuteData data) where TResult : WebResult, new()
+        {
+            return Task.Run(() => ExecSyncResult<TResult>(data));
+        }
+
         private void updateMapTimerTick(object state)
         {
             List<SectorInfo> sectors;
@@ -372,7 +375,7 @@ namespace Manager.Services.WebService
                 // The cast holds because GetWebServiceBaseRequest returns the same object it was
                 // given.
                 request = (UpdateMapRequest)GetWebServiceBaseRequest(request);
-                request.SectorsInfo = sectors;
+                request.Data = _jsonService.Serialize(sectors);
 
                 UpdateMap(request);
 
@@ -405,7 +408,7 @@ namespace Manager.Services.WebService
         /// </summary>
         private BaseServerRequest GetWebServiceBaseRequest(BaseServerRequest request)
         {
-            request.ClientVersion = Consts.APP_VERSION + " " + Consts.APP_BUILD;
+            request.RequestManagerVersion = Consts.APP_VERSION + " " + Consts.APP_BUILD;
             request.VersionMd5 = GetVersionMD5();
 
             return request;
@@ -526,9 +529,9 @@ namespace Manager.Services.WebService
         /// </summary>
         private void AddHash(BaseServerRequest request)
         {
-            request.ClientVersion = Consts.APP_VERSION + " " + Consts.APP_BUILD;
+            request.RequestManagerVersion = Consts.APP_VERSION + " " + Consts.APP_BUILD;
             request.VersionMd5 = GetVersionMD5();
-            request.SignatureRequestHash = "";
+            request.RequestHash = "";
         }
 
         /// <summary>

@@ -139,10 +139,10 @@ namespace Manager.View.Balance
         #region IMediator overrides
         protected override void InternalOnRegister()
         {
-            Component.BuyClicked += BuyCliked;
-            Component.ActivateAccounts += ActivateAccountsCliked;
+            Component.BuyCliked += BuyCliked;
+            Component.ActivateAccountsClicked += ActivateAccountsCliked;
             Component.AccountsItemCheck += Component_AccountsItemCheck;
-            Component.ActivatePincode += ActivatePincodeClicked;
+            Component.ActivatePincodeClicked += ActivatePincodeClicked;
             // Subscribing to Load ties the first payment fetch to the form being loaded.
             Component.Load += Component_Load;
         }

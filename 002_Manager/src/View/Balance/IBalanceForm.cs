@@ -9,6 +9,8 @@ using Manager.Common;
 using Manager.Domain.WebService.Balance;
 using Manager.Model.Entity;
 using Manager.View.Core;
+using Manager.View.WindowSystem.Enums;
+using Manager.ViewController.Balance;
 
 namespace Manager.View.Balance
 {
@@ -48,5 +50,29 @@ namespace Manager.View.Balance
         event ResultEventHandler<string> ActivatePincodeClicked;
 
         event ResultEventHandler<List<AccountItem>> ActivateAccountsClicked;
+
+        /// <summary>
+        /// The accounts with their payment, bound through DataBinder
+        /// </summary>
+        BalanceModel Model { get; }
+
+        DataBinder DataBinder { get; }
+
+        /// <summary>
+        /// Shows the payment of the account whose payment is active
+        /// </summary>
+        void SetAccountInformation(AccountItem account);
+
+        /// <summary>
+        /// Tells the user why the web service refused
+        /// </summary>
+        void AskUserErrorFromWebResult(WebResult result);
+
+        /// <summary>
+        /// Shows the window in front
+        /// </summary>
+        void ShowWindow();
+
+        void SetActivePage(ActivePage page);
     }
 }

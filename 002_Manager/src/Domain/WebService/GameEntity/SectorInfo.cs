@@ -5,6 +5,7 @@
  */
 using System;
 using System.Runtime.CompilerServices;
+using Manager.Domain.WebService.Response;
 
 namespace Manager.Domain.WebService.GameEntity
 {
@@ -208,6 +209,53 @@ namespace Manager.Domain.WebService.GameEntity
 
 		public SectorInfo()
 		{
+		}
+
+		/// <summary>
+		/// A sector of a history answer, seen whole.
+		/// </summary>
+		public SectorInfo(SearchSectorsResponse sector) : this(sector, SectorVisibility.Full, DateTime.Now)
+		{
+		}
+
+		/// <summary>
+		/// A found sector as the account may see it; a sector with no update time counts as seen at
+		/// the given server time.
+		/// </summary>
+		public SectorInfo(SearchSectorsResponse sector, SectorVisibility visibility, DateTime now)
+		{
+			this.id = sector.ID;
+			this.x = sector.X;
+			this.y = sector.Y;
+			this.sectorName = sector.SectorName;
+			this.level = sector.Level;
+			this.allianceId = sector.AllianceId;
+			this.allianceRankId = sector.AllianceRankId;
+			this.allianceName = sector.AllianceName;
+			this.registrationTime = sector.RegistrationTime;
+			this.lastUpdate = sector.LastUpdate == DateTime.MinValue ? now : sector.LastUpdate;
+			this.DistanceToHomeHsys = sector.Distance;
+			if (visibility == SectorVisibility.Full)
+			{
+				this.socialId = sector.SocialID;
+				this.userName = sector.UserName;
+				this.photo = sector.Photo;
+			}
+		}
+
+		/// <summary>
+		/// The user's note at this position (IWebService.Tips), when there is one.
+		/// </summary>
+		public Tip Tip { get; set; }
+
+		/// <summary>
+		/// Distance from the searched position, as the web service counts it.
+		/// </summary>
+		public int DistanceToHomeHsys { get; set; }
+
+		public int GetId()
+		{
+			return this.id;
 		}
 	}
 }

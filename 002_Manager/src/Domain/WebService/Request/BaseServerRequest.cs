@@ -14,5 +14,7 @@ namespace Manager.Domain.WebService.Request
         public string RequestSessionID { get; set; }
         public string RequestLicenceNumber { get; set; }
         public string RequestHash { get; set; }
+        /// <summary>MD5 of the program's assembly.</summary>
+        public string VersionMd5 { get; set; }
     }
 }

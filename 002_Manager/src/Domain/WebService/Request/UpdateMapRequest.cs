@@ -6,5 +6,7 @@ namespace Manager.Domain.WebService.Request
     public class UpdateMapRequest : BaseServerRequest
     {
         public string Data { get; set; }
+        /// <summary>Milliseconds since 1970-01-01 UTC.</summary>
+        public double CreatedAt { get; set; }
     }
 }

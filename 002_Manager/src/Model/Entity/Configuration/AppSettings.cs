@@ -82,6 +82,12 @@ namespace Manager.Model.Entity.Configuration
         [DataMember(Name = "gameServer", EmitDefaultValue = false)]
         public string GameServer { get; set; }
 
+        /// <summary>
+        /// The manager's web service's address.
+        /// </summary>
+        [DataMember(Name = "managerService", EmitDefaultValue = false)]
+        public string ManagerService { get; set; }
+
         public AppSettings()
         {
         }
