@@ -25,7 +25,7 @@ namespace Manager.Tests.WebService
                 var error = Find<Label>(form, "lblError");
                 Assert.Equal("tpBalance", Find<TabControl>(form, "tabs").SelectedTab.Name);
                 Assert.Equal(new[] { "alice", "bob", "carol" }, form.Model.AccountsList.Select(a => a.Login));
-                Assert.Equal(3, grid.Rows.Count);
+                Assert.Equal(new[] { "alice", "1001", "Cash" }, grid.Rows[0].Cells.Cast<DataGridViewCell>().Take(3).Select(c => c.FormattedValue.ToString()));
                 Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.False(((AccountItem)r.DataBoundItem).IsActive));
 
                 // Ticking alice's Paid cell.

@@ -44,11 +44,12 @@ namespace Manager.View.Balance
         {
             Text = "Balance";
             Size = new Size(640, 420);
-            dgvAccounts.DataSource = DataBinder;
             dgvAccounts.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "Login", HeaderText = "Account", ReadOnly = true });
             dgvAccounts.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "SocialProfileID", HeaderText = "Social id", ReadOnly = true });
             dgvAccounts.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "AccountType", HeaderText = "Paid by", ReadOnly = true });
             dgvAccounts.Columns.Add(new DataGridViewCheckBoxColumn { DataPropertyName = "IsActive", HeaderText = "Paid", Name = "colIsActive", ReadOnly = true });
+            DataBinder.Object = Model.AccountsList;
+            dgvAccounts.DataSource = DataBinder;
             dgvAccounts.CellContentClick += (s, e) =>
             {
                 if (e.RowIndex >= 0 && dgvAccounts.Columns[e.ColumnIndex].Name == "colIsActive")
