@@ -135,6 +135,11 @@ namespace Manager.Dependency
             builder.RegisterType<Manager.Services.Connection.SocialNetworks.LogoService>().As<Manager.Services.Connection.SocialNetworks.ILogoService>();
             builder.RegisterType<Manager.Services.Game.Troops.UserTroopsFactory>().As<Manager.Services.Game.Troops.IUserTroopsFactory>();
             builder.RegisterType<Manager.Services.Game.Map.MapService>().As<Manager.Services.Game.Map.IMapService>();
+
+            // The manager's web service; its Url, Settings and Tips are given at start
+            builder.RegisterType<Manager.Services.WebService.WebService>().As<Manager.Services.WebService.IWebService>().SingleInstance();
+            builder.RegisterType<CryptographyService>().As<ICryptographyService>();
+            builder.RegisterType<CompressionService>().As<ICompressionService>();
             builder.RegisterType<AccountAccessRules>().As<IAccountAccessRules>();
 
             // The registrations are fixed once Build runs, so adding a type needs a new line

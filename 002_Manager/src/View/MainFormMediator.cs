@@ -69,6 +69,7 @@ namespace Manager.View
             };
 
             _settingsService.InitMainSettings();
+            RegisterBalanceWindow();
             _accountsService.Accounts.Clear();
             var accounts = _settingsService.LoadAccounts(MainApplication.Instance().Settings?.SocialNetwork);
             foreach (var account in accounts)
