@@ -70,5 +70,22 @@ namespace Manager.Tests.Send
                 form.Close();
             }
         }
+
+        [Fact]
+        public void TheSimulatorShowsTheBattleOfTheChosenTroopsAgainstTheTargetAccountsTroops()
+        {
+            using (var run = new SendRun())
+            {
+                var form = Open(run);
+                Order(form, "rbAttack").Checked = true;
+                Unit(form, "panelAttack", "1").Value = 10;
+                ((Button)form.Controls.Find("btSimulator", true).Single()).PerformClick();
+
+                // 10 of alice's units (attack 5) strike bob's 60 (defence 3): 17 fall; the 43 left
+                // strike back (defence 3) and all 10 fall.
+                Assert.Equal("Nobody wins: 1:10,  (100 %)", form.Controls.Find("txtAttackResult", true).Single().Text);
+                form.Close();
+            }
+        }
     }
 }

@@ -73,5 +73,13 @@ namespace Manager.Entity.Scene.Types
         /// </summary>
         public static readonly GeoSceneObjectType eggheads = new GeoSceneObjectType(), Pirates = new GeoSceneObjectType(),
             Prestol = new GeoSceneObjectType(), Military = new GeoSceneObjectType(), Sparta = new GeoSceneObjectType();
+
+        /// <summary>
+        /// The attack and defence points of a troop type at a level (0: the first), from its
+        /// troops info.
+        /// </summary>
+        public double Attack(int level) => TroopsInfo?.LevelInfos?[level].AttackPoints ?? 0;
+
+        public double Defense(int level) => TroopsInfo?.LevelInfos?[level].DefensePoints ?? 0;
 }
 }

@@ -1,8 +1,12 @@
 namespace Manager.Entity.Users.Troops
 {
     using System;
+    using System.Collections;
+    using System.Collections.Generic;
+    using System.Linq;
     using System.Reflection;
     using System.Runtime.Serialization;
+    using Manager.Entity.Scene.Types;
 
     /// <summary>
     /// A map of unit code to unit count. Every public property must be an int: all the reflection
@@ -12,7 +16,7 @@ namespace Manager.Entity.Users.Troops
     /// </summary>
     [DataContract(Name = "Troops")]
     [Serializable]
-    public class Troops : ICloneable
+    public class Troops : ICloneable, IEnumerable<KeyValuePair<GeoSceneObjectType, int>>
     {
         /// <summary>
         /// Reads one unit count through reflection. The caller supplies a PropertyInfo taken from
@@ -1154,5 +1158,78 @@ namespace Manager.Entity.Users.Troops
             // 5:1} gives 1 against 2, so the result is false.
             return length == troops.GetTypesLength();
         }
+
+        #region Battle simulator
+        public Troops()
+        {
+        }
+
+        /// <param name="type">The game the troops belong to (null: the current game).</param>
+        public Troops(string type)
+        {
+            Type = type;
+        }
+
+        /// <summary>
+        /// No units. A field, so that the reflection loops over the properties see ints only.
+        /// </summary>
+        public static readonly Troops Empty = new Troops();
+
+        public Troops Copy()
+        {
+            return (Troops)Clone();
+        }
+
+        /// <summary>
+        /// No units of the types that the static data knows.
+        /// </summary>
+        public bool IsEmpty()
+        {
+            return !this.Any();
+        }
+
+        /// <summary>
+        /// Adds units of the type, named by its code (a collection initializer's entry).
+        /// </summary>
+        public void Add(int typeId, int count)
+        {
+            Data.Add(typeId.ToString(), count);
+        }
+
+        /// <summary>
+        /// The units of each type that the army has, with the type's static data.
+        /// </summary>
+        public IEnumerator<KeyValuePair<GeoSceneObjectType, int>> GetEnumerator()
+        {
+            var types = StaticDataManager.Troops ?? new List<GeoSceneObjectType>();
+            return types.Where(t => Data[t.ID.ToString()] > 0)
+                .Select(t => new KeyValuePair<GeoSceneObjectType, int>(t, (int)Data[t.ID.ToString()])).ToList().GetEnumerator();
+        }
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return GetEnumerator();
+        }
+
+        /// <summary>
+        /// The army strikes the enemy, which loses its units: the army's strength (attack points,
+        /// or defence points when it defends, times the factor) over the enemy's (its defence
+        /// points, or attack points when the army defends) gives the share of each of the enemy's
+        /// types that falls, at most all of them.
+        /// </summary>
+        public void CalculateDamage(out Troops losses, Troops enemy, bool defending, double factor = 1)
+        {
+            var strength = this.Sum(x => (defending ? x.Key.Defense(0) : x.Key.Attack(0)) * x.Value) * factor;
+            var resistance = enemy.Sum(x => (defending ? x.Key.Attack(0) : x.Key.Defense(0)) * x.Value);
+            losses = new Troops();
+            var share = resistance <= 0 ? 1 : Math.Min(1, strength / resistance);
+            foreach (var x in enemy.ToList())
+            {
+                var fallen = (int)Math.Round(x.Value * share);
+                losses.Add(x.Key.ID, fallen);
+                enemy.Add(x.Key.ID, -fallen);
+            }
+        }
+        #endregion
     }
 }

@@ -3,7 +3,7 @@
  * known targets (the game server's notes on the map) and the account's generals; a change of
  * target switches the orders that the target allows; Send hands a SendTroopsCommandSender to
  * SendTroopsCommand and closes the window; the simulator shows the battle against the target's
- * known troops.
+ * known troops (the troops of the account there).
  */
 using System.Collections.Generic;
 using System.Drawing;
@@ -17,6 +17,8 @@ using Manager.Entity.Users.Troops;
 using Manager.Model;
 using Manager.Model.Entity;
 using Manager.Model.Senders;
+using Manager.Model.Simulator;
+using Manager.Services.Accounts;
 using Manager.Requests.Units;
 using Manager.Services.Connection.GameServer;
 using Manager.View.Attacks;
@@ -46,6 +48,7 @@ namespace Manager.View.Mediators.Attacks
             Component.TroopsCountChanged += (s, e) =>
                 Component.RefreshMaxResourceCount(TranslatorViewModel.Current.CalculateResourceCount(Component.GetResultTroopsSector()));
             Component.SendClick += (s, e) => Send();
+            Component.SimulatorClick += (s, e) => Simulate();
 
             Component.RobberyCounter = Account.RobberyCounter;
             Component.GeneralEnabled = StaticDataManager.Data?.GeneralsData?.GeneralTypeInfos != null;
@@ -89,6 +92,17 @@ namespace Manager.View.Mediators.Attacks
 
             Component.RefreshTroopsAttack(Account.Troops, null, Sender?.SelectedTroops);
             Component.RefreshTroopsDeff(Account.Troops, null, Sender?.SelectedTroops);
+        }
+
+        /// <summary>
+        /// The battle of the chosen troops against the target's known troops: those of the account
+        /// that stands there (none when it is not one of the accounts).
+        /// </summary>
+        private void Simulate()
+        {
+            var defender = DependencyResolver.Resolve<IAccountsService>().Accounts
+                .FirstOrDefault(a => a.UserId == Component.BaseNote?.ID && a.UserId != Account.UserId)?.Troops ?? new Troops();
+            Component.RefreshTroopsLosses(Simulator.Calculate(Component.GetResultTroopsSector(), defender));
         }
 
         private void Send()
