@@ -77,7 +77,6 @@ namespace Manager.Tests.Send
             using (var run = new SendRun())
             {
                 var form = Open(run);
-                Order(form, "rbAttack").Checked = true;
                 Unit(form, "panelAttack", "1").Value = 10;
                 ((Button)form.Controls.Find("btSimulator", true).Single()).PerformClick();
 

@@ -219,16 +219,16 @@ namespace Manager.Tests.Send
         {
             using (var run = new SendRun())
             {
-                var unit = Send(run, TroopsOrderId.Reinforcement);
+                var unit = Send(run, TroopsOrderId.Intelligence);
                 var form = Open(run);
 
-                Choose(run, form, unit, "miSendAttack");
+                Choose(run, form, unit, "miSendReinforcement");
                 run.Run.Wait();
 
                 var send = Application.OpenForms.OfType<SendTroopsForm>().Single();
                 Assert.False(form.Visible);
                 Assert.Equal("Bravo (13:14)", send.Controls.Find("cbTargets", true).Single().Text);
-                Assert.True(((RadioButton)send.Controls.Find("rbAttack", true).Single()).Checked);
+                Assert.True(((RadioButton)send.Controls.Find("rbReinforcement", true).Single()).Checked);
             }
         }
 

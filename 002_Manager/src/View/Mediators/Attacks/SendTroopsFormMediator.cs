@@ -62,9 +62,9 @@ namespace Manager.View.Mediators.Attacks
             Component.SetTargets(notes, home == null ? Point.Empty : new Point(home.X, home.Y));
             Component.BaseNote = notes.FirstOrDefault(n => n.ID == (Sender?.TargetUserID ?? 0))
                 ?? notes.FirstOrDefault(n => n.ID != Account.UserId);
-            RefreshTarget();
-            if (Sender != null && Sender.TroopsOrderId > 0)
+            if (Sender != null && Sender.TroopsOrderId != TroopsOrderId.None)
                 Component.TroopsType = Sender.TroopsOrderId;
+            RefreshTarget();
         }
 
         /// <summary>
