@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Manager.Model.Entity;
 using Manager.View.Core;
+using Manager.View.Users;
 using Manager.Entity.Mines;
 
 namespace Manager.View.Attacks

@@ -5,7 +5,6 @@ using Manager.Model.Entity;
 using Manager.View.Core;
 using Manager.Entity.Generals.Enums;
 using Manager.Entity.Users;
-using Manager.Entity.Users.Enums;
 using Manager.Entity.Users.Troops;
 using Manager.Entity.Scene.Types.Info;
 

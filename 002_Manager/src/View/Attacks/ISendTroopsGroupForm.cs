@@ -11,6 +11,7 @@ using Manager.Entity.Users;
 using Manager.Entity.Users.Troops;
 using Manager.Model.Entity;
 using Manager.View.Core;
+using Manager.View.Users;
 
 namespace Manager.View.Attacks
 {
