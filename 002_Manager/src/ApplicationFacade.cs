@@ -54,6 +54,7 @@ namespace Manager
             RegisterCommand(CommandList.CANCEL_UNIT, () => new CancelUnitCommand());
             RegisterCommand(CommandList.SEND_CARAVAN, () => new SendCaravanCommand());
             RegisterCommand(CommandList.SEND_RESOURCES_GROUP, () => new SendResourcesGroupCommand());
+            RegisterCommand(CommandList.AUTO_SEND_RESOURCES, () => new AutoSendResourcesCommand());
             RegisterCommand(Controller.Notifications.NotificationNames.DELAYEDSAVE_SET, () => new Controller.Settings.DelayedSaveSetCommand());
             RegisterCommand(Common.Notifications.MSG_ISSUE_COMMAND, () => new Controller.Send.SendDrawingCommand());
         }

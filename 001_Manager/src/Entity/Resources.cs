@@ -19,5 +19,14 @@ namespace Manager.Entity
 
         [DataMember(Name = "b")]
         public double Biochips { get; set; }
+
+        [DataMember(Name = "c", EmitDefaultValue = false)]
+        private double _totalCapacity;
+
+        /// <summary>
+        /// How much the stores hold (the game server tells it). Read-only, so that the reflection
+        /// over the writable properties sees the amounts only.
+        /// </summary>
+        public double TotalCapacity => _totalCapacity;
     }
 }

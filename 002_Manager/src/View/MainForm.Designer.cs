@@ -81,6 +81,8 @@ namespace Manager.View
             miWindows.DropDownItems.Add(new ToolStripMenuItem("Send troops", null, (s, e) => Raise(SendTroopsFormOpen)) { Name = "miSendTroops" });
             miWindows.DropDownItems.Add(new ToolStripMenuItem("Skills", null, (s, e) => Raise(SkillsFormOpenClick)) { Name = "miSkills" });
             miWindows.DropDownItems.Add(new ToolStripMenuItem("Units", null, (s, e) => Raise(ViewerFormOpen)) { Name = "miUnitsViewer" });
+            miActions.DropDownItems.Add(new ToolStripMenuItem("Send resources to the auto-send targets", null,
+                (s, e) => AutoSendResourcesMenuClicked?.Invoke(this, new Manager.Common.ResultEventArgs<bool>(true))) { Name = "miAutoSendResources" });
             menuMain.Items.AddRange(new ToolStripItem[] { miAccounts, miWindows, miActions });
             miBalance = new ToolStripMenuItem("Balance") { Name = "miBalance" };
             miBalance.DropDownItems.Add(new ToolStripMenuItem("Balance", null, (s, e) => Raise(BalanceClick)) { Name = "miBalanceWindow" });

@@ -62,6 +62,7 @@ namespace Manager.View
                 new Model.Senders.ManageDatabaseCommandSender { ShowSelectAccount = true });
             Component.SendTroopsFormOpen += (s, e) => OpenSendTroops();
             Component.SkillsFormOpenClick += (s, e) => new Skills.SkillsForm().Show();
+            Component.AutoSendResourcesMenuClicked += (s, e) => SendNotification(CommandList.AUTO_SEND_RESOURCES, _accountsService.Accounts.ToList());
             Component.ViewerFormOpen += (s, e) =>
             {
                 if (_accountsService.SelectedAccount?.SID != null)

@@ -129,5 +129,24 @@ namespace Manager.Tests.Send
                 Assert.Equal(400, run.Bob.Units.Single().TradingPayload.Resources.Uranium);
             }
         }
+
+        [Fact]
+        public void AutoSendResourcesSendsTheGreatestResourceOfTheAccountsWithAutoSendToTheirTargets()
+        {
+            using (var run = new SendRun())
+            {
+                run.Alice.AutoSendEnable = true;
+                run.Alice.AutoSendBaseNote = new Manager.Entity.Users.BaseNote { ID = 103 };
+                run.Run.Form.Controls.OfType<System.Windows.Forms.MenuStrip>().Single().Items.OfType<System.Windows.Forms.ToolStripMenuItem>()
+                    .SelectMany(m => m.DropDownItems.Cast<System.Windows.Forms.ToolStripItem>()).Single(i => i.Name == "miAutoSendResources").PerformClick();
+
+                var unit = run.Alice.Units.Last();
+                Assert.Equal(103, unit.TargetUserID);
+                Assert.Equal(12000, unit.TradingPayload.Resources.Money);
+                Assert.Equal(0, unit.TradingPayload.Resources.Uranium);
+                Assert.Equal(0, run.Alice.Resources.Money);
+                Assert.Empty(run.Bob.Units);
+            }
+        }
     }
 }
