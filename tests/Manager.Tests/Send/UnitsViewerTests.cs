@@ -246,5 +246,19 @@ namespace Manager.Tests.Send
                 Assert.Equal("", List(form).Items[unit.Id.ToString()].SubItems[7].Text);
             }
         }
+
+        [Fact]
+        public void AddFriendAsksTheTargetsOwnerForFriendship()
+        {
+            using (var run = new SendRun())
+            {
+                var unit = Send(run, TroopsOrderId.Intelligence);
+                var form = Open(run);
+
+                Choose(run, form, unit, "miFriendAdd");
+
+                Assert.Equal("The player is already a friend", run.Alice.LogMessages.Last());
+            }
+        }
     }
 }

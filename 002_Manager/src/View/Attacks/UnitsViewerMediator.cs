@@ -1253,6 +1253,10 @@ namespace Manager.View.Attacks
 		{
 			try
 			{
+				// Asks the owner of the unit's target, by name, for friendship.
+				var name = e.Result?.GetBaseDestination()?.UserName;
+				if (!string.IsNullOrEmpty(name))
+					SendNotification(Model.CommandList.ADD_FRIEND, new Model.Messages.Client.AddFriendClientCommand { Account = accountItem, FriendName = name });
 			}
 			catch
 			{
