@@ -5,6 +5,7 @@
  */
 using System.Windows.Forms;
 using Manager.Model.Entity.Configuration;
+using Manager.Services.Connection.GameServer;
 using Manager.View;
 using PureMVC.Interfaces;
 
@@ -37,6 +38,8 @@ namespace Manager
         {
             _facade = new ApplicationFacade();
             MainForm = new MainForm();
+            GameServerEvents.Instance.Start();
+            MainForm.FormClosed += (s, e) => GameServerEvents.Instance.Stop();
             _facade.SendNotification(ApplicationFacade.STARTUP, args != null && args.Length > 0 ? args[0] : null);
         }
 
