@@ -1,11 +1,13 @@
 /*
  * Holds the application's facade and main window: Start creates the facade and the main window
- * (whose mediators register when it loads) and sends the startup notification with the command
- * line's first argument.
+ * (whose mediators register when it loads), starts asking the game server for its notices and
+ * the schedule of jobs (both stop when the window closes), and sends the startup notification
+ * with the command line's first argument.
  */
 using System.Windows.Forms;
 using Manager.Model.Entity.Configuration;
 using Manager.Services.Connection.GameServer;
+using Manager.Services.Tasks;
 using Manager.View;
 using PureMVC.Interfaces;
 
@@ -39,7 +41,13 @@ namespace Manager
             _facade = new ApplicationFacade();
             MainForm = new MainForm();
             GameServerEvents.Instance.Start();
-            MainForm.FormClosed += (s, e) => GameServerEvents.Instance.Stop();
+            TaskManager.Instance.Initialize();
+            TaskManager.Instance.Start();
+            MainForm.FormClosed += (s, e) =>
+            {
+                GameServerEvents.Instance.Stop();
+                TaskManager.Instance.Stop();
+            };
             _facade.SendNotification(ApplicationFacade.STARTUP, args != null && args.Length > 0 ? args[0] : null);
         }
 

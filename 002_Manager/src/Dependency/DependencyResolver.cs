@@ -130,6 +130,10 @@ namespace Manager.Dependency
             builder.RegisterType<DatabaseService>().As<IDatabaseService>().SingleInstance();
             builder.RegisterType<FilesService>().As<IFilesService>().SingleInstance();
 
+            // The schedule and the auto-send of troops
+            builder.RegisterType<ScheduleTaskService>().As<IScheduleTaskService>();
+            builder.RegisterType<Manager.Services.Game.Troops.TroopsFilterService>().As<Manager.Services.Game.Troops.ITroopsFilterService>();
+
             // The registrations are fixed once Build runs, so adding a type needs a new line
             // above.
             _container = builder.Build();

@@ -44,7 +44,7 @@ namespace Manager.Services.Tasks
         Type _type;
 
         /// <summary>
-        /// Must name a class that implements ITask and has a public parameterless constructor,
+        /// Must name a class that implements IScheduleTask and has a public parameterless constructor,
         /// because Task creates it through Activator.CreateInstance and casts it.
         /// </summary>
         public Type Type

@@ -27,7 +27,7 @@ namespace Manager.Services.Tasks
         {
             // A new job object is created for each run, so no instance state carries over between
             // runs.
-            var task = (ITask)Activator.CreateInstance(ScheduleTask.Type);
+            var task = (IScheduleTask)Activator.CreateInstance(ScheduleTask.Type);
 
             task.Execute();
         }
@@ -106,7 +106,7 @@ namespace Manager.Services.Tasks
 
         private Type GetTaskType(Assembly a)
         {
-            return a.GetTypes().FirstOrDefault(t => t.IsClass && !t.IsAbstract && typeof(ITask).IsAssignableFrom(t));
+            return a.GetTypes().FirstOrDefault(t => t.IsClass && !t.IsAbstract && typeof(IScheduleTask).IsAssignableFrom(t));
         }
     }
 }

@@ -5,7 +5,7 @@
  */
 using System.Collections.Generic;
 using System.Linq;
-using Manager.Core;
+using Manager.Dependency;
 
 namespace Manager.Services.Tasks
 {
@@ -25,7 +25,7 @@ namespace Manager.Services.Tasks
         {
             this._taskThreads.Clear();
 
-            var taskService = ServiceResolver.Instance.Resolve<IScheduleTaskService>();
+            var taskService = DependencyResolver.Resolve<IScheduleTaskService>();
             var scheduleTasks = taskService.GetAllTasks();
 
             scheduleTasks = scheduleTasks

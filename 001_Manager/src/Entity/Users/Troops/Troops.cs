@@ -1082,6 +1082,37 @@ namespace Manager.Entity.Users.Troops
         /// </summary>
         internal TroopsCounts Data => new TroopsCounts(this);
 
+        /// <summary>
+        /// Runs the action on each unit type that holds units, as a Troop whose type and kind come
+        /// from the static data's object type of that unit code.
+        /// </summary>
+        public void ForEach(Action<Troop> action)
+        {
+            foreach (var pi in typeof(Troops).GetProperties())
+            {
+                var count = (int)pi.GetValue(this, null);
+                var code = pi.GetCustomAttribute<DataMemberAttribute>()?.Name;
+                if (count <= 0 || code == null)
+                    continue;
+                var info = StaticDataManager.Troops?.Find(t => t.ID.ToString() == code)?.TroopsInfo
+                           ?? new Scene.Types.Info.TroopsTypeInfo { KindId = Scene.Types.Info.TroopsKindId.NONE };
+                action(new Troop
+                {
+                    Type = new Scene.Types.Info.TroopsTypeInfo(info) { Id = int.Parse(code) },
+                    Kind = new Scene.Types.Info.TroopsKindInfo { Id = info.KindId },
+                    Count = count
+                });
+            }
+        }
+
+        /// <summary>
+        /// Adds the troop's count to its unit code.
+        /// </summary>
+        public void Add(Troop troop)
+        {
+            Data.Add(troop.Type.Id.ToString(), troop.Count);
+        }
+
         [NonSerialized]
         private System.Collections.Generic.Dictionary<string, long> _healtData;
 

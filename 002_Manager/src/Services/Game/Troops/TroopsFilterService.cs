@@ -7,13 +7,14 @@
  * troops decides which troops get counts.
  */
 using Manager.Entity.Scene.Types.Info;
-using Manager.Entity.Users.Troops;
 using Manager.Model.Entity;
 using System.Collections.Generic;
 using System.Linq;
 
 namespace Manager.Services.Game.Troops
 {
+	using Manager.Entity.Users.Troops;
+
 	/// <summary>
 	/// Support filtering troops for several scenarios.
 	/// </summary>

@@ -12,6 +12,30 @@ namespace Manager.Entity.Scene.Types.Info
     [Serializable]
     public class TroopsTypeInfo
     {
+        public TroopsTypeInfo()
+        {
+        }
+
+        /// <summary>
+        /// A copy of the other type's info, with its unit code.
+        /// </summary>
+        public TroopsTypeInfo(TroopsTypeInfo other)
+        {
+            Id = other.Id;
+            GroupId = other.GroupId;
+            KindId = other.KindId;
+            LevelInfos = other.LevelInfos;
+            SupportParameters = other.SupportParameters;
+            DiePriority = other.DiePriority;
+            MissileInfo = other.MissileInfo;
+            AbilityKindId = other.AbilityKindId;
+        }
+
+        /// <summary>
+        /// The unit code (the object type's id) of a troop row; not part of the wire format.
+        /// </summary>
+        public int Id { get; set; }
+
         [DataMember(Name = "g")]
         public TroopsGroupId GroupId { get; set; }
         [DataMember(Name = "k")]
