@@ -18,14 +18,11 @@ namespace Manager.Tests.Send
         {
             using (var run = new SendRun())
             {
-                foreach (var account in new[] { run.Alice, run.Bob })
-                {
-                    account.AutoSendEnable = true;
-                    account.AutoSendBaseNote = new BaseNote { ID = 101 + 102 - account.UserId, NoteTypeId = TargetObjectTypeId.SECTOR };
-                }
+                run.Alice.AutoSendEnable = run.Bob.AutoSendEnable = run.Bob.AutoSendToBunker = true;
+                run.Alice.AutoSendBaseNote = new BaseNote { ID = run.Bob.UserId, NoteTypeId = TargetObjectTypeId.SECTOR };
                 run.Alice.AutoSendTroopsKinds = new Dictionary<TroopsKindId, CheckState>
                     { { TroopsKindId.ATTACKING, CheckState.Checked }, { TroopsKindId.DEFENSIVE, CheckState.Unchecked } };
-                run.Bob.AutoSendTroopsKinds = new Dictionary<TroopsKindId, CheckState> { { TroopsKindId.RECON, CheckState.Checked } };
+                run.Bob.AutoSendTroopsKinds = new Dictionary<TroopsKindId, CheckState> { { TroopsKindId.ATTACKING, CheckState.Checked } };
                 var schedule = TaskManager.Instance.TaskThreads.Single().ScheduleTask;
 
                 new Task(schedule).Execute(throwException: true);
@@ -35,7 +32,10 @@ namespace Manager.Tests.Send
                 Assert.Equal(new object[] { 102, TroopsOrderId.Reinforcement, "1:120, 2:40, " },
                     new object[] { unit.TargetUserID, unit.TroopsPayload.Order, unit.TroopsPayload.TroopsSectorEntity.Troops.ToString() });
                 Assert.Equal("3:15, ", run.Alice.Troops.ToString());
-                Assert.Empty(run.Bob.Units);
+                // Bob's unit 4 has no kind in the static data; the rest goes to his own bunker.
+                unit = run.Bob.Units.Single();
+                Assert.Equal(new object[] { 102, TroopsOrderId.Bunker, "1:60, ", "4:8, " }, new object[] { unit.TargetUserID,
+                    unit.TroopsPayload.Order, unit.TroopsPayload.TroopsSectorEntity.Troops.ToString(), run.Bob.Troops.ToString() });
             }
         }
     }
