@@ -136,6 +136,10 @@ namespace Manager.Dependency
             builder.RegisterType<Manager.Services.Game.Troops.UserTroopsFactory>().As<Manager.Services.Game.Troops.IUserTroopsFactory>();
             builder.RegisterType<Manager.Services.Game.Map.MapService>().As<Manager.Services.Game.Map.IMapService>();
 
+            // The schedule and the auto-send of troops
+            builder.RegisterType<ScheduleTaskService>().As<IScheduleTaskService>();
+            builder.RegisterType<Manager.Services.Game.Troops.TroopsFilterService>().As<Manager.Services.Game.Troops.ITroopsFilterService>();
+
             // The manager's web service; its Url, Settings and Tips are given at start
             builder.RegisterType<Manager.Services.WebService.WebService>().As<Manager.Services.WebService.IWebService>().SingleInstance();
             builder.RegisterType<CryptographyService>().As<ICryptographyService>();
