@@ -10,14 +10,12 @@ namespace Manager.Model
 {
     using Manager.Dependency;
     using Manager.Entity.Alliances;
-    using Manager.Entity.Alliances.EventArgs;
-    using Manager.Model.Base;
     using Manager.Model.Entity;
     using Manager.Services.Accounts;
     using System.Collections.Generic;
     using System.Linq;
 
-    public class AlliancesProxy : Proxy
+    public class AlliancesProxy : PureMVC.Patterns.Proxy.Proxy
     {
         #region Constants
 

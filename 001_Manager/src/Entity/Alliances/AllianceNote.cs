@@ -13,6 +13,11 @@ namespace Manager.Entity.Alliances
         [DataMember(Name = "i")]
         public int ID { get; set; }
 
+        /// <summary>
+        /// The id under the name the alliances' cache reads it by; none when the note has no id.
+        /// </summary>
+        public int? AllianceId => ID == 0 ? (int?)null : ID;
+
         [DataMember(Name = "g")]
         public int SegmentId { get; set; }
 
@@ -94,5 +99,11 @@ namespace Manager.Entity.Alliances
     /// <summary>
     /// Typed collection of alliance notes.
     /// </summary>
-    public class AllianceNoteCollection : Collection<AllianceNote> { }
+    public class AllianceNoteCollection : Collection<AllianceNote>
+    {
+        /// <summary>
+        /// The result code of the request that gave the notes.
+        /// </summary>
+        public int OperationResultValue { get; set; }
+    }
 }

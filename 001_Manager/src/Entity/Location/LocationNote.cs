@@ -31,6 +31,24 @@ namespace Manager.Entity.Location {
         [DataMember(Name = "f")]
         public bool Finalized { get; set; }
 
+        [DataMember(Name = "on")]
+        public string OccupantUserName { get; set; }
+
+        [DataMember(Name = "an")]
+        public string OccupantAllianceName { get; set; }
+
+        /// <summary>
+        /// The occupation start (a browser timestamp) as a UTC date; none when it is not occupied.
+        /// </summary>
+        public DateTime? OccupationStartDateTime => OccupationStartTime > 0 ? new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddMilliseconds(OccupationStartTime) : (DateTime?)null;
+
+        /// <summary>
+        /// Worked out by the client: the distance from the account's own position.
+        /// </summary>
+        public double Distance { get; set; }
+
+        public string UnitsView { get; set; }
+
         /// <summary>
         /// The stop time is TimeFound plus the lifetime converted from days to milliseconds. For
         /// example, 3 days gives TimeFound + 259,200,000. The result is 0 when there is no mine

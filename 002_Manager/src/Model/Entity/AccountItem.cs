@@ -182,6 +182,11 @@ namespace Manager.Model.Entity
         [DataMember(Name = "mapSectorsFilter")]
         public string MapSectorsFilter { get; set; }
 
+        /// <summary>
+        /// Lazy loading of the account's map data; the alliances' cache switches it off.
+        /// </summary>
+        public bool LazyLoadingActive { get; set; }
+
         #endregion
 
         #region Commands

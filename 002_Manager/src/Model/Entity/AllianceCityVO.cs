@@ -128,21 +128,21 @@ namespace Manager.Model.Entity
 
         /// <summary>
         /// Copies the id, position, level and both times from the note, converting each game-second
-        /// value with GameTimeConverter; the note's TimeContamination becomes the downgrade time.
+        /// value with GameTimeConverter; the note's downgrade time.
         /// AllianceId, AllianceName, SectorName, Distance and Revision keep their defaults.
         /// </summary>
         public static AllianceCityVO Create(Manager.Entity.Location.LocationNote note)
         {
             return new AllianceCityVO()
             {
-                ID = note.Id,
-                X = (int)note.X,
-                Y = (int)note.Y,
-                Level = (int)note.Level,
-                TimeCreated = note.TimeCreated,
-                TimeCreatedDateTime = Manager.Entity.Game.GameTimeConverter.Instance.FromGameSeconds(note.TimeCreated),
-                TimeDowngrade = note.TimeContamination,
-                TimeDowngradeDateTime = Manager.Entity.Game.GameTimeConverter.Instance.FromGameSeconds(note.TimeContamination)
+                ID = note.ID,
+                X = note.MapPos.X,
+                Y = note.MapPos.Y,
+                Level = note.AllianceCityInfo.Level,
+                TimeCreated = note.AllianceCityInfo.TimeCreated,
+                TimeCreatedDateTime = Manager.Entity.Game.GameTimeConverter.Instance.FromGameSeconds(note.AllianceCityInfo.TimeCreated),
+                TimeDowngrade = note.AllianceCityInfo.TimeDowngrade,
+                TimeDowngradeDateTime = Manager.Entity.Game.GameTimeConverter.Instance.FromGameSeconds(note.AllianceCityInfo.TimeDowngrade)
             };
         }
 
@@ -153,10 +153,10 @@ namespace Manager.Model.Entity
         /// </summary>
         public static AllianceCityVO Update(AllianceCityVO vo, Manager.Entity.Location.LocationNote note)
         {
-            vo.ID = note.Id;
-            vo.Level = (int)note.Level;
-            vo.TimeCreated = note.TimeCreated;
-            vo.TimeCreatedDateTime = Manager.Entity.Game.GameTimeConverter.Instance.FromGameSeconds(note.TimeCreated);
+            vo.ID = note.ID;
+            vo.Level = note.AllianceCityInfo.Level;
+            vo.TimeCreated = note.AllianceCityInfo.TimeCreated;
+            vo.TimeCreatedDateTime = Manager.Entity.Game.GameTimeConverter.Instance.FromGameSeconds(note.AllianceCityInfo.TimeCreated);
             return vo;
         }
 

@@ -145,22 +145,21 @@ namespace Manager.Model.Entity
         }
 
         /// <summary>
-        /// The note's TimeContamination becomes the downgrade time, and X, Y and Level are cast to
-        /// int. The occupant alliance fields, SectorName, Distance, Revision and
+        /// The note's city data gives the level and both times. The occupant alliance fields, SectorName, Distance, Revision and
         /// InfluenceByTechnologies stay unset.
         /// </summary>
         public static MapAllianceCityVO Create(Manager.Entity.Location.LocationNote note)
         {
             return new MapAllianceCityVO()
             {
-                ID = note.Id,
-                X = (int)note.X,
-                Y = (int)note.Y,
-                Level = (int)note.Level,
-                TimeCreated = note.TimeCreated,
-                TimeCreatedDateTime = Manager.Entity.Game.GameTimeConverter.Instance.FromGameSeconds(note.TimeCreated),
-                TimeDowngrade = note.TimeContamination,
-                TimeDowngradeDateTime = Manager.Entity.Game.GameTimeConverter.Instance.FromGameSeconds(note.TimeContamination)
+                ID = note.ID,
+                X = note.MapPos.X,
+                Y = note.MapPos.Y,
+                Level = note.AllianceCityInfo.Level,
+                TimeCreated = note.AllianceCityInfo.TimeCreated,
+                TimeCreatedDateTime = Manager.Entity.Game.GameTimeConverter.Instance.FromGameSeconds(note.AllianceCityInfo.TimeCreated),
+                TimeDowngrade = note.AllianceCityInfo.TimeDowngrade,
+                TimeDowngradeDateTime = Manager.Entity.Game.GameTimeConverter.Instance.FromGameSeconds(note.AllianceCityInfo.TimeDowngrade)
             };
         }
 
@@ -170,10 +169,10 @@ namespace Manager.Model.Entity
         /// </summary>
         public static MapAllianceCityVO Update(MapAllianceCityVO vo, Manager.Entity.Location.LocationNote note)
         {
-            vo.ID = note.Id;
-            vo.Level = (int)note.Level;
-            vo.TimeCreated = note.TimeCreated;
-            vo.TimeCreatedDateTime = Manager.Entity.Game.GameTimeConverter.Instance.FromGameSeconds(note.TimeCreated);
+            vo.ID = note.ID;
+            vo.Level = note.AllianceCityInfo.Level;
+            vo.TimeCreated = note.AllianceCityInfo.TimeCreated;
+            vo.TimeCreatedDateTime = Manager.Entity.Game.GameTimeConverter.Instance.FromGameSeconds(note.AllianceCityInfo.TimeCreated);
             return vo;
         }
 

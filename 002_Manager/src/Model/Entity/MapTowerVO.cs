@@ -1,7 +1,6 @@
 /*
- * Reinterprets a generic server location record as an alliance tower for binding. The occupant
- * fields become the alliance, the total-resource figure becomes the tower level, the resource
- * becomes the fuel amount and the occupation start becomes the consumption start. Property setters
+ * Reinterprets a generic server location record as an alliance tower for binding: the occupant
+ * alliance, and the tower's level, fuel amount and consumption start from its tower data. Property setters
  * raise PropertyChanged through Dispatch only on a real change. Create and Update both build a
  * fresh instance with an object initializer, so no events fire while it is filled.
  */
@@ -9,10 +8,8 @@ namespace Manager.Model.Entity
 {
     using System;
     using System.Collections.Generic;
-    using Manager.Client;
     using Manager.Entity.Location;
     using System.ComponentModel;
-    using Manager.Entity.Player;
 
     public class MapTowerVO : INotifyPropertyChanged
     {
@@ -89,27 +86,25 @@ namespace Manager.Model.Entity
         }
 
         /// <summary>
-        /// Level is the record's resourceTotal cast to int, which truncates toward zero, e.g. 3.9
-        /// gives level 3 and 0.7 gives 0. OccupantAllianceId and OccupantAllianceName are read from
-        /// the record's occupant id and name. A missing occupation start date becomes the default
-        /// DateTime value through GetValueOrDefault.
+        /// Level, fuel and consumption start come from the record's tower data; the occupant
+        /// alliance's id and name from the record.
         /// </summary>
         public static MapTowerVO Create(LocationNote note)
         {
             return new MapTowerVO
             {
-                ID = note.id,
-                Revision = note.revision,
-                SectorName = Manager.Client.ServerConfig.GetSectorName(note.X, note.Y),
-                OccupantAllianceId = note.occupantId,
-                OccupantAllianceName = note.occupantName,
-                Level = (int)note.resourceTotal,
-                Plutonium = note.resource,
-                ConsumptionStartTime = note.occupationStart,
-                ConsumptionStartTimeDateTime = note.occupationStartDateTime.GetValueOrDefault(),
-                X = note.X,
-                Y = note.Y,
-                Distance = note.distance,
+                ID = note.ID,
+                Revision = note.Revision,
+                SectorName = note.SectorName,
+                OccupantAllianceId = note.OccupantAllianceId,
+                OccupantAllianceName = note.OccupantAllianceName,
+                Level = note.TowerInfo.Level,
+                Plutonium = note.TowerInfo.Plutonium,
+                ConsumptionStartTime = note.TowerInfo.ConsumptionStartTime,
+                ConsumptionStartTimeDateTime = Manager.Model.Extensions.DateHelper.TimestampToDateTimeBrowser(note.TowerInfo.ConsumptionStartTime).ToLocalTime(),
+                X = note.MapPos.X,
+                Y = note.MapPos.Y,
+                Distance = note.Distance,
                 UnitsView = note.UnitsView,
             };
         }
@@ -122,18 +117,18 @@ namespace Manager.Model.Entity
         {
             var view = new MapTowerVO
             {
-                ID = note.id,
-                Revision = note.revision,
-                SectorName = Manager.Client.ServerConfig.GetSectorName(note.X, note.Y),
-                OccupantAllianceId = note.occupantId,
-                OccupantAllianceName = note.occupantName,
-                Level = (int)note.resourceTotal,
-                Plutonium = note.resource,
-                ConsumptionStartTime = note.occupationStart,
-                ConsumptionStartTimeDateTime = note.occupationStartDateTime.GetValueOrDefault(),
-                X = note.X,
-                Y = note.Y,
-                Distance = note.distance,
+                ID = note.ID,
+                Revision = note.Revision,
+                SectorName = note.SectorName,
+                OccupantAllianceId = note.OccupantAllianceId,
+                OccupantAllianceName = note.OccupantAllianceName,
+                Level = note.TowerInfo.Level,
+                Plutonium = note.TowerInfo.Plutonium,
+                ConsumptionStartTime = note.TowerInfo.ConsumptionStartTime,
+                ConsumptionStartTimeDateTime = Manager.Model.Extensions.DateHelper.TimestampToDateTimeBrowser(note.TowerInfo.ConsumptionStartTime).ToLocalTime(),
+                X = note.MapPos.X,
+                Y = note.MapPos.Y,
+                Distance = note.Distance,
                 UnitsView = note.UnitsView,
             };
 

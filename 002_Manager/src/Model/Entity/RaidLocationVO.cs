@@ -55,17 +55,17 @@ namespace Manager.Model.Entity {
         /// </summary>
         public static RaidLocationVO Update(RaidLocationVO vo, RaidLocation note) {
             vo.ID = note.ID;
-            vo.RaidLocationKindId = note.RaidLocationKind.EnumValue;
-            vo.RaidLocationKindName = note.RaidLocationKind.Name;
+            vo.RaidLocationKindId = note.TypeInfo.KindId;
+            vo.RaidLocationKindName = note.TypeInfo.KindId.ToString();
             vo.Closed = note.Closed;
             vo.Level = note.Level;
             vo.Strength = note.Strength;
             vo.TimeAdded = note.TimeAdded;
-            vo.TimeAddedDateTime = note.TimeAddedDateTime;
+            vo.TimeAddedDateTime = Manager.Model.Extensions.DateHelper.TimestampToDateTimeBrowser(note.TimeAdded).ToLocalTime();
             vo.TypeId = note.TypeId;
-            vo.TypeName = note.TypeName;
-            vo.X = note.X;
-            vo.Y = note.Y;
+            vo.TypeName = note.TypeInfo.Name?.Value;
+            vo.X = note.MapPos.X;
+            vo.Y = note.MapPos.Y;
             // Both positive and negative infinity are stored as -1, so a reader can test for a
             // negative value instead of infinity; NaN passes through unchanged.
             vo.Distance = double.IsInfinity(note.Distance) ? -1d : note.Distance;

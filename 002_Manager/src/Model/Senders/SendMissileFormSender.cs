@@ -1,7 +1,6 @@
 /*
  * Names the sending social account and the target user for one missile launch.
  */
-using Manager.Entity.Troops.Attack;
 using Manager.Model.Entity;
 
 namespace Manager.Model.Senders

@@ -107,6 +107,16 @@ namespace Manager.Entity.Users.Raids
         public Int32 Level { get; set; }
         [DataMember(Name="m")]
         public MapPos MapPos { get; set; }
+
+        /// <summary>
+        /// Worked out by the client: the distance from the account's own position.
+        /// </summary>
+        public double Distance { get; set; }
+
+        /// <summary>
+        /// The client's text of the units at the location.
+        /// </summary>
+        public string CountUnitsView { get; set; }
         [DataMember(Name="s")]
         public int Strength { get; set; }
         [DataMember(Name="r")]
