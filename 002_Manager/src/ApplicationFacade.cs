@@ -56,6 +56,7 @@ namespace Manager
             RegisterCommand(CommandList.SEND_RESOURCES_GROUP, () => new SendResourcesGroupCommand());
             RegisterCommand(Controller.Notifications.NotificationNames.DELAYEDSAVE_SET, () => new Controller.Settings.DelayedSaveSetCommand());
             RegisterCommand(Common.Notifications.MSG_ISSUE_COMMAND, () => new Controller.Send.SendDrawingCommand());
+            RegisterCommand(Controller.Notifications.NotificationNames.MAP_TAB_OWN_LOCATIONS_GET_RESOURCES, () => new Controller.Map.CollectMineResourcesCommand());
         }
     }
 }

@@ -20,5 +20,22 @@ namespace Manager.Entity.Location
 
         [DataMember(Name = "g")]
         public LocationGameData LocationGameData { get; set; }
+
+        /// <summary>
+        /// The kind of place the location is.
+        /// </summary>
+        [DataMember(Name = "y")]
+        public LocationType Type { get; set; }
+
+        public int Id => ID;
+
+        public string Name => LocationGameData?.Name;
+
+        public Manager.Entity.Map.MapPos Coordinate => LocationGameData?.MapPos;
+
+        /// <summary>
+        /// Set while the map window has an order menu open on the location.
+        /// </summary>
+        public bool IsBusy { get; set; }
     }
 }

@@ -50,6 +50,36 @@ namespace Manager.Entity.Location {
         public string UnitsView { get; set; }
 
         /// <summary>
+        /// The location has been scouted and waits for its report.
+        /// </summary>
+        [DataMember(Name = "ss")]
+        public bool ScanState { get; set; }
+
+        /// <summary>
+        /// The reward that the location holds instead of resources; none for a resource place.
+        /// </summary>
+        [DataMember(Name = "rw")]
+        public string Reward { get; set; }
+
+        /// <summary>
+        /// The alliance city's name; none for other locations.
+        /// </summary>
+        [DataMember(Name = "ti")]
+        public string Title { get; set; }
+
+        /// <summary>
+        /// The id that orders target.
+        /// </summary>
+        public int Target => ID;
+
+        /// <summary>
+        /// Set by the client when the account that asked occupies the location.
+        /// </summary>
+        public bool Own { get; set; }
+
+        public bool IsOwn() { return Own; }
+
+        /// <summary>
         /// The stop time is TimeFound plus the lifetime converted from days to milliseconds. For
         /// example, 3 days gives TimeFound + 259,200,000. The result is 0 when there is no mine
         /// info.

@@ -29,6 +29,11 @@ namespace Manager.Entity.Units
         [DataMember(Name = "u")]
         public int TargetUserID { get; set; }
 
+        /// <summary>
+        /// The target the unit went to and stands at.
+        /// </summary>
+        public int BeginTargetId => TargetUserID;
+
         [DataMember(Name = "ss")]
         public UnitStateInSector StateInTargetSector { get; set; }
 

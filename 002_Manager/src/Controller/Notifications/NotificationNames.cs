@@ -18,5 +18,13 @@ namespace Manager.Controller.Notifications
         public const string SKILLSFORM_SAVE_ON = "SKILLSFORM_SAVE_ON";
 
         public const string PROGRAM_ENTER_DEBUG_MODE = "PROGRAM_ENTER_DEBUG_MODE";
+
+        // Map window
+        public const string MAP_TAB_OWN_LOCATIONS_GET_RESOURCES = "MAP_TAB_OWN_LOCATIONS_GET_RESOURCES";
+
+        /// <summary>
+        /// Asked (with the location's id in the name) before an own location's resources are collected.
+        /// </summary>
+        public const string RESOURCES_QUERY_DECISION_FOR_RESOURCES_LOCATION = "RESOURCES_QUERY_DECISION_FOR_RESOURCES_LOCATION_{0}";
     }
 }

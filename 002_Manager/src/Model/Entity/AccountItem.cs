@@ -187,6 +187,13 @@ namespace Manager.Model.Entity
         /// </summary>
         public bool LazyLoadingActive { get; set; }
 
+        /// <summary>
+        /// The account's own position on the map, from the game server.
+        /// </summary>
+        public Manager.Entity.Location.Location MainLocation { get; set; }
+
+        public int Id => ID;
+
         #endregion
 
         #region Commands

@@ -129,8 +129,43 @@ namespace Manager.Model.Entity
 
         public string UnitsView { get { return _unitsView; } set { if (value != this._unitsView) { _unitsView = value; Dispatch("UnitsView"); } } }
 
+        public int Id => ID;
+
+        public Manager.Entity.Map.MapPos Coordinates => new Manager.Entity.Map.MapPos { X = X, Y = Y };
+
+        /// <summary>
+        /// Who occupies the place; empty when it is free.
+        /// </summary>
+        public string Occupation => OccupantUserName;
+
+        /// <summary>
+        /// When the place was found, as the map window's indicator shows it.
+        /// </summary>
+        public string CreateDateString => TimeFoundDateTime.ToString("HH:mm:ss");
+
+        /// <summary>
+        /// Set while an order menu is open on the row.
+        /// </summary>
+        public bool IsBusy { get; set; }
+
         public LocationVO()
         {
+        }
+
+        public static LocationVO FromItem(LocationNote note)
+        {
+            return Create(note);
+        }
+
+        /// <summary>
+        /// Takes the note's values into this row, so that bound views see each change.
+        /// </summary>
+        public void Update(LocationNote note)
+        {
+            var view = Create(note);
+            foreach (var property in typeof(LocationVO).GetProperties())
+                if (property.CanWrite && property.Name != nameof(IsBusy))
+                    property.SetValue(this, property.GetValue(view));
         }
 
         /// <summary>
@@ -167,16 +202,16 @@ namespace Manager.Model.Entity
                 OccupantUserAllianceName = note.OccupantAllianceName,
                 OccupationStartTime = note.OccupationStartTime,
                 OccupationStartTimeDateTime = note.OccupationStartDateTime,
-                ResourceTotal = note.ResourceTotal,
-                Resource = note.MineInfo.Resources,
-                TimeFound = note.TimeFound,
-                TimeFoundDateTime = Manager.Model.Extensions.DateHelper.TimestampToDateTimeBrowser(note.TimeFound).ToLocalTime(),
-                TimeToLiveDays = note.MineInfo.TimeToLiveDays,
-                CollectedResourceLimit = note.MineInfo.CollectedResourceLimit,
-                CollectionTimeDelayHours = note.MineInfo.CollectionTimeDelayHours,
-                MaxArtifactIssueCost = note.MaxArtifactIssueCost,
-                AttackersMinimalLevel = note.MineInfo.AttackersMinimalLevel,
-                AttackersMaximalLevel = note.MineInfo.AttackersMaximalLevel,
+                ResourceTotal = note.MineInfo?.ResourceTotal ?? 0,
+                Resource = note.MineInfo?.Resources ?? 0,
+                TimeFound = note.MineInfo?.TimeFound ?? 0,
+                TimeFoundDateTime = Manager.Model.Extensions.DateHelper.TimestampToDateTimeBrowser(note.MineInfo?.TimeFound ?? 0).ToLocalTime(),
+                TimeToLiveDays = note.MineInfo?.TimeToLiveDays ?? 0,
+                CollectedResourceLimit = note.MineInfo?.CollectedResourceLimit ?? 0,
+                CollectionTimeDelayHours = note.MineInfo?.CollectionTimeDelayHours ?? 0,
+                MaxArtifactIssueCost = note.MineInfo?.MaxArtifactIssueCost ?? 0,
+                AttackersMinimalLevel = note.MineInfo?.AttackersMinimalLevel ?? -1,
+                AttackersMaximalLevel = note.MineInfo?.AttackersMaximalLevel ?? -1,
                 X = note.MapPos.X,
                 Y = note.MapPos.Y,
                 Distance = note.Distance,
@@ -205,16 +240,16 @@ namespace Manager.Model.Entity
                 OccupantUserAllianceName = note.OccupantAllianceName,
                 OccupationStartTime = note.OccupationStartTime,
                 OccupationStartTimeDateTime = note.OccupationStartDateTime,
-                ResourceTotal = note.ResourceTotal,
-                Resource = note.MineInfo.Resources,
-                TimeFound = note.TimeFound,
-                TimeFoundDateTime = Manager.Model.Extensions.DateHelper.TimestampToDateTimeBrowser(note.TimeFound).ToLocalTime(),
-                TimeToLiveDays = note.MineInfo.TimeToLiveDays,
-                CollectedResourceLimit = note.MineInfo.CollectedResourceLimit,
-                CollectionTimeDelayHours = note.MineInfo.CollectionTimeDelayHours,
-                MaxArtifactIssueCost = note.MaxArtifactIssueCost,
-                AttackersMinimalLevel = note.MineInfo.AttackersMinimalLevel,
-                AttackersMaximalLevel = note.MineInfo.AttackersMaximalLevel,
+                ResourceTotal = note.MineInfo?.ResourceTotal ?? 0,
+                Resource = note.MineInfo?.Resources ?? 0,
+                TimeFound = note.MineInfo?.TimeFound ?? 0,
+                TimeFoundDateTime = Manager.Model.Extensions.DateHelper.TimestampToDateTimeBrowser(note.MineInfo?.TimeFound ?? 0).ToLocalTime(),
+                TimeToLiveDays = note.MineInfo?.TimeToLiveDays ?? 0,
+                CollectedResourceLimit = note.MineInfo?.CollectedResourceLimit ?? 0,
+                CollectionTimeDelayHours = note.MineInfo?.CollectionTimeDelayHours ?? 0,
+                MaxArtifactIssueCost = note.MineInfo?.MaxArtifactIssueCost ?? 0,
+                AttackersMinimalLevel = note.MineInfo?.AttackersMinimalLevel ?? -1,
+                AttackersMaximalLevel = note.MineInfo?.AttackersMaximalLevel ?? -1,
                 X = note.MapPos.X,
                 Y = note.MapPos.Y,
                 Distance = note.Distance,

@@ -71,5 +71,10 @@ namespace Manager.Model.Entity
         public List<string> Friends { get; set; } = new List<string>();
         #endregion
         public bool SaveHistory { get; set; }
+
+        /// <summary>
+        /// The map tabs' grid columns (visible ones in display order).
+        /// </summary>
+        public string MapColumns { get; set; }
     }
 }

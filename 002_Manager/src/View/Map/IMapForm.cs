@@ -9,7 +9,10 @@ using System.Collections.Generic;
 using Manager.Common;
 using Manager.Entity;
 using Manager.Model.Entity;
+using Manager.Entity.Map;
+using Manager.Model.Core;
 using Manager.View.Core;
+using Manager.View.WindowSystem;
 
 namespace Manager.View.Map
 {
@@ -42,5 +45,28 @@ namespace Manager.View.Map
         event EventHandler AccountsSelectedIndexChanged;
 
         event ResultEventHandler<bool> SaveHistoryClick;
+
+        MapTabLocations TabLocations { get; }
+
+        MapTabLocations MapTabLocations { get; }
+
+        /// <summary>
+        /// The selected account and the tabs' shared choices.
+        /// </summary>
+        MapContext Context { get; }
+
+        Contexts Contexts { get; }
+
+        /// <summary>
+        /// The map position the tabs search around: the selected account's own position.
+        /// </summary>
+        MapPos MapCurrentCoordinate { get; }
+
+        Messenger Messenger { get; }
+
+        /// <summary>
+        /// Runs the action on the window's thread.
+        /// </summary>
+        void Invoke(Action<object> action);
     }
 }

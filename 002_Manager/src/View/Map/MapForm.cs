@@ -19,6 +19,8 @@ using Manager.Model.Games;
 using Manager.Model.Services;
 using Manager.Common.Utility;
 using Manager.Entity;
+using Manager.Entity.Map;
+using Manager.Model.Core;
 
 namespace Manager.View.Map
 {
@@ -116,6 +118,7 @@ namespace Manager.View.Map
                 tabControl.TabPages.Remove(tabPageTowers);
             }
             SelectedTab = mapSectors;
+            Context = new MapContext(() => SelectedAccount);
         }
 
         private void MapForm_Shown(object sender, EventArgs e)
@@ -135,6 +138,7 @@ namespace Manager.View.Map
                 {
                     IList<Type> list = new List<Type>();
                     list.Add(typeof(MapFormMediator));
+                    list.Add(typeof(MapTabLocationsMediator));
                     return list;
                 }
                 catch (Exception ex)
@@ -386,6 +390,7 @@ namespace Manager.View.Map
             try
             {
                 _selectedAccount = (AccountItem)((ComboBox)sender).SelectedItem;
+                Contexts.Account.Current.Model = _selectedAccount;
                 AccountResources resources = MainService.Instance.ResourcesService.GetAccountResources(_selectedAccount == null ? 0 : _selectedAccount.ID, true);
                 accountResources.AccountName = _selectedAccount == null ? null : _selectedAccount.ToString();
                 accountResources.SetResources(resources);
@@ -609,6 +614,26 @@ namespace Manager.View.Map
             catch (Exception ex)
             {
             }
+        }
+
+        public MapTabLocations TabLocations => mapLocations;
+
+        public MapTabLocations MapTabLocations => mapLocations;
+
+        public MapContext Context { get; }
+
+        public Contexts Contexts => Contexts.Current;
+
+        public MapPos MapCurrentCoordinate => SelectedAccount?.MainLocation?.Coordinate;
+
+        public Messenger Messenger { get; } = new Messenger();
+
+        public void Invoke(Action<object> action)
+        {
+            if (InvokeRequired)
+                base.Invoke(action, (object)null);
+            else
+                action(null);
         }
 
         private void tsbCopySelected_Click(object sender, EventArgs e)

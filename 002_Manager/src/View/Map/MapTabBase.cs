@@ -15,19 +15,25 @@ namespace Manager.View.Map
     {
         protected MapTabBase()
         {
-            MapGrid = new DataGridView
-            {
-                Dock = DockStyle.Fill,
-                ReadOnly = true,
-                AllowUserToAddRows = false,
-                SelectionMode = DataGridViewSelectionMode.FullRowSelect,
-                Name = GetType().Name + "Grid"
-            };
+            MapGrid = CreateGrid();
+            MapGrid.Dock = DockStyle.Fill;
+            MapGrid.ReadOnly = true;
+            MapGrid.AllowUserToAddRows = false;
+            MapGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            MapGrid.Name = GetType().Name + "Grid";
             Dock = DockStyle.Fill;
             Controls.Add(MapGrid);
         }
 
         public DataGridView MapGrid { get; }
+
+        /// <summary>
+        /// The grid of the tab's rows; a tab with rows of its own kind gives its own grid.
+        /// </summary>
+        protected virtual DataGridView CreateGrid()
+        {
+            return new DataGridView();
+        }
 
         public GetAccountItemIdDelegate GetAccountItemId { get; set; }
 

@@ -8,9 +8,9 @@
  * and hand its id to the troops widget or the survey service.
  */
 using Manager.Common;
+using Manager.Controller.Notifications;
 using Manager.Dependency;
 using Manager.Entity.Location;
-using Manager.Entity.Units.Troops;
 using Manager.Entity.Users;
 using Manager.Entity.Users.Troops;
 using Manager.Model.Core;
@@ -18,6 +18,7 @@ using Manager.Model.Entity;
 using Manager.Services.Core;
 using Manager.Services.Zalsalin;
 using Manager.Services.Settings;
+using Manager.View.Core;
 using Manager.View.WindowSystem;
 using PureMVC.Interfaces;
 using System;
@@ -84,6 +85,25 @@ namespace Manager.View.Map
             InitData();
         }
 
+        /// <summary>
+        /// Loads the places around the account and its own locations.
+        /// </summary>
+        private void InitData()
+        {
+            InitLocations();
+            InitOwnLocations();
+        }
+
+        /// <summary>
+        /// The account's own position, which the places are searched around.
+        /// </summary>
+        private void UpdateOwnLocations()
+        {
+            Service.Loction.UpdateMainLocation(Component.Context.Account);
+        }
+
+        private int MapRadius => Tab.MapRadius;
+
         private void InitDataHandler(object sender, ResultEventArgs<bool> e)
         {
             this.dirtyData = e.Result;
@@ -149,8 +169,7 @@ namespace Manager.View.Map
         }
         /// <summary>
         /// Copies the existing rows, updates those whose Id matches a note's Target, then appends
-        /// new rows for the other notes. For example, with existing ids 10 to 20, a note for target
-        /// 9 or 21 is skipped, and any other target is turned into a new `LocationVO` and appended.
+        /// new rows for the other notes.
         /// </summary>
         private List<LocationVO> UpdateItems(IList<LocationNote> notes, List<LocationVO> from)
         {
@@ -161,11 +180,8 @@ namespace Manager.View.Map
                 .ForEach(a =>
                 { result.First(b => b.Id == a.Target).Update(a); });
 
-            // `Min` and `Max` are taken over `result` for every note, so the bounds include rows
-            // already in the list.
             var items = notes
-                .Where(n => result.Min(q => q.Id) - 1 != n.Target
-                && result.Max(q => q.Id) + 1 != n.Target)
+                .Where(n => from.All(q => q.Id != n.Target))
                 .Select(n => LocationVO.FromItem(n))
                 .ToList();
 
@@ -319,7 +335,7 @@ namespace Manager.View.Map
 
             Component.Invoke(_ =>
             {
-                SendTroops(TroopsOrderId.Reinforecment);
+                SendTroops(TroopsOrderId.Reinforcement);
             });
         }
 
@@ -414,7 +430,7 @@ namespace Manager.View.Map
             CoreLogger.LogInfo(NAME, "Selected own lacation ID: {0}", TargetId);
             Component.Invoke(_ =>
             {
-                R.TRM.Troops.SendTroopsWidget(TroopsOrderId.Reinforecment, TargetId);
+                R.TRM.Troops.SendTroopsWidget(TroopsOrderId.Reinforcement, TargetId);
             });
         }
 

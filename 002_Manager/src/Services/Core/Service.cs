@@ -1,0 +1,14 @@
+/*
+ * The services that the map's mediators reach through one place.
+ */
+namespace Manager.Services.Core
+{
+    public static class Service
+    {
+        public static MapLocationService Loction { get; } = new MapLocationService();
+
+        public static FieldSurveyService FieldSurvey { get; } = new FieldSurveyService();
+
+        public static CoreSettings Settings { get; } = new CoreSettings();
+    }
+}

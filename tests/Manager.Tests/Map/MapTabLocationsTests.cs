@@ -1,0 +1,118 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Manager.Controller.Notifications;
+using Manager.Entity.Location;
+using Manager.Model.Entity;
+using Manager.Services.Zalsalin;
+using Manager.View.Attacks;
+using Manager.View.Map;
+using PureMVC.Interfaces;
+using PureMVC.Patterns.Facade;
+using PureMVC.Patterns.Mediator;
+using Xunit;
+
+namespace Manager.Tests.Map
+{
+    [Collection("Program")]
+    public class MapTabLocationsTests
+    {
+        /// <summary>Signs alice in, opens the map window from the main menu and shows the locations tab.</summary>
+        private static MapTabLocations OpenLocations(ProgramRun run)
+        {
+            var alice = run.Form.GridSource.Cast<AccountItem>().Single(a => a.Login == "alice");
+            run.Wait(run.Mediator.SignIn(new[] { alice }).ToArray());
+            var windows = (ToolStripMenuItem)run.Form.Controls.OfType<MenuStrip>().Single().Items[1];
+            windows.DropDownItems["miMap"].PerformClick();
+            run.Wait();
+            var form = Application.OpenForms.OfType<MapForm>().Single();
+            var tabs = (TabControl)form.Controls.Find("tabControl", true).Single();
+            tabs.SelectedTab = tabs.TabPages["tabPageLocations"];
+            run.Wait();
+            return (MapTabLocations)form.Controls.Find("mapLocations", true).Single();
+        }
+
+        private static int[] Rows(DataGridView grid, System.Func<object, int> id) =>
+            grid.Rows.Cast<DataGridViewRow>().Select(r => id(r.DataBoundItem)).ToArray();
+
+        private static void Select(DataGridView grid, int index)
+        {
+            grid.ClearSelection();
+            grid.Rows[index].Selected = true;
+        }
+
+        [Fact]
+        public void TheTabListsTheFreePlacesAroundTheAccountWithTheIndicatorAndItsOwnLocations()
+        {
+            using (var run = new ProgramRun(ProgramRun.SampleAccounts))
+            {
+                var tab = OpenLocations(run);
+                Assert.Equal(new[] { 502, 501 }, Rows(tab.MapGrid, r => ((LocationVO)r).Id));
+                Assert.Equal("Oocupied by Bob", tab.MapIndicator.Message);
+                Assert.Equal("No own units", tab.MapIndicator.Caption);
+                Assert.Matches(@"^Found: \d\d:\d\d:\d\d$", tab.MapIndicator.Info);
+                Assert.Equal(new[] { 503 }, Rows(tab.OwnLocationsGrid, l => ((Location)l).Id));
+
+                ZalsalinCore.Current.IsZalsalin = true;
+                try
+                {
+                    tab.UpdateGrid();
+                    Assert.Equal(new[] { 502 }, Rows(tab.MapGrid, r => ((LocationVO)r).Id));
+                }
+                finally
+                {
+                    ZalsalinCore.Current.IsZalsalin = false;
+                }
+                tab.FindForm().Close();
+            }
+        }
+
+        private class Veto : Mediator
+        {
+            public Veto() : base("Veto") { }
+            public override IEnumerable<string> ListNotificationInterests => new[] { string.Format(NotificationNames.RESOURCES_QUERY_DECISION_FOR_RESOURCES_LOCATION, 503) };
+            public override void HandleNotification(INotification notification) => Manager.View.WindowSystem.Messenger.Answer(notification, false);
+        }
+
+        [Fact]
+        public void CollectingAnOwnLocationsResourcesAddsThemToTheAccountUnlessAListenerVetoes()
+        {
+            using (var run = new ProgramRun(ProgramRun.SampleAccounts))
+            {
+                var tab = OpenLocations(run);
+                var alice = run.Form.GridSource.Cast<AccountItem>().Single(a => a.Login == "alice");
+                Select(tab.OwnLocationsGrid, 0);
+                var collect = tab.OwnLocationsGrid.ContextMenuStrip.Items["miCollectResources"];
+
+                Facade.Instance.RegisterMediator(new Veto());
+                collect.PerformClick();
+                Assert.Equal(3000, alice.Resources.Uranium);
+
+                Facade.Instance.RemoveMediator("Veto");
+                collect.PerformClick();
+                Assert.Equal(4000, alice.Resources.Uranium);
+                tab.FindForm().Close();
+            }
+        }
+
+        [Fact]
+        public void OrdersOpenTheSendTroopsWindowAndColumnChangesAreSaved()
+        {
+            using (var run = new ProgramRun(ProgramRun.SampleAccounts))
+            {
+                var tab = OpenLocations(run);
+                Select(tab.MapGrid, 1);
+                tab.MapGrid.ContextMenuStrip.Items["miScout"].PerformClick();
+                run.Wait();
+                var send = Application.OpenForms.OfType<SendTroopsForm>().Single();
+                send.Close();
+                Assert.Equal(Manager.Entity.Users.Troops.TroopsOrderId.Intelligence, send.TroopsType);
+
+                tab.MapGrid.ColumnsMenu().Items["Revision"].PerformClick();
+                var columns = Manager.Dependency.DependencyResolver.Resolve<Manager.Services.Settings.ISettingsService>().Settings.Main.MapColumns;
+                Assert.StartsWith("ID,SegmentId,TypeId,", columns);
+                tab.FindForm().Close();
+            }
+        }
+    }
+}
