@@ -123,6 +123,43 @@ namespace Manager.Tests.Map
         }
 
         [Fact]
+        public void TheAutoScanDialogOffersTheSectorsMarksAndOkReturnsTheChoice()
+        {
+            using (var run = new ProgramRun(ProgramRun.SampleAccounts))
+            {
+                var form = OpenMap(run);
+                Tool(form, "tsbUpdate").PerformClick();
+                var timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<Manager.View.Attacks.AutoScanQuestionForm>().SingleOrDefault();
+                    if (dialog == null)
+                        return;
+                    timer.Stop();
+                    var marks = Find<CheckedListBox>(dialog, "clbSelectedMarks");
+                    Assert.Equal(new[] { "farm", "scout" }, marks.Items.Cast<MarkEntity>().Select(m => m.Name));
+                    Find<RadioButton>(dialog, "rbMarksSelected").Checked = true;
+                    marks.SetItemChecked(1, true);
+                    dialog.ReconDronsCount = 5;
+                    dialog.PauseSec = 60;
+                    dialog.UseBunkerTroops = true;
+                    dialog.Troops[0].Count = 3;
+                    Find<Button>(dialog, "btScan").PerformClick();
+                };
+                timer.Start();
+                Tool(form, "tsbAutoScanQuestion").PerformClick();
+
+                var choice = ((MapFormMediator)PureMVC.Patterns.Facade.Facade.Instance.RetrieveMediator(MapFormMediator.NAME)).AutoScan;
+                Assert.True(choice.SourceMap && choice.MarksSelected && choice.UseBunkerTroops);
+                Assert.Equal("scout", choice.SelectedMarks.Single().Name);
+                Assert.Equal(new[] { 5, 60 }, new[] { choice.ReconDronsCount, choice.PauseSec });
+                Assert.Equal(3, choice.SelectedTroops.Single().Count);
+                Assert.True(((ToolStripButton)Tool(form, "tsbAutoScanQuestion")).Checked);
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void OkOnAnEmptyFilterLeavesOneBlankCondition()
         {
             using (var run = new ProgramRun(null))

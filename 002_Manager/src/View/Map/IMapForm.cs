@@ -46,6 +46,8 @@ namespace Manager.View.Map
 
         event ResultEventHandler<bool> SaveHistoryClick;
 
+        MapTabSectors TabSectors { get; }
+
         MapTabLocations TabLocations { get; }
 
         MapTabLocations MapTabLocations { get; }

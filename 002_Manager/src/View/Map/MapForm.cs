@@ -616,6 +616,8 @@ namespace Manager.View.Map
             }
         }
 
+        public MapTabSectors TabSectors => mapSectors;
+
         public MapTabLocations TabLocations => mapLocations;
 
         public MapTabLocations MapTabLocations => mapLocations;

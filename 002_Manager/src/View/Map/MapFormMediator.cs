@@ -8,9 +8,13 @@
  */
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
 using Manager.Common;
 using Manager.Model.Entity;
 using Manager.Model.Games;
+using Manager.View.Attacks;
+using Manager.View.CustomControls;
 using Manager.View.WindowSystem;
 using Manager.Entity;
 using Manager.Model.Services;
@@ -42,6 +46,7 @@ namespace Manager.View.Map
                 Component.Load += new EventHandler(ComponentLoad);
                 Component.AccountsSelectedIndexChanged += new EventHandler(AccountsSelectedIndexChanged);
                 Component.SaveHistoryClick += new ResultEventHandler<Boolean>(SaveHistoryClick);
+                Component.AutoScanQuestion += new EventHandler(AutoScanQuestion);
                 RefreshAccounts();
                 RefreshSaveHistoryInfo();
             }
@@ -239,6 +244,31 @@ namespace Manager.View.Map
             catch (Exception ex)
             {
             }
+        }
+
+        /// <summary>
+        /// The auto-scan's settings that OK last returned: where the sectors come from, which
+        /// marks, how many drones, the pause between scans and the scouts.
+        /// </summary>
+        public AutoScanQuestionForm AutoScan { get; private set; }
+
+        /// <summary>
+        /// Offers the marks of the sectors tab's sectors and every troop kind for the scouts; OK
+        /// keeps the answer and checks the auto-scan button.
+        /// </summary>
+        private void AutoScanQuestion(object sender, EventArgs e)
+        {
+            var marks = Component.TabSectors.Sectors.Select(s => s.Marks).Where(m => !string.IsNullOrEmpty(m)).Distinct()
+                .Select((m, i) => new MarkEntity(i + 1, m, i)).ToList();
+            var form = new AutoScanQuestionForm
+            {
+                Marks = marks,
+                Troops = Model.Entity.Enums.TroopsVOList.Select(t => new TroopsTypeSelectControl.QueueItem { Troops = t }).ToList()
+            };
+            if (form.ShowDialog((IWin32Window)Component) != DialogResult.OK)
+                return;
+            AutoScan = form;
+            Component.EnableAutoScan(true);
         }
 
         /// <summary>
