@@ -34,6 +34,36 @@ namespace Manager.Entity.Units
         /// </summary>
         public int BeginTargetId => TargetUserID;
 
+        /// <summary>
+        /// Scouts when the unit went on a scouting order.
+        /// </summary>
+        public UnitType Type => TroopsPayload?.Order == Manager.Entity.Users.Troops.TroopsOrderId.Intelligence ? UnitType.Scout : UnitType.Troops;
+
+        public bool IsFarmer => TroopsPayload?.Order == Manager.Entity.Users.Troops.TroopsOrderId.Robbery;
+
+        /// <summary>
+        /// On its way to the target.
+        /// </summary>
+        public bool IsMarchSoldier => StateMovingForward != null && StateInTargetSector == null;
+
+        /// <summary>
+        /// On its way back from the target.
+        /// </summary>
+        public bool IsReturning => StatePendingArrival != null;
+
+        public string[] GetHeader()
+        {
+            return new[] { "Id", "Owner", "Target", "Order" };
+        }
+
+        /// <summary>
+        /// The unit as a line of the CSV export, in GetHeader's order.
+        /// </summary>
+        public string ToCsv()
+        {
+            return string.Join(";", Id, OwnerUserID, TargetUserID, TroopsPayload?.Order);
+        }
+
         [DataMember(Name = "ss")]
         public UnitStateInSector StateInTargetSector { get; set; }
 

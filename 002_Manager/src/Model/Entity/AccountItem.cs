@@ -194,6 +194,8 @@ namespace Manager.Model.Entity
 
         public int Id => ID;
 
+        public AccountLicence License => new AccountLicence(SocialProfileID);
+
         #endregion
 
         #region Commands

@@ -6,7 +6,10 @@
  * UnitsView raises PropertyChanged, through Dispatch.
  */
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
+using Manager.Entity.Units;
 using System.Reflection;
 
 namespace Manager.Model.Entity
@@ -114,6 +117,36 @@ namespace Manager.Model.Entity
             set { _influenceByTechnologies = value; }
         }
 
+        public int Id => ID;
+
+        public Manager.Entity.Map.MapPos Coordinates => new Manager.Entity.Map.MapPos { X = X, Y = Y };
+
+        /// <summary>
+        /// The alliance that occupies the city; empty when it is free.
+        /// </summary>
+        public string Occupation => OccupantAllianceName;
+
+        public string WarningTimeString => TimeDowngradeDateTime.ToString("HH:mm:ss");
+
+        public DateTime TimeAbandonDateTime { get; set; }
+
+        public string AbandonTimeString => TimeAbandonDateTime.ToString("HH:mm:ss");
+
+        /// <summary>
+        /// The row's place in the grid (CoreUtility.ArrangeListItemsIndex).
+        /// </summary>
+        public int Index { get; set; }
+
+        /// <summary>
+        /// Set while an order menu is open on the row.
+        /// </summary>
+        public bool IsBusy { get; set; }
+
+        /// <summary>
+        /// The units of the account last loaded (CoreCache) that stand at the city.
+        /// </summary>
+        public List<Unit> Units => (Manager.Model.Core.CoreCache.Current.TroopsItem?.Units ?? new List<Unit>()).Where(u => u.BeginTargetId == ID).ToList();
+
         public int X { get { return _x; } set { _x = value; } }
         public int Y { get { return _y; } set { _y = value; } }
         public double Distance { get { return _distance; } set { _distance = value; } }
@@ -161,6 +194,30 @@ namespace Manager.Model.Entity
                 TimeDowngrade = note.AllianceCityInfo.TimeDowngrade,
                 TimeDowngradeDateTime = Manager.Entity.Game.GameTimeConverter.Instance.FromGameSeconds(note.AllianceCityInfo.TimeDowngrade)
             };
+        }
+
+        /// <summary>
+        /// Create, with the note's occupant alliance, distance and abandon time.
+        /// </summary>
+        public static MapAllianceCityVO FromItem(Manager.Entity.Location.LocationNote note)
+        {
+            var vo = Create(note);
+            vo.OccupantAllianceId = note.OccupantAllianceId;
+            vo.OccupantAllianceName = note.OccupantAllianceName;
+            vo.Distance = note.Distance;
+            vo.TimeAbandonDateTime = Manager.Entity.Game.GameTimeConverter.Instance.FromGameSeconds(note.AllianceCityInfo.TimeAbandon);
+            return vo;
+        }
+
+        /// <summary>
+        /// Takes the note's values into this row, keeping its place in the grid.
+        /// </summary>
+        public void Update(Manager.Entity.Location.LocationNote note)
+        {
+            var view = FromItem(note);
+            foreach (var property in typeof(MapAllianceCityVO).GetProperties())
+                if (property.CanWrite && property.Name != nameof(Index) && property.Name != nameof(IsBusy) && property.Name != nameof(UnitsView))
+                    property.SetValue(this, property.GetValue(view));
         }
 
         /// <summary>

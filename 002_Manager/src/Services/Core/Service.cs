@@ -10,5 +10,7 @@ namespace Manager.Services.Core
         public static FieldSurveyService FieldSurvey { get; } = new FieldSurveyService();
 
         public static CoreSettings Settings { get; } = new CoreSettings();
+
+        public static DialogService Dialog { get; } = new DialogService();
     }
 }

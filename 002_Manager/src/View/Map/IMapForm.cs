@@ -50,6 +50,10 @@ namespace Manager.View.Map
 
         MapTabLocations TabLocations { get; }
 
+        MapTabAllianceCity TabAllianceCity { get; }
+
+        MapTabAllianceCity MapTabAllianceCity { get; }
+
         MapTabLocations MapTabLocations { get; }
 
         /// <summary>

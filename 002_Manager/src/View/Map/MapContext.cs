@@ -19,5 +19,10 @@ namespace Manager.View.Map
         public AccountItem Account => _account();
 
         public bool ShowOnlyOwnTower { get; set; }
+
+        /// <summary>
+        /// The account's units by id.
+        /// </summary>
+        public MapUnitsContext Units => new MapUnitsContext(Account);
     }
 }

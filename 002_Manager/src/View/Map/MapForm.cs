@@ -139,6 +139,7 @@ namespace Manager.View.Map
                     IList<Type> list = new List<Type>();
                     list.Add(typeof(MapFormMediator));
                     list.Add(typeof(MapTabLocationsMediator));
+                    list.Add(typeof(MapTabAllianceCityMediator));
                     return list;
                 }
                 catch (Exception ex)
@@ -619,6 +620,10 @@ namespace Manager.View.Map
         public MapTabSectors TabSectors => mapSectors;
 
         public MapTabLocations TabLocations => mapLocations;
+
+        public MapTabAllianceCity TabAllianceCity => mapAllianceCity;
+
+        public MapTabAllianceCity MapTabAllianceCity => mapAllianceCity;
 
         public MapTabLocations MapTabLocations => mapLocations;
 

@@ -2,7 +2,6 @@ using Manager.Common;
 using Manager.Dependency;
 using Manager.Entity.Location;
 using Manager.Entity.Units;
-using Manager.Entity.Units.Troops;
 using Manager.Entity.Users;
 using Manager.Entity.Users.Troops;
 using Manager.Model.Core;
@@ -10,10 +9,12 @@ using Manager.Model.Entity;
 using Manager.Services.Core;
 using Manager.Services.Zalsalin;
 using Manager.Services.Settings;
+using Manager.View.Core;
 using Manager.View.WindowSystem;
 using PureMVC.Interfaces;
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 
 namespace Manager.View.Map
@@ -68,6 +69,36 @@ namespace Manager.View.Map
         private void ComponentLoad(object sender, EventArgs e)
         {
             InitData();
+        }
+
+        /// <summary>
+        /// Loads the cities around the account and its own alliance city.
+        /// </summary>
+        private void InitData()
+        {
+            InitMapTowers();
+            InitOwnAllianceCity();
+        }
+
+        /// <summary>
+        /// The account's own position, which the cities are searched around.
+        /// </summary>
+        private void UpdateOwnLocations()
+        {
+            Service.Loction.UpdateMainLocation(Component.Context.Account);
+        }
+
+        private int MapRadius => Tab.MapRadius;
+
+        /// <summary>
+        /// The folder beside the program that the CSV exports are written to.
+        /// </summary>
+        public static string ExportFolder => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Export");
+
+        private void DownloadCSV(string csv, string fileName)
+        {
+            Directory.CreateDirectory(ExportFolder);
+            File.WriteAllText(Path.Combine(ExportFolder, fileName), csv);
         }
 
         private void InitDataHandler(object sender, ResultEventArgs<bool> e)
@@ -146,8 +177,7 @@ namespace Manager.View.Map
             { result.First(b => b.Id == a.Target).Update(a); });
 
             var items = notes
-                .Where(n => result.Min(q => q.Id) - 1 != n.Target
-                && result.Max(q => q.Id) + 1 != n.Target
+                .Where(n => from.All(q => q.Id != n.Target)
                 && n.Title != null)
                 .Select(n => MapAllianceCityVO.FromItem(n))
                 .ToList();
@@ -279,7 +309,7 @@ namespace Manager.View.Map
             {
                 Tab.SelectedLocations[0].IsBusy = true;
 
-                SendTroops(TroopsOrderId.Reinforecment, Tab.SelectedLocations[0].Id);
+                SendTroops(TroopsOrderId.Reinforcement, Tab.SelectedLocations[0].Id);
             });
 
         }
@@ -388,7 +418,7 @@ namespace Manager.View.Map
             Component.Invoke(_ =>
             {
                 Tab.OwnSelectedLocations[0].IsBusy = true;
-                SendTroops(TroopsOrderId.Reinforecment, Tab.OwnSelectedLocations[0].Id);
+                SendTroops(TroopsOrderId.Reinforcement, Tab.OwnSelectedLocations[0].Id);
             });
 
         }
@@ -404,7 +434,7 @@ namespace Manager.View.Map
             {
                 string csv = String.Empty;
 
-                switch (e.Result)
+                switch (e.Result.Kind)
                 {
                     case MapTowerExportModel.Selected_Tower_User:
                         if (Component.MapTabAllianceCity.SelectedLocations.Length == 0)

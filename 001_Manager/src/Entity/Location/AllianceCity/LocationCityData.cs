@@ -21,5 +21,11 @@ namespace Manager.Entity.Location.AllianceCity {
 
         [DataMember(Name = "t")] 
         public double InfluenceByTechnologies { get; set; }
+
+        /// <summary>
+        /// When the city is abandoned (game seconds).
+        /// </summary>
+        [DataMember(Name = "a")]
+        public double TimeAbandon { get; set; }
     }
 }

@@ -1,0 +1,65 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Manager.Entity.Units;
+using Manager.Entity.Units.Payloads;
+using Manager.Entity.Users.Troops;
+using Manager.Model.Entity;
+using Manager.View.Map;
+using Xunit;
+
+namespace Manager.Tests.Map
+{
+    [Collection("Program")]
+    public class MapTabAllianceCityTests
+    {
+        /// <summary>Signs alice and bob in, opens the map window from the main menu and shows the alliance city tab.</summary>
+        private static MapTabAllianceCity OpenAllianceCity(ProgramRun run)
+        {
+            run.Wait(run.Mediator.SignIn(run.Form.GridSource.Cast<AccountItem>().Where(a => a.Enabled).ToArray()).ToArray());
+            var windows = (ToolStripMenuItem)run.Form.Controls.OfType<MenuStrip>().Single().Items[1];
+            windows.DropDownItems["miMap"].PerformClick();
+            run.Wait();
+            var form = Application.OpenForms.OfType<MapForm>().Single();
+            var tabs = (TabControl)form.Controls.Find("tabControl", true).Single();
+            tabs.SelectedTab = tabs.TabPages["tabPageAllianceCity"];
+            run.Wait();
+            return (MapTabAllianceCity)form.Controls.Find("mapAllianceCity", true).Single();
+        }
+
+        private static Unit Unit(long id, int target, TroopsOrderId order) =>
+            new Unit { Id = id, OwnerUserID = 101, TargetUserID = target, TroopsPayload = new TroopsPayload { Order = order } };
+
+        private static int[] Rows(MapTabAllianceCity tab) =>
+            ((DataGridView)tab.MapGrid).Rows.Cast<DataGridViewRow>().Select(r => ((MapAllianceCityVO)r.DataBoundItem).Id).ToArray();
+
+        [Fact]
+        public void TheTabListsTheOwnCityAndTheCitiesAroundWithATowerUsersTroopsAndExportsThem()
+        {
+            using (var run = new ProgramRun(ProgramRun.SampleAccounts))
+            {
+                var tab = OpenAllianceCity(run);
+                Assert.Equal(new[] { 507, 510, 509 }, Rows(tab));
+                Assert.Equal("Current place is unknown.\r\nScan map to continue", tab.MapIndicator.Caption);
+                Assert.Equal("xx:xx:xx Warning Time, xx:xx:xx Abandon Time", tab.MapIndicator.Info);
+
+                var alice = run.Form.GridSource.Cast<AccountItem>().Single(a => a.Login == "alice");
+                alice.Units = new List<Unit> { Unit(1, 510, TroopsOrderId.Attack), Unit(2, 510, TroopsOrderId.Intelligence), Unit(3, 507, TroopsOrderId.Reinforcement) };
+                var users = (ComboBox)tab.Controls.Find("cmbTowerUser", true).Single();
+                users.SelectedIndex = 1;
+                users.SelectedIndex = 0;
+                Assert.Equal(new object[] { "1 / 1", "0 / 0" }, tab.MapGrid.Lines.Skip(1).Select(l => l.Items[MapAllianceCityGrid.Troops]));
+
+                ((CheckBox)tab.Controls.Find("chkOwnUnitsOnly", true).Single()).Checked = true;
+                Assert.Equal(new[] { 507, 510 }, Rows(tab));
+
+                var export = (ToolStripDropDownButton)((ToolStrip)tab.Controls.Find("tsExport", true).Single()).Items["tsbExport"];
+                export.DropDownItems["miAll_Trained_Troops"].PerformClick();
+                var lines = File.ReadAllLines(Path.Combine(MapTabAllianceCityMediator.ExportFolder, "all_trained_troops.csv"));
+                Assert.Equal(new[] { "Id;Owner;Target;Order", "1;101;510;Attack", "2;101;510;Intelligence", "3;101;507;Reinforcement" }, lines);
+                tab.FindForm().Close();
+            }
+        }
+    }
+}
