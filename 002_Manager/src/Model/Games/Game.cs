@@ -91,6 +91,19 @@ namespace Manager.Model.Games
                     return "Мобилизаторы";
                 case Names.TROOPS_SUPPORT_TYPE_NAME_SHORT:
                     return "Смена";
+                // The map window's tabs
+                case Names.COMPONENT_MAP_TABSECTORS_NAME:
+                    return "Секторы";
+                case Names.COMPONENT_MAP_TABRAIDLOCATION_NAME:
+                    return "Рейды";
+                case Names.COMPONENT_MAP_TABLOCATION_NAME:
+                    return "Локации";
+                case Names.COMPONENT_MAP_TABSTORAGE_NAME:
+                    return "Склады";
+                case Names.COMPONENT_MAP_TABTOWERS_NAME:
+                    return "Башни";
+                case Names.COMPONENT_MAP_TABALLIANCECITY_NAME:
+                    return "Город альянса";
                 default:
                     return "";
             }
