@@ -159,6 +159,49 @@ namespace Manager.Tests.Map
             }
         }
 
+        /// <summary>Answers the next file dialog with the path (Mono's dialog is a form of its own).</summary>
+        private static void AnswerFileDialog(string path)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().FullName.StartsWith("System.Windows.Forms.CommonDialog"));
+                if (dialog == null)
+                    return;
+                timer.Stop();
+                dialog.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && !c.Text.Contains("*")).Text = path;
+                dialog.Controls.OfType<Button>().Single(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+            };
+            timer.Start();
+        }
+
+        [Fact]
+        public void AFilterSavedToAFlt2FileOpensAgain()
+        {
+            var path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.Guid.NewGuid() + ".flt2");
+            using (var run = new ProgramRun(null))
+            {
+                var filter = new MapFilterGroup();
+                filter.Items.Add(new MapFilterItem { Type = new MapFilterItemFieldLevel(), Comparator = new MapFilterItemLogicMore(), Value = { Expression = "11" } });
+                using (var editor = new MapEditFilterForm { Filter = filter })
+                {
+                    editor.Show();
+                    AnswerFileDialog(path);
+                    editor.Controls.OfType<ToolStrip>().Single().Items[1].PerformClick();
+                }
+                Assert.Contains("11", Manager.Compression.ZipDecompress.CUnZip(System.Convert.FromBase64String(System.IO.File.ReadAllText(path))));
+                using (var editor = new MapEditFilterForm { Filter = new MapFilterGroup() })
+                {
+                    editor.Show();
+                    AnswerFileDialog(path);
+                    editor.Controls.OfType<ToolStrip>().Single().Items[0].PerformClick();
+                    editor.Controls.OfType<Button>().Single(b => b.Text == "Ok").PerformClick();
+                    Assert.Equal(filter.ToString(), editor.Filter.ToString());
+                }
+                System.IO.File.Delete(path);
+            }
+        }
+
         [Fact]
         public void OkOnAnEmptyFilterLeavesOneBlankCondition()
         {
