@@ -1,5 +1,6 @@
 /*
- * The game server stand-in's locations (seed.locations.json): the places at the map positions
+ * The game server stand-in's locations (seed.locations.json), villages with the troops kept and
+ * the units at them among them: the places at the map positions
  * asked for ("map/locations"), the signed-in user's own locations ("own-locations"), the position
  * of a user's sector or of a location ("location-position"), and collecting an own mine's
  * resources ("collect-mine-resources": up to the mine's limit moves into the user's resources).
@@ -81,7 +82,10 @@ namespace GameServer
                 ["l"] = location["l"],
                 ["ti"] = location["ti"],
                 ["ss"] = location["ss"] ?? false,
-                ["rw"] = location["rw"]
+                ["rw"] = location["rw"],
+                ["y"] = location["y"],
+                ["st"] = location["st"] ?? new JArray(),
+                ["su"] = location["su"] ?? new JArray()
             };
         }
     }

@@ -13,5 +13,7 @@ namespace Manager.Common
         }
 
         public T Result { get; }
+
+        public T Data => Result;
     }
 }

@@ -47,7 +47,7 @@ namespace Manager.Tests.Map
             using (var run = new ProgramRun(ProgramRun.SampleAccounts))
             {
                 var tab = OpenLocations(run);
-                Assert.Equal(new[] { 502, 510, 501, 509 }, Rows(tab.MapGrid, r => ((LocationVO)r).Id));
+                Assert.Equal(new[] { 502, 512, 513, 510, 501, 511, 509 }, Rows(tab.MapGrid, r => ((LocationVO)r).Id));
                 Assert.Equal("Oocupied by Bob", tab.MapIndicator.Message);
                 Assert.Equal("No own units", tab.MapIndicator.Caption);
                 Assert.Matches(@"^Found: \d\d:\d\d:\d\d$", tab.MapIndicator.Info);
@@ -57,7 +57,7 @@ namespace Manager.Tests.Map
                 try
                 {
                     tab.UpdateGrid();
-                    Assert.Equal(new[] { 502, 510 }, Rows(tab.MapGrid, r => ((LocationVO)r).Id));
+                    Assert.Equal(new[] { 502, 512, 513, 510 }, Rows(tab.MapGrid, r => ((LocationVO)r).Id));
                 }
                 finally
                 {

@@ -33,6 +33,8 @@ namespace Manager.Entity.Location
 
         public Manager.Entity.Map.MapPos Coordinate => LocationGameData?.MapPos;
 
+        public Manager.Entity.Map.MapPos Position => Coordinate;
+
         /// <summary>
         /// Set while the map window has an order menu open on the location.
         /// </summary>

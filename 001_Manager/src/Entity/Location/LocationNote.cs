@@ -80,6 +80,38 @@ namespace Manager.Entity.Location {
         public bool IsOwn() { return Own; }
 
         /// <summary>
+        /// The kind of place the location is.
+        /// </summary>
+        [DataMember(Name = "y")]
+        public LocationType LocationType { get; set; }
+
+        /// <summary>
+        /// The troops that each user (by id) keeps at the location.
+        /// </summary>
+        [DataMember(Name = "st")]
+        public System.Collections.Generic.Dictionary<string, Manager.Entity.Users.Troops.Troops> StorageTroops { get; set; }
+
+        /// <summary>
+        /// The units at the location.
+        /// </summary>
+        [DataMember(Name = "su")]
+        public System.Collections.Generic.List<Manager.Entity.Units.Unit> Units { get; set; } = new System.Collections.Generic.List<Manager.Entity.Units.Unit>();
+
+        /// <summary>
+        /// The units sent at the location.
+        /// </summary>
+        public System.Collections.Generic.List<Manager.Entity.Units.Unit> Attack => Units;
+
+        public int Id => ID;
+
+        public Manager.Entity.Map.MapPos Position => MapPos;
+
+        /// <summary>
+        /// The account's own troops at the location, set by the client.
+        /// </summary>
+        public Manager.Entity.Users.Troops.Troops Troops { get; set; }
+
+        /// <summary>
         /// The stop time is TimeFound plus the lifetime converted from days to milliseconds. For
         /// example, 3 days gives TimeFound + 259,200,000. The result is 0 when there is no mine
         /// info.

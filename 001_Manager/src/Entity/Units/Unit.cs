@@ -39,6 +39,9 @@ namespace Manager.Entity.Units
         /// </summary>
         public UnitType Type => TroopsPayload?.Order == Manager.Entity.Users.Troops.TroopsOrderId.Intelligence ? UnitType.Scout : UnitType.Troops;
 
+        public Manager.Entity.Global.Events.AttackType AttackType => TroopsPayload?.Order == Manager.Entity.Users.Troops.TroopsOrderId.Occupation
+            ? Manager.Entity.Global.Events.AttackType.OccupationAttack : Manager.Entity.Global.Events.AttackType.Attack;
+
         public bool IsFarmer => TroopsPayload?.Order == Manager.Entity.Users.Troops.TroopsOrderId.Robbery;
 
         /// <summary>

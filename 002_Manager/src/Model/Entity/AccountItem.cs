@@ -196,6 +196,22 @@ namespace Manager.Model.Entity
 
         public AccountLicence License => new AccountLicence(SocialProfileID);
 
+        /// <summary>
+        /// The user's id as the storages' troops are kept under it.
+        /// </summary>
+        public string Uuid => UserId.ToString();
+
+        /// <summary>
+        /// The account's own locations, as last loaded from the game server.
+        /// </summary>
+        public List<Manager.Entity.Location.Location> Castles
+        {
+            get { return _castles ?? (_castles = new List<Manager.Entity.Location.Location>()); }
+            set { _castles = value; }
+        }
+
+        private List<Manager.Entity.Location.Location> _castles;
+
         #endregion
 
         #region Commands

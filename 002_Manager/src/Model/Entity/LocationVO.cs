@@ -11,7 +11,10 @@ namespace Manager.Model.Entity
 {
     using System;
     using System.ComponentModel;
+    using System.Linq;
+    using System.Windows.Forms;
     using Manager.Entity.Location;
+    using Manager.View.Components;
 
     public class LocationVO : INotifyPropertyChanged
     {
@@ -152,6 +155,70 @@ namespace Manager.Model.Entity
         {
         }
 
+        /// <summary>
+        /// A row of the storages' tab for the location note.
+        /// </summary>
+        public LocationVO(LocationNote note)
+        {
+            Update(note);
+        }
+
+        /// <summary>
+        /// The note the row shows; set by the storages' tab's constructor and Update.
+        /// </summary>
+        public LocationNote Location { get; set; }
+
+        public int PlayerId => OccupantUserId;
+
+        public ValueField<string> PlayerName { get; } = new ValueField<string> { Visible = true };
+
+        /// <summary>
+        /// The location's id, which the account's castles (own locations) are matched by.
+        /// </summary>
+        public int CastleId => ID;
+
+        public ValueField<int> ChiefServants { get; } = new ValueField<int> { Visible = true };
+
+        public ValueField<int> Servants { get; } = new ValueField<int> { Visible = true };
+
+        /// <summary>
+        /// Shown when the village cannot be captured.
+        /// </summary>
+        public ValueField<string> NoCaptureMessege { get; } = new ValueField<string> { Value = "The village cannot be captured" };
+
+        public bool HasOccupation { get; set; }
+
+        public bool IsMyLocation { get; set; }
+
+        public bool LocationNoCaptureTown { get; set; }
+
+        /// <summary>
+        /// The storages' tab's menus of a village by its owner (the items name the orders).
+        /// </summary>
+        public static ContextMenuStrip WildVillageMenuStrip { get; } = Strip("cmsWildVillage", "Attack", "Occupy", "Scout");
+
+        public static ContextMenuStrip MyVillageMenuStrip { get; } = Strip("cmsMyVillage", "Reinforce", "Return");
+
+        public static ContextMenuStrip FriendlyMenuStrip { get; } = Strip("cmsFriendlyVillage", "Reinforce", "Scout");
+
+        public static ContextMenuStrip NeighbourVillageMenuStrip { get; } = Strip("cmsNeighbourVillage", "Attack", "Occupy", "Scout", "Reinforce");
+
+        private static ContextMenuStrip Strip(string name, params string[] orders)
+        {
+            var strip = new ContextMenuStrip { Name = name };
+            foreach (var order in orders)
+                strip.Items.Add(new ToolStripMenuItem(order) { Name = "mi" + order });
+            return strip;
+        }
+
+        /// <summary>
+        /// Takes the other row's note and values, keeping this row.
+        /// </summary>
+        public void Update(LocationVO other)
+        {
+            Update(other.Location);
+        }
+
         public static LocationVO FromItem(LocationNote note)
         {
             return Create(note);
@@ -164,9 +231,16 @@ namespace Manager.Model.Entity
         {
             var view = Create(note);
             foreach (var property in typeof(LocationVO).GetProperties())
-                if (property.CanWrite && property.Name != nameof(IsBusy))
+                if (property.CanWrite && !Kept.Contains(property.Name))
                     property.SetValue(this, property.GetValue(view));
+            Location = note;
+            PlayerName.Value = note.OccupantUserName;
         }
+
+        /// <summary>
+        /// The row's own state, which a note does not change.
+        /// </summary>
+        private static readonly string[] Kept = { nameof(IsBusy), nameof(Location), nameof(HasOccupation), nameof(IsMyLocation), nameof(LocationNoCaptureTown) };
 
         /// <summary>
         /// Raises one PropertyChanged event per name, in the order given, each with this object as

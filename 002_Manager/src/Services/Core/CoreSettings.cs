@@ -1,5 +1,6 @@
 /*
- * Writes one of the main settings by its name (SettingNames).
+ * Writes one of the main settings by its name (SettingNames); a change of the map grids' columns
+ * is announced through the settings service.
  */
 using Manager.Dependency;
 using Manager.Model.Entity;
@@ -11,8 +12,10 @@ namespace Manager.Services.Core
     {
         public void Set(string name, string value)
         {
-            var settings = DependencyResolver.Resolve<ISettingsService>().Settings.Main;
-            typeof(MainSettingsEntity).GetProperty(name).SetValue(settings, value);
+            var service = DependencyResolver.Resolve<ISettingsService>();
+            typeof(MainSettingsEntity).GetProperty(name).SetValue(service.Settings.Main, value);
+            if (name == SettingNames.MapColumns)
+                service.OnGridColumnsVisibilityChanged();
         }
     }
 }

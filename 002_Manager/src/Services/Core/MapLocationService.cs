@@ -1,7 +1,7 @@
 /*
  * The locations of the game's map for the map's tabs, from the game server: the places around a
  * position (with their distance from it and whether the account occupies them), the account's
- * own locations and alliance city, and the account's own position.
+ * own locations (kept as its castles) and alliance city, and the account's own position.
  */
 using System;
 using System.Collections.Generic;
@@ -63,7 +63,7 @@ namespace Manager.Services.Core
             var account = Account(accountId);
             if (account == null)
                 return new List<Location>();
-            return Client.Send<GetOwnLocationsResponse>("own-locations", new GetOwnLocationsRequest(), account)?.Locations ?? new List<Location>();
+            return account.Castles = Client.Send<GetOwnLocationsResponse>("own-locations", new GetOwnLocationsRequest(), account)?.Locations ?? new List<Location>();
         }
 
         /// <summary>

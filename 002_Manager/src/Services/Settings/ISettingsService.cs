@@ -42,5 +42,12 @@ namespace Manager.Services.Settings
         /// <param name="accounts">List of accounts to save</param>
         /// <param name="socialNetworkPrefix">Social network prefix for account identification</param>
         void SaveAll(bool forceSaveBackup, IList<AccountItem> accounts, string socialNetworkPrefix);
+
+        /// <summary>
+        /// Raised when the grids' saved columns change (OnGridColumnsVisibilityChanged).
+        /// </summary>
+        event System.EventHandler GridColumnsVisibilityChanged;
+
+        void OnGridColumnsVisibilityChanged();
     }
 }

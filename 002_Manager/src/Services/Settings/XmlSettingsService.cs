@@ -374,5 +374,12 @@ namespace Manager.Services.Settings
         }
 
         #endregion
+
+        public event System.EventHandler GridColumnsVisibilityChanged;
+
+        public void OnGridColumnsVisibilityChanged()
+        {
+            GridColumnsVisibilityChanged?.Invoke(this, System.EventArgs.Empty);
+        }
     }
 }

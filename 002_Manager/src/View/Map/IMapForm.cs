@@ -50,6 +50,21 @@ namespace Manager.View.Map
 
         MapTabLocations TabLocations { get; }
 
+        /// <summary>
+        /// The window's Load.
+        /// </summary>
+        event EventHandler ComponentLoad;
+
+        /// <summary>
+        /// The storages tab's grid.
+        /// </summary>
+        System.Windows.Forms.DataGridView Grid { get; }
+
+        /// <summary>
+        /// Puts the storages tab in the window, in place of the one there.
+        /// </summary>
+        void AddTab(MapTabStorage tab);
+
         MapTabAllianceCity TabAllianceCity { get; }
 
         MapTabAllianceCity MapTabAllianceCity { get; }

@@ -140,6 +140,7 @@ namespace Manager.View.Map
                     list.Add(typeof(MapFormMediator));
                     list.Add(typeof(MapTabLocationsMediator));
                     list.Add(typeof(MapTabAllianceCityMediator));
+                    list.Add(typeof(MapTabStorageMediator));
                     return list;
                 }
                 catch (Exception ex)
@@ -620,6 +621,22 @@ namespace Manager.View.Map
         public MapTabSectors TabSectors => mapSectors;
 
         public MapTabLocations TabLocations => mapLocations;
+
+        public event EventHandler ComponentLoad
+        {
+            add { Load += value; }
+            remove { Load -= value; }
+        }
+
+        public DataGridView Grid => mapStorage.MapGrid;
+
+        public void AddTab(MapTabStorage tab)
+        {
+            tab.GetAccountItemId = GetAccountItemId;
+            tabPageStorage.Controls.Remove(mapStorage);
+            tabPageStorage.Controls.Add(tab);
+            mapStorage = tab;
+        }
 
         public MapTabAllianceCity TabAllianceCity => mapAllianceCity;
 

@@ -12,20 +12,21 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 using Manager.Common;
-using Manager.Common.Resources;
 using Manager.Dependency;
 using Manager.Entity.Global.Events;
 using Manager.Entity.Location;
+using Manager.Entity.Units;
 using Manager.Entity.Users.Troops;
+using Manager.Model;
 using Manager.Model.Entity;
+using Manager.Model.Senders;
+using Manager.Services.Core;
 using Manager.Services.Game.Map;
 using Manager.Services.Game.Storages;
-using Manager.Services.Game.System;
 using Manager.Services.Game.Troops;
 using Manager.Services.Settings;
-using Manager.Services.Signalr;
-using Manager.View.Components;
 using Manager.View.Core;
 using Manager.View.WindowSystem;
 using Core.Localisation;
@@ -61,6 +62,43 @@ namespace Manager.View.Map
         }
 
         private IMapForm Component => (IMapForm)ViewComponent;
+
+        private AccountItem SelectedAccount => Component.SelectedAccount;
+
+        private IMapService _mapService => DependencyResolver.Resolve<IMapService>();
+
+        private readonly TroopsService _troopsService = new TroopsService();
+
+        /// <summary>
+        /// The storages tab page is the one the window shows.
+        /// </summary>
+        private bool IsActiveTabPage => (_tab.Parent as TabPage)?.Parent is TabControl tabs && tabs.SelectedTab == _tab.Parent;
+
+        /// <summary>
+        /// One village at a time takes an order.
+        /// </summary>
+        private void InitMapGrid(DataGridView grid)
+        {
+            grid.MultiSelect = false;
+        }
+
+        /// <summary>
+        /// Loads the villages and the account's own locations.
+        /// </summary>
+        private void InitData()
+        {
+            InitLocations();
+            InitOwnLocations();
+        }
+
+        /// <summary>
+        /// A free village next to the account's own position.
+        /// </summary>
+        private bool CheckNeighbourVillage(LocationVO item)
+        {
+            var home = SelectedAccount?.MainLocation?.Coordinate;
+            return home != null && CoreUtility.MapDistance(home, item.Location.Position) <= 1;
+        }
 
         private MapTabStorage Tab => (MapTabStorage)_tab;
 
@@ -341,9 +379,21 @@ namespace Manager.View.Map
             SendTroops(TroopsOrderId.Intelligence);
         }
 
+        /// <summary>
+        /// Sends the order for the village the menu was opened on to the game server, with the
+        /// given troops or else all the account's troops, and reloads the villages.
+        /// </summary>
         private void SendTroops(TroopsOrderId troopsOrderId, Troops troops = null)
         {
-           
+            var village = Tab.SelectedLocation;
+            var account = SelectedAccount;
+            if (village == null || account == null)
+            {
+                return;
+            }
+            Facade.SendNotification(CommandList.SEND_TROOPS, new SendTroopsCommandSender(NAME, account.UserId, village.Location.Id, true,
+                troops ?? account.Troops, null, MapObjectTypeId.USER_OR_LOCATION, troopsOrderId, false));
+            Facade.SendNotification(MapTabPanelNotifications.StorageDataChanged);
         }
 
         /// <summary>
@@ -368,31 +418,27 @@ namespace Manager.View.Map
         private void Tab_SendReinforcement(object sender, ResultEventArgs<Location> e)
         {
             var troops = FindLocationTroops(SelectedAccount, e.Data);
-            if (troops != null && !troops.NonShip.TotalUnits.IsEmpty())
+            if (troops != null && troops.Count() > 0)
             {
+                SendTroops(TroopsOrderId.Reinforcement, troops);
             }
         }
 
         private void Tab_SendReturn(object sender, ResultEventArgs<Location> e)
         {
             var troops = FindLocationTroops(SelectedAccount, e.Data);
-            if (troops != null && !troops.NonShip.TotalUnits.IsEmpty())
+            if (troops != null && troops.Count() > 0)
             {
+                SendTroops(TroopsOrderId.Return, troops);
             }
         }
 
         /// <summary>
-        /// Picks the account's first troop group that is hiding and whose start point equals both
-        /// its target and the given location's position; returns null when none matches.
+        /// The troops that the account keeps at the given location's position.
         /// </summary>
         private Troops FindLocationTroops(AccountItem account, Location location)
         {
-            var t =
-                account.Troops.FirstOrDefault(
-                           f =>
-                           f.Status == TroopsStationType.Hiding &&
-                           f.Info.StartPoint.Equals(f.Info.TargetPosition) &&
-                           f.Info.StartPoint.Equals(location.Position));
+            var t = _storageService.StorageTroopsInLocation(location.Position.X, location.Position.Y, account.Uuid);
             return t;
         }
 
