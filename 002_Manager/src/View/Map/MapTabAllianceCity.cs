@@ -136,14 +136,6 @@ namespace Manager.View.Map
             });
         }
 
-        public void Invoke(Action<object> action)
-        {
-            if (InvokeRequired)
-                base.Invoke(action, (object)null);
-            else
-                action(null);
-        }
-
         public override void UpdateGrid()
         {
             InitDataHandler?.Invoke(this, new ResultEventArgs<bool>(true));
@@ -168,13 +160,6 @@ namespace Manager.View.Map
         private void RefreshTowerUsers()
         {
             _towerUser.DataSource = MainService.Instance.AccountService.Accounts.Where(a => a.SID != null).ToList();
-        }
-
-        private ToolStripMenuItem Item(string name, string text, Func<EventHandler> handler)
-        {
-            var item = new ToolStripMenuItem(text) { Name = name };
-            item.Click += (s, e) => handler()?.Invoke(this, EventArgs.Empty);
-            return item;
         }
     }
 }

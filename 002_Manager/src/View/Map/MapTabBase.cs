@@ -70,6 +70,27 @@ namespace Manager.View.Map
             CopyRows(MapGrid.Rows.Cast<DataGridViewRow>());
         }
 
+        /// <summary>
+        /// Runs the action on the tab's thread.
+        /// </summary>
+        public void Invoke(Action<object> action)
+        {
+            if (InvokeRequired)
+                base.Invoke(action, (object)null);
+            else
+                action(null);
+        }
+
+        /// <summary>
+        /// A menu item that raises the tab's event that the handler gives.
+        /// </summary>
+        protected ToolStripMenuItem Item(string name, string text, Func<EventHandler> handler)
+        {
+            var item = new ToolStripMenuItem(text) { Name = name };
+            item.Click += (s, e) => handler()?.Invoke(this, EventArgs.Empty);
+            return item;
+        }
+
         private void CopyRows(IEnumerable<DataGridViewRow> rows)
         {
             var columns = MapGrid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();

@@ -81,7 +81,7 @@ namespace Manager.View.Map
             set
             {
                 var rows = value.ToList();
-                Run(() =>
+                Invoke(_ =>
                 {
                     MapGrid.Results = rows;
                     MapGrid.DataSource = rows;
@@ -98,12 +98,12 @@ namespace Manager.View.Map
         /// </summary>
         public void GetOccupationInfo(List<LocationVO> items)
         {
-            Run(() => MapIndicator.Info = "Found: " + CoreCache.Current.ResourceLocationInfo);
+            Invoke(_ => MapIndicator.Info = "Found: " + CoreCache.Current.ResourceLocationInfo);
         }
 
         public void RefreshOwnLocations(List<Location> locations)
         {
-            Run(() =>
+            Invoke(_ =>
             {
                 _ownGrid.DataSource = locations;
                 foreach (var name in new[] { "SegmentID", "ID", "LocationGameData" })
@@ -132,24 +132,9 @@ namespace Manager.View.Map
             ComponentLoad?.Invoke(this, EventArgs.Empty);
         }
 
-        private void Run(Action action)
-        {
-            if (InvokeRequired)
-                Invoke(action);
-            else
-                action();
-        }
-
         private static T[] Selected<T>(DataGridView grid)
         {
             return grid.SelectedRows.Cast<DataGridViewRow>().OrderBy(r => r.Index).Select(r => r.DataBoundItem).OfType<T>().ToArray();
-        }
-
-        private ToolStripMenuItem Item(string name, string text, Func<EventHandler> handler)
-        {
-            var item = new ToolStripMenuItem(text) { Name = name };
-            item.Click += (s, e) => handler()?.Invoke(this, EventArgs.Empty);
-            return item;
         }
 
         private static ContextMenuStrip Menu(string name, System.ComponentModel.CancelEventHandler opening, params ToolStripItem[] items)
