@@ -31,6 +31,86 @@ namespace Manager.Entity.Location {
         [DataMember(Name = "f")]
         public bool Finalized { get; set; }
 
+        [DataMember(Name = "on")]
+        public string OccupantUserName { get; set; }
+
+        [DataMember(Name = "an")]
+        public string OccupantAllianceName { get; set; }
+
+        /// <summary>
+        /// The occupation start (a browser timestamp) as a UTC date; none when it is not occupied.
+        /// </summary>
+        public DateTime? OccupationStartDateTime => OccupationStartTime > 0 ? new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddMilliseconds(OccupationStartTime) : (DateTime?)null;
+
+        /// <summary>
+        /// Worked out by the client: the distance from the account's own position.
+        /// </summary>
+        public double Distance { get; set; }
+
+        public string UnitsView { get; set; }
+
+        /// <summary>
+        /// The location has been scouted and waits for its report.
+        /// </summary>
+        [DataMember(Name = "ss")]
+        public bool ScanState { get; set; }
+
+        /// <summary>
+        /// The reward that the location holds instead of resources; none for a resource place.
+        /// </summary>
+        [DataMember(Name = "rw")]
+        public string Reward { get; set; }
+
+        /// <summary>
+        /// The alliance city's name; none for other locations.
+        /// </summary>
+        [DataMember(Name = "ti")]
+        public string Title { get; set; }
+
+        /// <summary>
+        /// The id that orders target.
+        /// </summary>
+        public int Target => ID;
+
+        /// <summary>
+        /// Set by the client when the account that asked occupies the location.
+        /// </summary>
+        public bool Own { get; set; }
+
+        public bool IsOwn() { return Own; }
+
+        /// <summary>
+        /// The kind of place the location is.
+        /// </summary>
+        [DataMember(Name = "y")]
+        public LocationType LocationType { get; set; }
+
+        /// <summary>
+        /// The troops that each user (by id) keeps at the location.
+        /// </summary>
+        [DataMember(Name = "st")]
+        public System.Collections.Generic.Dictionary<string, Manager.Entity.Users.Troops.Troops> StorageTroops { get; set; }
+
+        /// <summary>
+        /// The units at the location.
+        /// </summary>
+        [DataMember(Name = "su")]
+        public System.Collections.Generic.List<Manager.Entity.Units.Unit> Units { get; set; } = new System.Collections.Generic.List<Manager.Entity.Units.Unit>();
+
+        /// <summary>
+        /// The units sent at the location.
+        /// </summary>
+        public System.Collections.Generic.List<Manager.Entity.Units.Unit> Attack => Units;
+
+        public int Id => ID;
+
+        public Manager.Entity.Map.MapPos Position => MapPos;
+
+        /// <summary>
+        /// The account's own troops at the location, set by the client.
+        /// </summary>
+        public Manager.Entity.Users.Troops.Troops Troops { get; set; }
+
         /// <summary>
         /// The stop time is TimeFound plus the lifetime converted from days to milliseconds. For
         /// example, 3 days gives TimeFound + 259,200,000. The result is 0 when there is no mine

@@ -34,6 +34,39 @@ namespace Manager.Entity.Units
         [DataMember(Name = "u")]
         public int TargetUserID { get; set; }
 
+        /// <summary>
+        /// The target the unit went to and stands at.
+        /// </summary>
+        public int BeginTargetId => TargetUserID;
+
+        public Manager.Entity.Global.Events.AttackType AttackType => TroopsPayload?.Order == Manager.Entity.Users.Troops.TroopsOrderId.Occupation
+            ? Manager.Entity.Global.Events.AttackType.OccupationAttack : Manager.Entity.Global.Events.AttackType.Attack;
+
+        public bool IsFarmer => TroopsPayload?.Order == Manager.Entity.Users.Troops.TroopsOrderId.Robbery;
+
+        /// <summary>
+        /// On its way to the target.
+        /// </summary>
+        public bool IsMarchSoldier => StateMovingForward != null && StateInTargetSector == null;
+
+        /// <summary>
+        /// On its way back from the target.
+        /// </summary>
+        public bool IsReturning => StatePendingArrival != null;
+
+        public string[] GetHeader()
+        {
+            return new[] { "Id", "Owner", "Target", "Order" };
+        }
+
+        /// <summary>
+        /// The unit as a line of the CSV export, in GetHeader's order.
+        /// </summary>
+        public string ToCsv()
+        {
+            return string.Join(";", Id, OwnerUserID, TargetUserID, TroopsPayload?.Order);
+        }
+
         [DataMember(Name = "ss")]
         public UnitStateInSector StateInTargetSector { get; set; }
 

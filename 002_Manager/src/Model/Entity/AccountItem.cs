@@ -182,6 +182,36 @@ namespace Manager.Model.Entity
         [DataMember(Name = "mapSectorsFilter")]
         public string MapSectorsFilter { get; set; }
 
+        /// <summary>
+        /// Lazy loading of the account's map data; the alliances' cache switches it off.
+        /// </summary>
+        public bool LazyLoadingActive { get; set; }
+
+        /// <summary>
+        /// The account's own position on the map, from the game server.
+        /// </summary>
+        public Manager.Entity.Location.Location MainLocation { get; set; }
+
+        public int Id => ID;
+
+        public AccountLicence License => new AccountLicence(SocialProfileID);
+
+        /// <summary>
+        /// The user's id as the storages' troops are kept under it.
+        /// </summary>
+        public string Uuid => UserId.ToString();
+
+        /// <summary>
+        /// The account's own locations, as last loaded from the game server.
+        /// </summary>
+        public List<Manager.Entity.Location.Location> Castles
+        {
+            get { return _castles ?? (_castles = new List<Manager.Entity.Location.Location>()); }
+            set { _castles = value; }
+        }
+
+        private List<Manager.Entity.Location.Location> _castles;
+
         #endregion
 
         #region Commands

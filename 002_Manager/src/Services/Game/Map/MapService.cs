@@ -30,6 +30,14 @@ namespace Manager.Services.Game.Map
         }
 
         /// <summary>
+        /// The account's unit that went to the target, none when it has none there.
+        /// </summary>
+        public long? GetTroopsId(Model.Entity.AccountItem account, int targetId)
+        {
+            return account.Units?.FirstOrDefault(u => u.TargetUserID == targetId)?.Id;
+        }
+
+        /// <summary>
         /// The rows of sectors up to the distance from the sector.
         /// </summary>
         public List<List<MapPos>> GetMapPosCollection(MapPos coor, int distance)
