@@ -28,6 +28,11 @@ namespace GameServer
                     ((JObject)user["user"]["g"]).Merge(part);
             }
             Handle("send-drawing", SendDrawing);
+            Handle("user/technologies", request =>
+            {
+                var data = GameData(request);
+                return new JObject { ["te"] = data["te"], ["dr"] = data["dr"], ["gm"] = data["gm"] };
+            });
         }
 
         /// <summary>

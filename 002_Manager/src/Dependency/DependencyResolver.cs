@@ -130,6 +130,9 @@ namespace Manager.Dependency
             builder.RegisterType<DatabaseService>().As<IDatabaseService>().SingleInstance();
             builder.RegisterType<FilesService>().As<IFilesService>().SingleInstance();
 
+            // Technologies window
+            builder.RegisterType<Manager.Services.Game.Technology.TehnologyHelperService>().As<Manager.Services.Game.Technology.ITehnologyHelperService>();
+
             // The registrations are fixed once Build runs, so adding a type needs a new line
             // above.
             _container = builder.Build();

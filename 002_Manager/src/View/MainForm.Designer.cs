@@ -79,6 +79,7 @@ namespace Manager.View
             miActions.DropDownItems.Add(new ToolStripMenuItem("Manage database", null, (s, e) => Raise(ManageDatabaseFormOpen)) { Name = "miManageDatabase" });
             miWindows.DropDownItems.Add(new ToolStripMenuItem("Send troops", null, (s, e) => Raise(SendTroopsFormOpen)) { Name = "miSendTroops" });
             miWindows.DropDownItems.Add(new ToolStripMenuItem("Skills", null, (s, e) => Raise(SkillsFormOpenClick)) { Name = "miSkills" });
+            miWindows.DropDownItems.Add(new ToolStripMenuItem("Technologies", null, (s, e) => Raise(TechnologyFormOpenClick)) { Name = "miTechnologies" });
             menuMain.Items.AddRange(new ToolStripItem[] { miAccounts, miWindows, miActions });
             menuMain.Dock = DockStyle.Top;
 

@@ -71,5 +71,17 @@ namespace Manager.Entity.Users
 
         [DataMember(Name = "dr", EmitDefaultValue = false)]
         public Drawings.DrawingArchive DrawingArchive { get; set; }
+
+        [DataMember(Name = "gm")]
+        public double GoldMoney { get; set; }
+
+        /// <summary>
+        /// The player's class (1: collector) and whether its home is a moon (1).
+        /// </summary>
+        [DataMember(Name = "pc")]
+        public int PlayerClass { get; set; }
+
+        [DataMember(Name = "pt")]
+        public int PlanetType { get; set; }
     }
 }

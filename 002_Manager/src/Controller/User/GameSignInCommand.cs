@@ -102,6 +102,9 @@ namespace Manager.Controller.User
             account.SkillData?.Skills?.ForEach(skill => skill.Owner = account);
             account.Technologies = data.Technologies ?? account.Technologies;
             account.DrawingArchive = data.DrawingArchive;
+            account.Credits = (int)data.GoldMoney;
+            account.PlayerClass = (Model.Entity.PlayerClass)data.PlayerClass;
+            account.PlanetType = (Model.Entity.PlanetType)data.PlanetType;
         }
     }
 }

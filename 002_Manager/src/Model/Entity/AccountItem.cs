@@ -269,12 +269,86 @@ namespace Manager.Model.Entity
         /// The account's technologies (level, and the end of a running research), from the game
         /// server.
         /// </summary>
-        public List<GeoSceneObject> Technologies { get; set; } = new List<GeoSceneObject>();
+        public List<GeoSceneObject> Technologies
+        {
+            get { return _technologies ?? (_technologies = new List<GeoSceneObject>()); }
+            set { _technologies = value; }
+        }
+
+        private List<GeoSceneObject> _technologies;
 
         /// <summary>
         /// The account's drawings and the parts of each that it holds, from the game server.
         /// </summary>
         public DrawingArchive DrawingArchive { get; set; }
+        #endregion
+
+        #region Technologies window
+        /// <summary>
+        /// The account is played by a sitter; the technologies window leaves it out.
+        /// </summary>
+        [DataMember(Name = "sitterMode")]
+        public bool SitterMode { get; set; }
+
+        /// <summary>
+        /// The account's home planet is its user's; its world is the account's server.
+        /// </summary>
+        public int PlanetId => UserId;
+
+        public int WorldId => ServerId;
+
+        /// <summary>
+        /// The game world the account plays in, with the player's name the key of its game data.
+        /// </summary>
+        public string OgameId => ServerName;
+
+        public AccountItem Player => this;
+
+        public AccountItem Coordinate => this;
+
+        /// <summary>
+        /// The resource amounts, in the order of ResourceType.
+        /// </summary>
+        public System.Collections.IEnumerable Planet => new[] { (int)Resources.Titanite, (int)Resources.Uranium, (int)Resources.Money, (int)Resources.Biochips };
+
+        public PlayerClass PlayerClass { get; set; }
+
+        public PlanetType PlanetType { get; set; }
+
+        /// <summary>
+        /// The account's gold, which buys technology boosts.
+        /// </summary>
+        public int Credits { get; set; }
+
+        private List<int> _technologyExcludeList;
+
+        /// <summary>
+        /// The technologies the auto-update leaves out.
+        /// </summary>
+        [DataMember(Name = "technologyExclude")]
+        public List<int> TechnologyExcludeList
+        {
+            get { return _technologyExcludeList ?? (_technologyExcludeList = new List<int>()); }
+            set { _technologyExcludeList = value; }
+        }
+
+        private Dictionary<int, Drawings.BonusItem> _technologyBonuses;
+
+        /// <summary>
+        /// The bonus bought with boosts, by technology.
+        /// </summary>
+        [DataMember(Name = "technologyBonuses")]
+        public Dictionary<int, Drawings.BonusItem> TechnologyBonuses
+        {
+            get { return _technologyBonuses ?? (_technologyBonuses = new Dictionary<int, Drawings.BonusItem>()); }
+            set { _technologyBonuses = value; }
+        }
+
+        /// <summary>
+        /// The saved auto-update queue: the time left ("dd|hh|mm") to the technology to research next.
+        /// </summary>
+        [DataMember(Name = "technologyQueue")]
+        public Dictionary<string, int> TechnologyAutoUpdateQueue { get; set; }
         #endregion
     }
 }

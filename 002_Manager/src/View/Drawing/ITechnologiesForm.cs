@@ -30,6 +30,18 @@ namespace Manager.View.Drawing
 
         void RefreshTechnologies(List<AccountItem> accounts);
 
+        AccountItem GetSelectedAccount();
+
+        void SetAccounts(List<AccountItem> accounts);
+
+        void SetTechnologies(List<TechnologyItem> technologies);
+
+        void SetActiveDrawings(List<GeoSceneObject> drawings);
+
+        void SetExcludeItems(List<ResearchTechnologyItem> items);
+
+        void SetCurrentResearchingTechnologies(ResearchTechnologyItem[] items);
+
         event EventHandler SelectedAccountChanged;
 
         event EventHandler SaveQueue;

@@ -18,6 +18,7 @@ using Manager.Entity.Scene.Objects;
 using Manager.Model.Entity;
 using Manager.Model.Entity.Drawings;
 using Manager.Model.Games;
+using Manager.Model.Proxy;
 using Manager.Model.Renovation.Flags;
 using Manager.Services.Game.Technology;
 using PureMVC.Interfaces;
@@ -25,6 +26,7 @@ using Manager.Common;
 using Manager.Model.Senders;
 using Manager.View.Map;
 using Manager.View.Windows;
+using Manager.View.Core;
 using Manager.View.WindowSystem;
 
 namespace Manager.View.Drawing
@@ -82,8 +84,8 @@ namespace Manager.View.Drawing
             Component.SelectedAccountChanged += Component_SelectedAccountChanged;
             Component.AddToExcludeList += Component_AddToExcludeList;
             Component.RemoveFromExcludeList += Component_RemoveFromExcludeList;
-            Component.SendActiveDrawingClick += SendDrawingClick;
-            Component.Save += Save;
+            Component.SendDrawingClick += SendDrawingClick;
+            Component.SaveQueue += Save;
             Component.ResearchTechnology += ResearchTechnology;
             Component.BuyBoost += BuyBoost;
         }

@@ -22,6 +22,8 @@ namespace Manager.View.WindowSystem
 
         public ProxyProvider ProxyProvider => ProxyProvider.Instance;
 
+        protected log4net.ILog Log => log4net.LogManager.GetLogger(GetType());
+
         public override void OnRegister()
         {
             InternalOnRegister();
