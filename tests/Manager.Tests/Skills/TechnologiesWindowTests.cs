@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using Manager.Common;
 using Manager.Entity;
 using Manager.Model.Entity;
 using Manager.Model.Entity.Drawings;
@@ -158,7 +157,8 @@ namespace Manager.Tests.Skills
                 alice["te"][1]["c"] = new Newtonsoft.Json.Linq.JObject { ["l"] = 2 };
                 alice["dr"]["d"][0]["d"]["p"][2] = 1;
 
-                MainApplication.FacadeInstance().SendNotification(Notifications.MSG_TECHNOLOGYCHANGED);
+                // Bob signing in again tells that technologies changed, which starts the refresh timer.
+                run.Wait(run.Mediator.SignIn(new[] { Account(run, "bob") }).ToArray());
                 var until = DateTime.Now.AddSeconds(20);
                 while (Rows(form, "dgvTechnologies", "Name", "Level")[2] != "Engines 2" && DateTime.Now < until)
                 {

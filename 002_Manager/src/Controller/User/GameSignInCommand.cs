@@ -46,6 +46,7 @@ namespace Manager.Controller.User
                 Fill(account, response);
                 account.State = AccountState.Connected;
                 account.AddLogMessage(ServerText.Instance.UserLoggedOn);
+                SendNotification(Common.Notifications.MSG_TECHNOLOGYCHANGED, account);
             }
             catch (Exception ex)
             {

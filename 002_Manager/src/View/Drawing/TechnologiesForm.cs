@@ -132,7 +132,7 @@ namespace Manager.View.Drawing
 
         public void SetTechnologies(List<TechnologyItem> technologies)
         {
-            OnUi(() => dgvTechnologies.DataSource = technologies);
+            OnUi(() => Bind(dgvTechnologies, technologies, "Name", "Level", "LevelsCount"));
         }
 
         /// <summary>
@@ -155,12 +155,12 @@ namespace Manager.View.Drawing
 
         public void SetExcludeItems(List<ResearchTechnologyItem> items)
         {
-            OnUi(() => dgvExclude.DataSource = items);
+            OnUi(() => Bind(dgvExclude, items, "Account", "DrawingName"));
         }
 
         public void SetCurrentResearchingTechnologies(ResearchTechnologyItem[] items)
         {
-            OnUi(() => dgvResearch.DataSource = items.ToList());
+            OnUi(() => Bind(dgvResearch, items.ToList(), "DrawingName", "Level", "Ends", "Bonus"));
         }
 
         private void MakeSelectedCurrent()
@@ -195,6 +195,17 @@ namespace Manager.View.Drawing
             }));
         }
 
+        /// <summary>
+        /// Shows the items with only the named columns.
+        /// </summary>
+        private static int Bind(DataGridView grid, object items, params string[] columns)
+        {
+            grid.DataSource = items;
+            foreach (DataGridViewColumn column in grid.Columns)
+                column.Visible = columns.Contains(column.DataPropertyName);
+            return 0;
+        }
+
         private T OnUi<T>(Func<T> action)
         {
             return InvokeRequired && IsHandleCreated ? (T)Invoke(action) : action();
@@ -206,7 +217,7 @@ namespace Manager.View.Drawing
             {
                 Name = name, Location = location, Size = size, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
                 RowHeadersVisible = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false,
-                AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells
+                AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill
             };
         }
 
