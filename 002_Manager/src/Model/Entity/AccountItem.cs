@@ -302,6 +302,10 @@ namespace Manager.Model.Entity
         /// </summary>
         public string OgameId => ServerName;
 
+        /// <summary>
+        /// The account is its own player (Player.Name is its name) and its own coordinate
+        /// (Coordinate.PlanetType is where its home stands).
+        /// </summary>
         public AccountItem Player => this;
 
         public AccountItem Coordinate => this;
