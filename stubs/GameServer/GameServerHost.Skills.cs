@@ -31,7 +31,7 @@ namespace GameServer
             Handle("user/technologies", request =>
             {
                 var data = GameData(request);
-                return new JObject { ["te"] = data["te"], ["dr"] = data["dr"], ["gm"] = data["gm"] };
+                return new JObject { ["te"] = data["te"], ["dr"] = data["dr"], ["gm"] = data["gm"] ?? 0 };
             });
         }
 

@@ -82,7 +82,7 @@ namespace Manager.Tests.Skills
                 // The window opens with the static technologies; the selected account's levels show once one is chosen.
                 Assert.Equal(new[] { "1050 0 0", "Armour 0 3", "Engines 0 2", "Logistics 0 1" }, Rows(form, "dgvTechnologies", "Name", "Level", "LevelsCount"));
                 Assert.Equal(new[] { "Tank blueprint 2 / 1 / 0", "Radar blueprint 1 / 1" }, Rows(form, "dgvDrawings", "Drawing", "Parts"));
-                Assert.Equal(new[] { "Engines 1 2100" }, Rows(form, "dgvResearch", "DrawingName", "Level").Select((r, i) => r + " " + ((DateTime)Find<DataGridView>(form, "dgvResearch").Rows[i].Cells["Ends"].Value).Year));
+                Assert.Equal(new[] { "Engines 1 2100" }, Rows(form, "dgvResearch", "DrawingName", "Level").Select((r, i) => r + " " + ((DateTime)Find<DataGridView>(form, "dgvResearch").Rows[i].Cells["Ends"].Value).ToUniversalTime().Year));
 
                 Select(form, "bob");
                 Assert.Equal(new[] { "1050 0", "Armour 0", "Engines 0", "Logistics 1" }, Rows(form, "dgvTechnologies", "Name", "Level"));
@@ -171,6 +171,14 @@ namespace Manager.Tests.Skills
                 Assert.Equal("Engines 2", Rows(form, "dgvTechnologies", "Name", "Level")[2]);
                 Assert.Equal("Tank blueprint 2 / 1 / 1", Rows(form, "dgvDrawings", "Drawing", "Parts")[0]);
                 Assert.Empty(Account(run, "alice").Technologies.Where(t => t.ConstructionInfo.ConstructionFinishTime > 0));
+
+                // A refused re-read keeps what the account had and tells why.
+                var account = Account(run, "alice");
+                account.SID = "expired";
+                SelectRow(form, "dgvTechnologies", "Name", "Armour");
+                Press(form, "btExclude");
+                Assert.Contains("not signed in", account.StatusText);
+                Assert.Equal("Engines 2", Rows(form, "dgvTechnologies", "Name", "Level")[2]);
                 form.Close();
             }
         }
