@@ -65,6 +65,7 @@ namespace Manager.View
             Component.TechnologyFormOpenClick += (s, e) => new Drawing.TechnologiesForm().Show();
 
             _settingsService.InitMainSettings();
+            RegisterBalanceWindow();
             _accountsService.Accounts.Clear();
             var accounts = _settingsService.LoadAccounts(MainApplication.Instance().Settings?.SocialNetwork);
             foreach (var account in accounts)

@@ -151,7 +151,9 @@ namespace Manager.Tests.Skills
                 var form = Open(run);
                 var mediator = MainApplication.FacadeInstance().RetrieveMediator(TechnologiesMediator.NAME);
                 var timer = (System.Timers.Timer)mediator.GetType().GetField("delayedRefreshTimer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(mediator);
+                // One refresh, soon, so that none is still asking the server when the test ends.
                 timer.Interval = 200;
+                timer.AutoReset = false;
                 // On the server alice's Engines research ends at level 2 and she gets the last Tank blueprint part.
                 var alice = run.Server.Users.Single(u => (int)u["user"]["i"] == 101)["user"]["g"];
                 alice["te"][1]["c"] = new Newtonsoft.Json.Linq.JObject { ["l"] = 2 };
@@ -160,12 +162,11 @@ namespace Manager.Tests.Skills
                 // Bob signing in again tells that technologies changed, which starts the refresh timer.
                 run.Wait(run.Mediator.SignIn(new[] { Account(run, "bob") }).ToArray());
                 var until = DateTime.Now.AddSeconds(20);
-                while (Rows(form, "dgvTechnologies", "Name", "Level")[2] != "Engines 2" && DateTime.Now < until)
+                while (Rows(form, "dgvDrawings", "Drawing", "Parts")[0] != "Tank blueprint 2 / 1 / 1" && DateTime.Now < until)
                 {
                     Application.DoEvents();
                     Thread.Sleep(20);
                 }
-                timer.Stop();
                 Application.DoEvents();
 
                 Assert.Equal("Engines 2", Rows(form, "dgvTechnologies", "Name", "Level")[2]);
