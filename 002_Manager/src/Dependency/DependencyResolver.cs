@@ -135,6 +135,8 @@ namespace Manager.Dependency
             builder.RegisterType<Manager.Services.Connection.SocialNetworks.LogoService>().As<Manager.Services.Connection.SocialNetworks.ILogoService>();
             builder.RegisterType<Manager.Services.Game.Troops.UserTroopsFactory>().As<Manager.Services.Game.Troops.IUserTroopsFactory>();
             builder.RegisterType<Manager.Services.Game.Map.MapService>().As<Manager.Services.Game.Map.IMapService>();
+            // Technologies window
+            builder.RegisterType<Manager.Services.Game.Technology.TehnologyHelperService>().As<Manager.Services.Game.Technology.ITehnologyHelperService>();
 
             // The schedule and the auto-send of troops
             builder.RegisterType<ScheduleTaskService>().As<IScheduleTaskService>();

@@ -83,6 +83,7 @@ namespace Manager.View
             miWindows.DropDownItems.Add(new ToolStripMenuItem("Units", null, (s, e) => Raise(ViewerFormOpen)) { Name = "miUnitsViewer" });
             miActions.DropDownItems.Add(new ToolStripMenuItem("Send resources to the auto-send targets", null,
                 (s, e) => AutoSendResourcesMenuClicked?.Invoke(this, new Manager.Common.ResultEventArgs<bool>(true))) { Name = "miAutoSendResources" });
+            miWindows.DropDownItems.Add(new ToolStripMenuItem("Technologies", null, (s, e) => Raise(TechnologyFormOpenClick)) { Name = "miTechnologies" });
             menuMain.Items.AddRange(new ToolStripItem[] { miAccounts, miWindows, miActions });
             miBalance = new ToolStripMenuItem("Balance") { Name = "miBalance" };
             miBalance.DropDownItems.Add(new ToolStripMenuItem("Balance", null, (s, e) => Raise(BalanceClick)) { Name = "miBalanceWindow" });

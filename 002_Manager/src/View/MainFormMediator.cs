@@ -68,6 +68,7 @@ namespace Manager.View
                 if (_accountsService.SelectedAccount?.SID != null)
                     new Attacks.UnitsViewerForm { LoadParameters = _accountsService.SelectedAccount }.Show();
             };
+            Component.TechnologyFormOpenClick += (s, e) => new Drawing.TechnologiesForm().Show();
 
             _settingsService.InitMainSettings();
             RegisterBalanceWindow();

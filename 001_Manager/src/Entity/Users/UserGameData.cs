@@ -85,5 +85,16 @@ namespace Manager.Entity.Users
         [DataMember(Name = "oi", EmitDefaultValue = false)]
         public List<Occupation.OccupationInfo> OccupationInfo { get; set; }
         #endregion
+        [DataMember(Name = "gm")]
+        public double GoldMoney { get; set; }
+
+        /// <summary>
+        /// The player's class (1: collector) and whether its home is a moon (1).
+        /// </summary>
+        [DataMember(Name = "pc")]
+        public int PlayerClass { get; set; }
+
+        [DataMember(Name = "pt")]
+        public int PlanetType { get; set; }
     }
 }

@@ -46,6 +46,7 @@ namespace Manager.Controller.User
                 Fill(account, response);
                 account.State = AccountState.Connected;
                 account.AddLogMessage(ServerText.Instance.UserLoggedOn);
+                SendNotification(Common.Notifications.MSG_TECHNOLOGYCHANGED, account);
             }
             catch (Exception ex)
             {
@@ -103,6 +104,9 @@ namespace Manager.Controller.User
             account.SkillData?.Skills?.ForEach(skill => skill.Owner = account);
             account.Technologies = data.Technologies ?? account.Technologies;
             account.DrawingArchive = data.DrawingArchive;
+            account.Credits = (int)data.GoldMoney;
+            account.PlayerClass = (Model.Entity.PlayerClass)data.PlayerClass;
+            account.PlanetType = (Model.Entity.PlanetType)data.PlanetType;
         }
     }
 }

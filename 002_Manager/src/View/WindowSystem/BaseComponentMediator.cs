@@ -43,6 +43,7 @@ namespace Manager.View.WindowSystem
         public void BeginAsyncCall(Manager.Common.Queue queue, System.Threading.WaitCallback call, object state, System.Threading.WaitCallback completed, System.Action<System.Exception> failed) =>
             Manager.Common.AsyncCalls.Begin(queue, call, state, completed, failed);
         #endregion
+        protected log4net.ILog Log => log4net.LogManager.GetLogger(GetType());
 
         public override void OnRegister()
         {
