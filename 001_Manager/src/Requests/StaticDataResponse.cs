@@ -541,5 +541,37 @@ namespace Manager.Requests
             }
             return num;
         }
+
+        #region Troop kinds of the troop tables
+        /// <summary>
+        /// The troop kinds of this data that the troop tables (Enums) hold under their type
+        /// number, named as the game names them: the future kinds, or the others.
+        /// </summary>
+        public List<Manager.Model.Entity.TroopsVO> GetTroopsTypes(bool future)
+        {
+            var result = new List<Manager.Model.Entity.TroopsVO>();
+            foreach (GeoSceneObjectType type in _types ?? new List<GeoSceneObjectType>())
+            {
+                var row = type.TroopsInfo == null || type.TroopsInfo.IsFuture != future ? null
+                    : Manager.Model.Entity.Enums.TroopsVOList.Find(vo => vo.Tnum == type.ID.ToString());
+                if (row != null)
+                    result.Add(new Manager.Model.Entity.TroopsVO { Name = type.ToString(), TroopsID = row.TroopsID, Tnum = row.Tnum, Type = type.TroopsInfo });
+            }
+            return result;
+        }
+
+        public Manager.Model.Entity.TroopsVO FindTroopsType(string name)
+        {
+            return GetTroopsTypes(false).Find(vo => vo.Name == name);
+        }
+
+        /// <summary>
+        /// With onlyFuture false, the ordinary kinds are searched too.
+        /// </summary>
+        public Manager.Model.Entity.TroopsVO FindFutureTroopsType(string name, bool onlyFuture)
+        {
+            return GetTroopsTypes(true).Find(vo => vo.Name == name) ?? (onlyFuture ? null : FindTroopsType(name));
+        }
+        #endregion
     }
 }

@@ -79,6 +79,8 @@ namespace Manager.View
             miActions.DropDownItems.Add(new ToolStripMenuItem("Manage database", null, (s, e) => Raise(ManageDatabaseFormOpen)) { Name = "miManageDatabase" });
             miWindows.DropDownItems.Add(new ToolStripMenuItem("Send troops", null, (s, e) => Raise(SendTroopsFormOpen)) { Name = "miSendTroops" });
             miWindows.DropDownItems.Add(new ToolStripMenuItem("Skills", null, (s, e) => Raise(SkillsFormOpenClick)) { Name = "miSkills" });
+            miWindows.DropDownItems.Add(new ToolStripMenuItem("Auto-buy troops", null, (s, e) => Raise(AutoBuyTroopsFormOpen)) { Name = "miAutoBuyTroops" });
+            miWindows.DropDownItems.Add(new ToolStripMenuItem("Auto-attack monsters", null, (s, e) => Raise(AutoAttackMonstersOpenClick)) { Name = "miAutoAttackMonsters" });
             menuMain.Items.AddRange(new ToolStripItem[] { miAccounts, miWindows, miActions });
             menuMain.Dock = DockStyle.Top;
 

@@ -62,6 +62,7 @@ namespace Manager.View
                 new Model.Senders.ManageDatabaseCommandSender { ShowSelectAccount = true });
             Component.SendTroopsFormOpen += (s, e) => OpenSendTroops();
             Component.SkillsFormOpenClick += (s, e) => new Skills.SkillsForm().Show();
+            Component.AutoBuyTroopsFormOpen += (s, e) => new Buy.AutoBuyTroopsForm().Show();
 
             _settingsService.InitMainSettings();
             _accountsService.Accounts.Clear();

@@ -276,5 +276,23 @@ namespace Manager.Model.Entity
         /// </summary>
         public DrawingArchive DrawingArchive { get; set; }
         #endregion
+
+        #region Auto-buy troops
+        [DataMember(Name = "autoBuyTroopsEnable")]
+        public bool AutoBuyTroopsEnable { get; set; }
+
+        /// <summary>
+        /// The troops to buy, in order: one queue item (TroopsCountQueueEntity.ToQueueItem) per
+        /// purchase, so an order repeated three times stands three times.
+        /// </summary>
+        [DataMember(Name = "autoBuyTroopsQueue")]
+        public List<string> AutoBuyTroopsQueue { get; set; }
+
+        [DataMember(Name = "autoBuyTroopsFutureQueue")]
+        public List<string> AutoBuyTroopsFutureQueue { get; set; }
+
+        [DataMember(Name = "autoBuySpecialUnits")]
+        public bool AutoBuySpecialUnitsTroopsEnabled { get; set; }
+        #endregion
     }
 }

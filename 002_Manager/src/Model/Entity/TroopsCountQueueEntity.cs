@@ -10,6 +10,28 @@ namespace Manager.Model.Entity {
 
     public class TroopsCountQueueEntity {
 
+        /// <summary>
+        /// A new entry has its own Guid, so the auto-buy window keys each row apart, and the
+        /// unknown troop kind until one is chosen.
+        /// </summary>
+        public TroopsCountQueueEntity() {
+            Guid = Guid.NewGuid();
+            TroopsTypeNumber = TroopsVO.UNKNOWN_TROOPS.Tnum;
+            RepeatTimes = 1;
+        }
+
+        /// <summary>
+        /// The chosen kind's name and type number, as the auto-buy window shows them.
+        /// </summary>
+        public string TroopsType { get; set; }
+
+        public string TroopsTypeNumber { get; set; }
+
+        /// <summary>
+        /// How many times the order is queued one after another.
+        /// </summary>
+        public int RepeatTimes { get; set; }
+
         public TroopsVO TroopsVO {
             get;
             set;

@@ -13,10 +13,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Manager.Mediator.Buy;
-using Manager.Mediator.Train;
 using Manager.Model.Entity;
-using Manager.View.Game;
 using Manager.Entity;
 using Manager.View.Core;
 using Manager.View.CustomControls;
@@ -181,7 +178,7 @@ namespace Manager.View.Buy
 			foreach (TroopsCountQueueEntity entity in this.AutoBuyTroopsEntities)
 			{
 				SelectTroopsTypeCountControl queue = GetTroopsControl(entity);
-				_troopsControlsHash[entity.Id] = queue;
+				_troopsControlsHash[entity.Guid] = queue;
 				pnlQueue.Controls.Add(queue);
 			}
 			this.pnlQueue.ResumeLayout();
@@ -208,7 +205,7 @@ namespace Manager.View.Buy
 			foreach (TroopsCountQueueEntity entity in this.AutoBuyTroopsFutureEntities)
 			{
 				SelectTroopsTypeCountControl queue = GetTroopsFutureControl(entity);
-				_troopsFutureControlsHash[entity.Id] = queue;
+				_troopsFutureControlsHash[entity.Guid] = queue;
 				pnlFutureTroopsQueue.Controls.Add(queue);
 			}
 			this.pnlFutureTroopsQueue.ResumeLayout();
@@ -244,6 +241,17 @@ namespace Manager.View.Buy
 		private void btClose_Click(object sender, EventArgs e)
 		{
 			Close();
+		}
+
+		/// <summary>
+		/// Validates like "Ок всем" and saves for the selected account only.
+		/// </summary>
+		private void btOk_Click(object sender, EventArgs e)
+		{
+			if (this.Save != null && this.ValidateTroops())
+			{
+				this.Save(this, e);
+			}
 		}
 
 		/// <summary>
@@ -363,7 +371,7 @@ namespace Manager.View.Buy
 		private void ctrl_TroopsChanged(object sender, EventArgs e)
 		{
 			SelectTroopsTypeCountControl ctrl = sender as SelectTroopsTypeCountControl;
-			Guid id = ctrl.Item.Id;
+			Guid id = ctrl.Item.Guid;
 			SelectTroopsTypeCountControl itemCtrl = null;
 			if (this._troopsControlsHash.ContainsKey(id))
 			{
@@ -374,7 +382,7 @@ namespace Manager.View.Buy
 				itemCtrl = this._troopsFutureControlsHash[id];
 			}
 
-			itemCtrl.Item.TroopsCount = ctrl.Item.TroopsCount;
+			itemCtrl.Item.Count = ctrl.Item.Count;
 			itemCtrl.Item.TroopsTypeNumber = ctrl.Item.TroopsTypeNumber;
 			itemCtrl.Item.RepeatTimes = ctrl.Item.RepeatTimes;
 
@@ -528,6 +536,8 @@ namespace Manager.View.Buy
 			// tabPage1
 			// 
 			tabPage1.Controls.Add(this.accountsSelector);
+			tabPage1.Controls.Add(this.checkAutoBuyTroops);
+			tabPage1.Controls.Add(this.groupBoxTroops);
 			tabPage1.Controls.Add(this.btAddTroops);
 			tabPage1.Controls.Add(this.label4);
 			tabPage1.Location = new System.Drawing.Point(4, 25);
@@ -548,6 +558,30 @@ namespace Manager.View.Buy
 			this.accountsSelector.Size = new System.Drawing.Size(329, 24);
 			this.accountsSelector.SortItems = true;
 			this.accountsSelector.TabIndex = 0;
+			// 
+			// checkAutoBuyTroops
+			// 
+			this.checkAutoBuyTroops.AutoSize = true;
+			this.checkAutoBuyTroops.Location = new System.Drawing.Point(19, 46);
+			this.checkAutoBuyTroops.Name = "checkAutoBuyTroops";
+			this.checkAutoBuyTroops.Text = "Закупать войска";
+			this.checkAutoBuyTroops.CheckedChanged += new System.EventHandler(this.checkAutoBuyTroops_CheckedChanged);
+			// 
+			// groupBoxTroops
+			// 
+			this.groupBoxTroops.Controls.Add(this.pnlQueue);
+			this.groupBoxTroops.Location = new System.Drawing.Point(7, 68);
+			this.groupBoxTroops.Name = "groupBoxTroops";
+			this.groupBoxTroops.Size = new System.Drawing.Size(357, 128);
+			this.groupBoxTroops.Text = "Тип, количество, повтор";
+			// 
+			// pnlQueue
+			// 
+			this.pnlQueue.AutoScroll = true;
+			this.pnlQueue.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.pnlQueue.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
+			this.pnlQueue.Name = "pnlQueue";
+			this.pnlQueue.WrapContents = false;
 			// 
 			// btAddTroops
 			// 
@@ -571,6 +605,7 @@ namespace Manager.View.Buy
 			// tabPage2
 			// 
 			tabPage2.Controls.Add(this.btAddFutureTroops);
+			tabPage2.Controls.Add(this.pnlFutureTroopsQueue);
 			tabPage2.Location = new System.Drawing.Point(4, 25);
 			tabPage2.Name = "tabPage2";
 			tabPage2.Padding = new System.Windows.Forms.Padding(3);
@@ -593,9 +628,9 @@ namespace Manager.View.Buy
 			// 
 			this.pnlFutureTroopsQueue.AutoScroll = true;
 			this.pnlFutureTroopsQueue.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
-			this.pnlFutureTroopsQueue.Location = new System.Drawing.Point(7, 53);
+			this.pnlFutureTroopsQueue.Location = new System.Drawing.Point(7, 10);
 			this.pnlFutureTroopsQueue.Name = "pnlFutureTroopsQueue";
-			this.pnlFutureTroopsQueue.Size = new System.Drawing.Size(381, 309);
+			this.pnlFutureTroopsQueue.Size = new System.Drawing.Size(357, 200);
 			this.pnlFutureTroopsQueue.TabIndex = 5;
 			this.pnlFutureTroopsQueue.WrapContents = false;
 			// 
@@ -651,7 +686,7 @@ namespace Manager.View.Buy
 			// 
 			this.label1.AutoSize = true;
 			this.label1.Enabled = false;
-			this.label1.Location = new System.Drawing.Point(16, 14);
+			this.label1.Location = new System.Drawing.Point(16, 318);
 			this.label1.Name = "label1";
 			this.label1.Size = new System.Drawing.Size(360, 26);
 			this.label1.TabIndex = 15;
@@ -669,6 +704,15 @@ namespace Manager.View.Buy
 			this.btSaveForAll.Text = "Ок всем";
 			this.btSaveForAll.UseVisualStyleBackColor = true;
 			this.btSaveForAll.Click += new System.EventHandler(this.btSaveForAll_Click);
+			// 
+			// btOk
+			// 
+			this.btOk.Location = new System.Drawing.Point(185, 374);
+			this.btOk.Name = "btOk";
+			this.btOk.Size = new System.Drawing.Size(100, 27);
+			this.btOk.Text = "Ок";
+			this.btOk.UseVisualStyleBackColor = true;
+			this.btOk.Click += new System.EventHandler(this.btOk_Click);
 			// 
 			// tabPage3
 			// 
@@ -803,7 +847,8 @@ namespace Manager.View.Buy
 			// AutoBuyTroopsForm
 			// 
 			this.AcceptButton = this.btOk;
-			this.ClientSize = new System.Drawing.Size(393, 357);
+			this.ClientSize = new System.Drawing.Size(393, 410);
+			this.Controls.Add(this.btOk);
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.btSaveForAll);
 			this.Controls.Add(this.accountResourcesMaximum);

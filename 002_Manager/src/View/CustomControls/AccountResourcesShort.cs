@@ -19,14 +19,27 @@ namespace Manager.View.CustomControls
 
         public string AccountName { get; set; }
 
+        /// <summary>
+        /// Whether the fourth resource (biochips) is shown.
+        /// </summary>
+        public bool ShowWood { get; set; } = true;
+
+        private Resources _resources;
+
+        public Resources Resources
+        {
+            get { return _resources; }
+            set { SetResources(_resources = value); }
+        }
+
         public void SetResources(Resources value)
         {
-            label.Text = value == null ? AccountName ?? string.Empty : string.Format("{0}  {1}: {2}  {3}: {4}  {5}: {6}  {7}: {8}",
+            label.Text = value == null ? AccountName ?? string.Empty : string.Format("{0}  {1}: {2}  {3}: {4}  {5}: {6}",
                 AccountName,
                 Game.Instance.GetName(Game.Names.RESOURCE_NAME_MONEY), value.Money,
                 Game.Instance.GetName(Game.Names.RESOURCE_NAME_TITANITE), value.Titanite,
-                Game.Instance.GetName(Game.Names.RESOURCE_NAME_URANIUM), value.Uranium,
-                Game.Instance.GetName(Game.Names.RESOURCE_NAME_BIOCHIPS), value.Biochips);
+                Game.Instance.GetName(Game.Names.RESOURCE_NAME_URANIUM), value.Uranium)
+                + (ShowWood ? string.Format("  {0}: {1}", Game.Instance.GetName(Game.Names.RESOURCE_NAME_BIOCHIPS), value.Biochips) : string.Empty);
         }
     }
 }

@@ -16,5 +16,14 @@ namespace Manager.Entity.Static.BlackMarket
         /// </summary>
         [DataMember(Name = "l")]
         public double LifeTime { get; set; }
+
+        /// <summary>
+        /// What the item does when used, e.g. "reset_general".
+        /// </summary>
+        [DataMember(Name = "a")]
+        public string Action { get; set; }
+
+        [DataMember(Name = "n")]
+        public Manager.Entity.Scene.Types.Info.DescriptionEntity Name { get; set; }
     }
 }
