@@ -1,7 +1,6 @@
 /*
  * Item type and count to buy; only this assembly can set them.
  */
-using Manager.Entity.BlackMarket.Items;
 
 namespace Manager.Model.Senders
 {

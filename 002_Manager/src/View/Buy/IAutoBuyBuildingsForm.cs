@@ -7,6 +7,7 @@
  */
 using System;
 using System.Collections.Generic;
+using Manager.Common;
 using Manager.Entity.Scene.Objects;
 using Manager.Entity.Scene.Types;
 using Manager.Model.Entity;
