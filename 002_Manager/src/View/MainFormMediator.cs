@@ -63,6 +63,7 @@ namespace Manager.View
             Component.SendTroopsFormOpen += (s, e) => OpenSendTroops();
             Component.SkillsFormOpenClick += (s, e) => new Skills.SkillsForm().Show();
             Component.AutoBuyTroopsFormOpen += (s, e) => new Buy.AutoBuyTroopsForm().Show();
+            Component.AutoAttackMonstersOpenClick += (s, e) => new General.AutoAttackMonstersSettingsForm().Show();
 
             _settingsService.InitMainSettings();
             _accountsService.Accounts.Clear();

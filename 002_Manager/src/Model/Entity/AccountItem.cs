@@ -294,5 +294,13 @@ namespace Manager.Model.Entity
         [DataMember(Name = "autoBuySpecialUnits")]
         public bool AutoBuySpecialUnitsTroopsEnabled { get; set; }
         #endregion
+
+        #region Auto-attack monsters
+        /// <summary>
+        /// Null until the auto-attack-monsters window saves settings for this account.
+        /// </summary>
+        [DataMember(Name = "autoAttackMonsters")]
+        public AutoAttackMonstersSettingsEntity AutoAttackMonstersSettings { get; set; }
+        #endregion
     }
 }

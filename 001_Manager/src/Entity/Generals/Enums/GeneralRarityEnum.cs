@@ -28,6 +28,19 @@ namespace Manager.Entity.Generals.Enums
 		/// <summary>
 		/// Пятый раритет
 		/// </summary>
-		FIFTH_RARITY = 5
+		FIFTH_RARITY = 5,
+
+		/// <summary>
+		/// The rarities by name, as the auto rank-up setting keeps them; a second grade is 100 plus
+		/// its rarity.
+		/// </summary>
+		Common1 = FIRST_RARITY,
+		Rare1 = SECOND_RARITY,
+		Epic1 = THIRD_RARITY,
+		MythicThree = FOURTH_RARITY,
+		Legend1 = FIFTH_RARITY,
+		Common2 = 101,
+		Rare2 = 102,
+		Epic2 = 103
 	}
 }
