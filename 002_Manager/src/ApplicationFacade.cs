@@ -56,6 +56,9 @@ namespace Manager
             RegisterCommand(CommandList.SEND_RESOURCES_GROUP, () => new SendResourcesGroupCommand());
             RegisterCommand(Controller.Notifications.NotificationNames.DELAYEDSAVE_SET, () => new Controller.Settings.DelayedSaveSetCommand());
             RegisterCommand(Common.Notifications.MSG_ISSUE_COMMAND, () => new Controller.Send.SendDrawingCommand());
+            RegisterCommand(CommandList.AUTO_ATTACK_MONSTERS, () => new Controller.General.AutoAttackMonstersCommand());
+            RegisterCommand(CommandList.AUTO_BUY_BOOST, () => new Controller.Buy.AutoBuyBoostCommand());
+            RegisterCommand(CommandList.GENERAL_TOWER_ATTACK_CONTROL, () => new Controller.General.GeneralTowerAttackControlCommand());
         }
     }
 }

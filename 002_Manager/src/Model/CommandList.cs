@@ -65,5 +65,11 @@ namespace Manager.Model
         public const string SEND_RESOURCES_GROUP = "SEND_RESOURCES_GROUP";
 
         public const string AUTO_SEND_RESOURCES = "AUTO_SEND_RESOURCES";
+
+        public const string AUTO_ATTACK_MONSTERS = "AUTO_ATTACK_MONSTERS";
+
+        public const string AUTO_BUY_BOOST = "AUTO_BUY_BOOST";
+
+        public const string GENERAL_TOWER_ATTACK_CONTROL = "GENERAL_TOWER_ATTACK_CONTROL";
     }
 }

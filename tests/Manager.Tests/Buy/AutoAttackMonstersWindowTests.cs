@@ -2,6 +2,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Manager.Dependency;
 using Manager.Entity.Generals.Enums;
+using Manager.Model;
 using Manager.Model.Entity;
 using Manager.Services.Settings;
 using Manager.View.General;
@@ -16,6 +17,17 @@ namespace Manager.Tests.Buy
 
         private static ListViewItem Item(Form form, string name) =>
             Find<Control>(form, "accountsChooser").Controls.OfType<ListView>().Single().Items.Cast<ListViewItem>().Single(i => i.Text == name);
+
+        [Fact]
+        public void TheGeneralsAndBoostCommandsAreRegisteredAtTheStart()
+        {
+            using (new ProgramRun(null))
+            {
+                var facade = MainApplication.FacadeInstance();
+                Assert.All(new[] { CommandList.AUTO_ATTACK_MONSTERS, CommandList.AUTO_BUY_BOOST, CommandList.GENERAL_TOWER_ATTACK_CONTROL },
+                    name => Assert.True(facade.HasCommand(name), name));
+            }
+        }
 
         [Fact]
         public void SaveKeepsTheSettingsInTheCheckedAccountsAndTheSelectedAccountShowsThem()

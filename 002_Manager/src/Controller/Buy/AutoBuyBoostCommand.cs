@@ -1,7 +1,6 @@
 /*
  * Declares a command for buying boosts automatically.
  */
-using Manager.Entity.BoostItems;
 using Manager.Entity;
 using PureMVC.Interfaces;
 
@@ -13,5 +12,9 @@ namespace Manager.Controller.Buy
 		/// Static, so every instance shares this one flag.
 		/// </summary>
 		private static bool Processing = false;
+
+		protected override void InternalExecute(INotification notification)
+		{
+		}
     }
 }

@@ -9,5 +9,7 @@ using Manager.Entity.Ratings;
 
 namespace Manager.Controller.General {
   public class GeneralTowerAttackControlCommand : BaseRequestResponseCommand {
+    protected override void InternalExecute(INotification notification) {
+    }
   }
 }

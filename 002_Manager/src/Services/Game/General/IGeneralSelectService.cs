@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Manager.Entity.Generals;
 using Manager.Entity.Generals.Enums;
-using Manager.Entity.Map.Enums;
 using Manager.Model.Entity;
 using Manager.Entity.Users;
 using Manager.Entity.Users.Troops;
