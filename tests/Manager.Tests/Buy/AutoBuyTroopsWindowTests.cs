@@ -76,6 +76,7 @@ namespace Manager.Tests.Buy
                 Fill(Rows(form, "pnlQueue")[1], "1", 7, 1);
                 Fill(Rows(form, "pnlFutureTroopsQueue")[0], "Future trooper", 10, 1);
                 Find<CheckBox>(form, "checkAutoBuyTroops").Checked = true;
+                Find<CheckBox>(form, "checkSpecialUnitsEnabled").Checked = true;
                 Find<Button>(Rows(form, "pnlQueue")[1], "btDelete").PerformClick();
                 Click(Find<PictureBox>(form, "btAddTroops"));
                 Fill(Rows(form, "pnlQueue")[1], "3", 99999, 2);
@@ -88,6 +89,7 @@ namespace Manager.Tests.Buy
                 Assert.Equal(expected, bob.AutoBuyTroopsQueue);
                 Assert.Equal(new[] { "099993" + "00010" }, bob.AutoBuyTroopsFutureQueue);
                 Assert.True(bob.AutoBuyTroopsEnable);
+                Assert.True(bob.AutoBuySpecialUnitsTroopsEnabled);
                 var saved = DependencyResolver.Resolve<ISettingsService>().LoadAccounts("vk").Single(a => a.Login == "bob");
                 Assert.Equal(expected, saved.AutoBuyTroopsQueue);
 
@@ -98,6 +100,7 @@ namespace Manager.Tests.Buy
                 Assert.Equal("2", rows[0].Controls.OfType<ComboBox>().Single().Text);
                 Assert.Equal("Future trooper", Rows(form, "pnlFutureTroopsQueue").Single().Controls.OfType<ComboBox>().Single().Text);
                 Assert.True(Find<CheckBox>(form, "checkAutoBuyTroops").Checked);
+                Assert.True(Find<CheckBox>(form, "checkSpecialUnitsEnabled").Checked);
                 form.Close();
             }
         }
