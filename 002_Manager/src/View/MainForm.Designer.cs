@@ -11,6 +11,7 @@ namespace Manager.View
         private ToolStripMenuItem miRestoreSession;
         private ToolStripMenuItem miWindows;
         private ToolStripMenuItem miActions;
+        private ToolStripMenuItem miBalance;
         private DataGridView gridAccounts;
         private StatusStrip statusStrip;
         private ToolStripStatusLabel statusLabel;
@@ -82,6 +83,10 @@ namespace Manager.View
             miWindows.DropDownItems.Add(new ToolStripMenuItem("Auto-buy troops", null, (s, e) => Raise(AutoBuyTroopsFormOpen)) { Name = "miAutoBuyTroops" });
             miWindows.DropDownItems.Add(new ToolStripMenuItem("Auto-attack monsters", null, (s, e) => Raise(AutoAttackMonstersOpenClick)) { Name = "miAutoAttackMonsters" });
             menuMain.Items.AddRange(new ToolStripItem[] { miAccounts, miWindows, miActions });
+            miBalance = new ToolStripMenuItem("Balance") { Name = "miBalance" };
+            miBalance.DropDownItems.Add(new ToolStripMenuItem("Balance", null, (s, e) => Raise(BalanceClick)) { Name = "miBalanceWindow" });
+            miBalance.DropDownItems.Add(new ToolStripMenuItem("Tariff plan payment", null, (s, e) => Raise(TariffPlanPaymentClick)) { Name = "miTariffPlanPayment" });
+            menuMain.Items.Add(miBalance);
             menuMain.Dock = DockStyle.Top;
 
             statusStrip.Items.Add(statusLabel);

@@ -66,6 +66,7 @@ namespace Manager.View
             Component.AutoAttackMonstersOpenClick += (s, e) => new General.AutoAttackMonstersSettingsForm().Show();
 
             _settingsService.InitMainSettings();
+            RegisterBalanceWindow();
             _accountsService.Accounts.Clear();
             var accounts = _settingsService.LoadAccounts(MainApplication.Instance().Settings?.SocialNetwork);
             foreach (var account in accounts)
