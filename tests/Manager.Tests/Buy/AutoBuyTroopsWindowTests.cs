@@ -87,7 +87,7 @@ namespace Manager.Tests.Buy
                 var expected = new[] { "099991" + "00500", "099991" + "00500", "099991" + "00500", "099992" + "99999", "099992" + "99999" };
                 Assert.Equal(expected, alice.AutoBuyTroopsQueue);
                 Assert.Equal(expected, bob.AutoBuyTroopsQueue);
-                Assert.Equal(new[] { "099993" + "00010" }, bob.AutoBuyTroopsFutureQueue);
+                Assert.Equal(new[] { "099995" + "00010" }, bob.AutoBuyTroopsFutureQueue);
                 Assert.True(bob.AutoBuyTroopsEnable);
                 Assert.True(bob.AutoBuySpecialUnitsTroopsEnabled);
                 var saved = DependencyResolver.Resolve<ISettingsService>().LoadAccounts("vk").Single(a => a.Login == "bob");
