@@ -90,23 +90,23 @@ namespace Manager.View.General
             checkAutoAttackMostersEnable.Text = Game.Instance.GetName(Game.Names.COMPONENT_AUTO_ATTACK_MONSTERS_ENABLE);
             checkAutoAttackMostersLockedGeneralEnable.Text = Game.Instance.GetName(Game.Names.COMPONENT_AUTO_ATTACK_MONSTERS_LOCKED_GENERAL_ENABLE);
             checkAutoAttackMostersUserActiveGenerals.Text = Game.Instance.GetName(Game.Names.COMPONENT_AUTO_ATTACK_MONSTERS_USE_ACTIVE_GENERALS);
-            groupAutoAttackMonsters.Text = StaticDataManager.Data.LocaleUtil.forms_formGenerals_monsters;
+            groupAutoAttackMonsters.Text = StaticDataManager.Data?.LocaleUtil?.forms_formGenerals_monsters;
             checkRarity1.Text = Game.Instance.GetName(Game.Names.COMPONENT_AUTO_ATTACK_MONSTERS_RARITY1);
             checkRarity2.Text = Game.Instance.GetName(Game.Names.COMPONENT_AUTO_ATTACK_MONSTERS_RARITY2);
             checkRarity3.Text = Game.Instance.GetName(Game.Names.COMPONENT_AUTO_ATTACK_MONSTERS_RARITY3);
             checkRarity4.Text = Game.Instance.GetName(Game.Names.COMPONENT_AUTO_ATTACK_MONSTERS_RARITY4);
             checkRarity5.Text = Game.Instance.GetName(Game.Names.COMPONENT_AUTO_ATTACK_MONSTERS_RARITY5);
-            groupRestoreEnergy.Text = StaticDataManager.Data.LocaleUtil.forms_formRechargeEnergy_title;
-            checkBoxRestoreEnergy.Text = StaticDataManager.Data.LocaleUtil.forms_formRechargeEnergy_itemDescription;
+            groupRestoreEnergy.Text = StaticDataManager.Data?.LocaleUtil?.forms_formRechargeEnergy_title;
+            checkBoxRestoreEnergy.Text = StaticDataManager.Data?.LocaleUtil?.forms_formRechargeEnergy_itemDescription;
             // string.Format inserts the currency name into the {0} placeholder of the layout text;
             // if this ran before InitializeComponent, there would be no text to format.
-            checkBoxRefillEnergy.Text = string.Format(checkBoxRefillEnergy.Text, StaticDataManager.Data.LocaleUtil.forms_common_topazes);
-            groupRarity.Text = string.Format(groupRarity.Text, StaticDataManager.Data.LocaleUtil.forms_formGenerals_upgradeGeneralLevel);
-            groupAutoImproveAllianceTower.Text = StaticDataManager.Data.LocaleUtil.forms_formGenerals_tower;
-            checkAutoGeneralTavernQuestEnable.Text = StaticDataManager.Data.LocaleUtil.forms_formPeriodicQuests_generalsTavern;
-            checkUnfreezeGeneralByTopazes.Text = string.Format(checkUnfreezeGeneralByTopazes.Text, StaticDataManager.Data.LocaleUtil.forms_common_topazes);
-            labelUnfreezeGeneralMaxUnfreezePrice.Text = string.Format(labelUnfreezeGeneralMaxUnfreezePrice.Text, StaticDataManager.Data.LocaleUtil.forms_common_topazes);
-            labelUnfreezeGeneralUsingBlackMarketMinTopazesPrice.Text = string.Format(labelUnfreezeGeneralUsingBlackMarketMinTopazesPrice.Text, StaticDataManager.Data.LocaleUtil.forms_common_topazes);
+            checkBoxRefillEnergy.Text = string.Format(checkBoxRefillEnergy.Text, StaticDataManager.Data?.LocaleUtil?.forms_common_topazes);
+            groupRarity.Text = string.Format(groupRarity.Text, StaticDataManager.Data?.LocaleUtil?.forms_formGenerals_upgradeGeneralLevel);
+            groupAutoImproveAllianceTower.Text = StaticDataManager.Data?.LocaleUtil?.forms_formGenerals_tower;
+            checkAutoGeneralTavernQuestEnable.Text = StaticDataManager.Data?.LocaleUtil?.forms_formPeriodicQuests_generalsTavern;
+            checkUnfreezeGeneralByTopazes.Text = string.Format(checkUnfreezeGeneralByTopazes.Text, StaticDataManager.Data?.LocaleUtil?.forms_common_topazes);
+            labelUnfreezeGeneralMaxUnfreezePrice.Text = string.Format(labelUnfreezeGeneralMaxUnfreezePrice.Text, StaticDataManager.Data?.LocaleUtil?.forms_common_topazes);
+            labelUnfreezeGeneralUsingBlackMarketMinTopazesPrice.Text = string.Format(labelUnfreezeGeneralUsingBlackMarketMinTopazesPrice.Text, StaticDataManager.Data?.LocaleUtil?.forms_common_topazes);
             // The item name is looked up by its Action key in the black market data; if Data or
             // Items is null, or no item matches, the null-conditional chain yields null and the
             // placeholder is filled with nothing.
