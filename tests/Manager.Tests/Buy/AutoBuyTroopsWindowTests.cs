@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -128,6 +129,11 @@ namespace Manager.Tests.Buy
                 Assert.Null(Press(form, "btOk"));
                 Assert.Equal(new[] { "099990" + "00005", "099990" + "00006" }, accounts[0].AutoBuyTroopsQueue);
                 Assert.Null(accounts[1].AutoBuyTroopsQueue);
+
+                // An item whose troop kind the tables do not hold is left out.
+                accounts[2].AutoBuyTroopsQueue = new List<string> { "12345600042", "099990" + "00003" };
+                ((IAutoBuyTroopsForm)form).SelectedAccount = accounts[2];
+                Assert.Equal(new[] { "1:3x1" }, Rows(form, "pnlQueue").Select(r => r.Item.TroopsType + ":" + r.Item.Count + "x" + r.Item.RepeatTimes));
                 form.Close();
             }
         }
