@@ -54,11 +54,13 @@ namespace Manager
             RegisterCommand(CommandList.CANCEL_UNIT, () => new CancelUnitCommand());
             RegisterCommand(CommandList.SEND_CARAVAN, () => new SendCaravanCommand());
             RegisterCommand(CommandList.SEND_RESOURCES_GROUP, () => new SendResourcesGroupCommand());
+            RegisterCommand(CommandList.AUTO_SEND_RESOURCES, () => new AutoSendResourcesCommand());
             RegisterCommand(Controller.Notifications.NotificationNames.DELAYEDSAVE_SET, () => new Controller.Settings.DelayedSaveSetCommand());
             RegisterCommand(Common.Notifications.MSG_ISSUE_COMMAND, () => new Controller.Send.SendDrawingCommand());
             RegisterCommand(CommandList.AUTO_ATTACK_MONSTERS, () => new Controller.General.AutoAttackMonstersCommand());
             RegisterCommand(CommandList.AUTO_BUY_BOOST, () => new Controller.Buy.AutoBuyBoostCommand());
             RegisterCommand(CommandList.GENERAL_TOWER_ATTACK_CONTROL, () => new Controller.General.GeneralTowerAttackControlCommand());
+            RegisterCommand(Controller.Notifications.NotificationNames.MAP_TAB_OWN_LOCATIONS_GET_RESOURCES, () => new Controller.Map.CollectMineResourcesCommand());
         }
     }
 }

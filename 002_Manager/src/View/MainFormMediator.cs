@@ -64,6 +64,12 @@ namespace Manager.View
             Component.SkillsFormOpenClick += (s, e) => new Skills.SkillsForm().Show();
             Component.AutoBuyTroopsFormOpen += (s, e) => new Buy.AutoBuyTroopsForm().Show();
             Component.AutoAttackMonstersOpenClick += (s, e) => new General.AutoAttackMonstersSettingsForm().Show();
+            Component.AutoSendResourcesMenuClicked += (s, e) => SendNotification(CommandList.AUTO_SEND_RESOURCES, _accountsService.Accounts.ToList());
+            Component.ViewerFormOpen += (s, e) =>
+            {
+                if (_accountsService.SelectedAccount?.SID != null)
+                    new Attacks.UnitsViewerForm { LoadParameters = _accountsService.SelectedAccount }.Show();
+            };
 
             _settingsService.InitMainSettings();
             RegisterBalanceWindow();

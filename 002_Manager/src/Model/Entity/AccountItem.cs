@@ -182,6 +182,36 @@ namespace Manager.Model.Entity
         [DataMember(Name = "mapSectorsFilter")]
         public string MapSectorsFilter { get; set; }
 
+        /// <summary>
+        /// Lazy loading of the account's map data; the alliances' cache switches it off.
+        /// </summary>
+        public bool LazyLoadingActive { get; set; }
+
+        /// <summary>
+        /// The account's own position on the map, from the game server.
+        /// </summary>
+        public Manager.Entity.Location.Location MainLocation { get; set; }
+
+        public int Id => ID;
+
+        public AccountLicence License => new AccountLicence(SocialProfileID);
+
+        /// <summary>
+        /// The user's id as the storages' troops are kept under it.
+        /// </summary>
+        public string Uuid => UserId.ToString();
+
+        /// <summary>
+        /// The account's own locations, as last loaded from the game server.
+        /// </summary>
+        public List<Manager.Entity.Location.Location> Castles
+        {
+            get { return _castles ?? (_castles = new List<Manager.Entity.Location.Location>()); }
+            set { _castles = value; }
+        }
+
+        private List<Manager.Entity.Location.Location> _castles;
+
         #endregion
 
         #region Commands
@@ -228,6 +258,7 @@ namespace Manager.Model.Entity
             Occupied = data.Occupied;
             FreeCaravansCount = data.FreeCaravansCount;
             RobberyCounter = data.RobberyCounter;
+            RefreshOccupations(data);
         }
         #endregion
 
@@ -301,6 +332,28 @@ namespace Manager.Model.Entity
         /// </summary>
         [DataMember(Name = "autoAttackMonsters")]
         public AutoAttackMonstersSettingsEntity AutoAttackMonstersSettings { get; set; }
+        #endregion
+
+        #region Units viewer
+        public Base Capital { get; set; } = new Base();
+
+        public Race Race { get; set; } = new Race();
+
+        public List<Manager.Entity.Occupation.OccupiedUserNote> Colonies { get; set; } = new List<Manager.Entity.Occupation.OccupiedUserNote>();
+
+        public List<Manager.Entity.Occupation.OccupationInfo> OccupationInfo { get; set; } = new List<Manager.Entity.Occupation.OccupationInfo>();
+
+        /// <summary>
+        /// Takes the capital, race, colonies and occupations of the game server's answer.
+        /// </summary>
+        public void RefreshOccupations(Manager.Entity.Users.UserGameData data)
+        {
+            Capital = data.Capital ?? Capital ?? new Base();
+            Race = data.Race ?? Race ?? new Race();
+            Colonies = data.Colonies ?? new List<Manager.Entity.Occupation.OccupiedUserNote>();
+            OccupationInfo = data.OccupationInfo ?? new List<Manager.Entity.Occupation.OccupationInfo>();
+            OccupationInfo.ForEach(o => o.Account = this);
+        }
         #endregion
 
         #region Balance

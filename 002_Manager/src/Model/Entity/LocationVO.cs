@@ -11,7 +11,10 @@ namespace Manager.Model.Entity
 {
     using System;
     using System.ComponentModel;
+    using System.Linq;
+    using System.Windows.Forms;
     using Manager.Entity.Location;
+    using Manager.View.Components;
 
     public class LocationVO : INotifyPropertyChanged
     {
@@ -129,9 +132,115 @@ namespace Manager.Model.Entity
 
         public string UnitsView { get { return _unitsView; } set { if (value != this._unitsView) { _unitsView = value; Dispatch("UnitsView"); } } }
 
+        public int Id => ID;
+
+        public Manager.Entity.Map.MapPos Coordinates => new Manager.Entity.Map.MapPos { X = X, Y = Y };
+
+        /// <summary>
+        /// Who occupies the place; empty when it is free.
+        /// </summary>
+        public string Occupation => OccupantUserName;
+
+        /// <summary>
+        /// When the place was found, as the map window's indicator shows it.
+        /// </summary>
+        public string CreateDateString => TimeFoundDateTime.ToString("HH:mm:ss");
+
+        /// <summary>
+        /// Set while an order menu is open on the row.
+        /// </summary>
+        public bool IsBusy { get; set; }
+
         public LocationVO()
         {
         }
+
+        /// <summary>
+        /// A row of the storages' tab for the location note.
+        /// </summary>
+        public LocationVO(LocationNote note)
+        {
+            Update(note);
+        }
+
+        /// <summary>
+        /// The note the row shows; set by the storages' tab's constructor and Update.
+        /// </summary>
+        public LocationNote Location { get; set; }
+
+        public int PlayerId => OccupantUserId;
+
+        public ValueField<string> PlayerName { get; } = new ValueField<string> { Visible = true };
+
+        /// <summary>
+        /// The location's id, which the account's castles (own locations) are matched by.
+        /// </summary>
+        public int CastleId => ID;
+
+        public ValueField<int> ChiefServants { get; } = new ValueField<int> { Visible = true };
+
+        public ValueField<int> Servants { get; } = new ValueField<int> { Visible = true };
+
+        /// <summary>
+        /// Shown when the village cannot be captured.
+        /// </summary>
+        public ValueField<string> NoCaptureMessege { get; } = new ValueField<string> { Value = "The village cannot be captured" };
+
+        public bool HasOccupation { get; set; }
+
+        public bool IsMyLocation { get; set; }
+
+        public bool LocationNoCaptureTown { get; set; }
+
+        /// <summary>
+        /// The storages' tab's menus of a village by its owner (the items name the orders).
+        /// </summary>
+        public static ContextMenuStrip WildVillageMenuStrip { get; } = Strip("cmsWildVillage", "Attack", "Occupy", "Scout");
+
+        public static ContextMenuStrip MyVillageMenuStrip { get; } = Strip("cmsMyVillage", "Reinforce", "Return");
+
+        public static ContextMenuStrip FriendlyMenuStrip { get; } = Strip("cmsFriendlyVillage", "Reinforce", "Scout");
+
+        public static ContextMenuStrip NeighbourVillageMenuStrip { get; } = Strip("cmsNeighbourVillage", "Attack", "Occupy", "Scout", "Reinforce");
+
+        private static ContextMenuStrip Strip(string name, params string[] orders)
+        {
+            var strip = new ContextMenuStrip { Name = name };
+            foreach (var order in orders)
+                strip.Items.Add(new ToolStripMenuItem(order) { Name = "mi" + order });
+            return strip;
+        }
+
+        /// <summary>
+        /// Takes the other row's note and values, keeping this row.
+        /// </summary>
+        public void Update(LocationVO other)
+        {
+            Update(other.Location);
+        }
+
+        public static LocationVO FromItem(LocationNote note)
+        {
+            return Create(note);
+        }
+
+        /// <summary>
+        /// Takes the note's values into this row, so that bound views see each change.
+        /// </summary>
+        public void Update(LocationNote note)
+        {
+            var view = Create(note);
+            foreach (var property in typeof(LocationVO).GetProperties())
+                if (property.CanWrite && !Kept.Contains(property.Name))
+                    property.SetValue(this, property.GetValue(view));
+            Location = note;
+            PlayerName.Value = note.OccupantUserName;
+        }
+
+        /// <summary>
+        /// The row's own state, which a note does not change.
+        /// </summary>
+        private static readonly string[] Kept = { nameof(IsBusy), nameof(Location), nameof(HasOccupation), nameof(IsMyLocation), nameof(LocationNoCaptureTown) };
 
         /// <summary>
         /// Raises one PropertyChanged event per name, in the order given, each with this object as
@@ -158,31 +267,31 @@ namespace Manager.Model.Entity
             return new LocationVO
             {
                 Updated = true,
-                ID = note.id,
-                TypeId = note.type,
+                ID = note.ID,
+                TypeId = (int)note.NoteTypeId,
                 TypeName = note.GetType().Name,
-                SectorName = Manager.Client.ServerConfig.GetSectorName(note.X, note.Y),
-                OccupantUserId = note.occupantId,
-                OccupantUserName = note.occupantName,
-                OccupantUserAllianceName = note.occupantAllianceName,
-                OccupationStartTime = note.occupationStart,
-                OccupationStartTimeDateTime = note.occupationStartDateTime,
-                ResourceTotal = note.resourceTotal,
-                Resource = note.resource,
-                TimeFound = note.timeFound,
-                TimeFoundDateTime = Manager.Client.XServerConfig.ToLocalTime(note.timeFound).Value,
-                TimeToLiveDays = note.timeToLiveDays,
-                CollectedResourceLimit = note.collectedResourceLimit,
-                CollectionTimeDelayHours = note.collectionTimeDelayHours,
-                MaxArtifactIssueCost = note.maxArtifactIssueCost,
-                AttackersMinimalLevel = note.attackersMinimalLevel,
-                AttackersMaximalLevel = note.attackersMaximalLevel,
-                X = note.X,
-                Y = note.Y,
-                Distance = note.distance,
+                SectorName = note.SectorName,
+                OccupantUserId = note.OccupantUserId,
+                OccupantUserName = note.OccupantUserName,
+                OccupantUserAllianceName = note.OccupantAllianceName,
+                OccupationStartTime = note.OccupationStartTime,
+                OccupationStartTimeDateTime = note.OccupationStartDateTime,
+                ResourceTotal = note.MineInfo?.ResourceTotal ?? 0,
+                Resource = note.MineInfo?.Resources ?? 0,
+                TimeFound = note.MineInfo?.TimeFound ?? 0,
+                TimeFoundDateTime = Manager.Model.Extensions.DateHelper.TimestampToDateTimeBrowser(note.MineInfo?.TimeFound ?? 0).ToLocalTime(),
+                TimeToLiveDays = note.MineInfo?.TimeToLiveDays ?? 0,
+                CollectedResourceLimit = note.MineInfo?.CollectedResourceLimit ?? 0,
+                CollectionTimeDelayHours = note.MineInfo?.CollectionTimeDelayHours ?? 0,
+                MaxArtifactIssueCost = note.MineInfo?.MaxArtifactIssueCost ?? 0,
+                AttackersMinimalLevel = note.MineInfo?.AttackersMinimalLevel ?? -1,
+                AttackersMaximalLevel = note.MineInfo?.AttackersMaximalLevel ?? -1,
+                X = note.MapPos.X,
+                Y = note.MapPos.Y,
+                Distance = note.Distance,
                 UnitsView = note.UnitsView,
-                SegmentId = note.segmentId,
-                Revision = note.revision,
+                SegmentId = note.SegmentId,
+                Revision = note.Revision,
             };
         }
 
@@ -196,31 +305,31 @@ namespace Manager.Model.Entity
             var view = new LocationVO
             {
                 Updated = true,
-                ID = note.id,
-                TypeId = note.type,
+                ID = note.ID,
+                TypeId = (int)note.NoteTypeId,
                 TypeName = note.GetType().Name,
-                SectorName = Manager.Client.ServerConfig.GetSectorName(note.X, note.Y),
-                OccupantUserId = note.occupantId,
-                OccupantUserName = note.occupantName,
-                OccupantUserAllianceName = note.occupantAllianceName,
-                OccupationStartTime = note.occupationStart,
-                OccupationStartTimeDateTime = note.occupationStartDateTime,
-                ResourceTotal = note.resourceTotal,
-                Resource = note.resource,
-                TimeFound = note.timeFound,
-                TimeFoundDateTime = Manager.Client.XServerConfig.ToLocalTime(note.timeFound).Value,
-                TimeToLiveDays = note.timeToLiveDays,
-                CollectedResourceLimit = note.collectedResourceLimit,
-                CollectionTimeDelayHours = note.collectionTimeDelayHours,
-                MaxArtifactIssueCost = note.maxArtifactIssueCost,
-                AttackersMinimalLevel = note.attackersMinimalLevel,
-                AttackersMaximalLevel = note.attackersMaximalLevel,
-                X = note.X,
-                Y = note.Y,
-                Distance = note.distance,
+                SectorName = note.SectorName,
+                OccupantUserId = note.OccupantUserId,
+                OccupantUserName = note.OccupantUserName,
+                OccupantUserAllianceName = note.OccupantAllianceName,
+                OccupationStartTime = note.OccupationStartTime,
+                OccupationStartTimeDateTime = note.OccupationStartDateTime,
+                ResourceTotal = note.MineInfo?.ResourceTotal ?? 0,
+                Resource = note.MineInfo?.Resources ?? 0,
+                TimeFound = note.MineInfo?.TimeFound ?? 0,
+                TimeFoundDateTime = Manager.Model.Extensions.DateHelper.TimestampToDateTimeBrowser(note.MineInfo?.TimeFound ?? 0).ToLocalTime(),
+                TimeToLiveDays = note.MineInfo?.TimeToLiveDays ?? 0,
+                CollectedResourceLimit = note.MineInfo?.CollectedResourceLimit ?? 0,
+                CollectionTimeDelayHours = note.MineInfo?.CollectionTimeDelayHours ?? 0,
+                MaxArtifactIssueCost = note.MineInfo?.MaxArtifactIssueCost ?? 0,
+                AttackersMinimalLevel = note.MineInfo?.AttackersMinimalLevel ?? -1,
+                AttackersMaximalLevel = note.MineInfo?.AttackersMaximalLevel ?? -1,
+                X = note.MapPos.X,
+                Y = note.MapPos.Y,
+                Distance = note.Distance,
                 UnitsView = note.UnitsView,
-                SegmentId = note.segmentId,
-                Revision = note.revision,
+                SegmentId = note.SegmentId,
+                Revision = note.Revision,
             };
 
             // The returned instance has no subscribers yet; views must bind to it to receive later

@@ -15,19 +15,25 @@ namespace Manager.View.Map
     {
         protected MapTabBase()
         {
-            MapGrid = new DataGridView
-            {
-                Dock = DockStyle.Fill,
-                ReadOnly = true,
-                AllowUserToAddRows = false,
-                SelectionMode = DataGridViewSelectionMode.FullRowSelect,
-                Name = GetType().Name + "Grid"
-            };
+            MapGrid = CreateGrid();
+            MapGrid.Dock = DockStyle.Fill;
+            MapGrid.ReadOnly = true;
+            MapGrid.AllowUserToAddRows = false;
+            MapGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            MapGrid.Name = GetType().Name + "Grid";
             Dock = DockStyle.Fill;
             Controls.Add(MapGrid);
         }
 
         public DataGridView MapGrid { get; }
+
+        /// <summary>
+        /// The grid of the tab's rows; a tab with rows of its own kind gives its own grid.
+        /// </summary>
+        protected virtual DataGridView CreateGrid()
+        {
+            return new DataGridView();
+        }
 
         public GetAccountItemIdDelegate GetAccountItemId { get; set; }
 
@@ -62,6 +68,27 @@ namespace Manager.View.Map
         public void CopyAllRowsToClipboard()
         {
             CopyRows(MapGrid.Rows.Cast<DataGridViewRow>());
+        }
+
+        /// <summary>
+        /// Runs the action on the tab's thread.
+        /// </summary>
+        public void Invoke(Action<object> action)
+        {
+            if (InvokeRequired)
+                base.Invoke(action, (object)null);
+            else
+                action(null);
+        }
+
+        /// <summary>
+        /// A menu item that raises the tab's event that the handler gives.
+        /// </summary>
+        protected ToolStripMenuItem Item(string name, string text, Func<EventHandler> handler)
+        {
+            var item = new ToolStripMenuItem(text) { Name = name };
+            item.Click += (s, e) => handler()?.Invoke(this, EventArgs.Empty);
+            return item;
         }
 
         private void CopyRows(IEnumerable<DataGridViewRow> rows)
