@@ -57,6 +57,9 @@ namespace Manager
             RegisterCommand(CommandList.AUTO_SEND_RESOURCES, () => new AutoSendResourcesCommand());
             RegisterCommand(Controller.Notifications.NotificationNames.DELAYEDSAVE_SET, () => new Controller.Settings.DelayedSaveSetCommand());
             RegisterCommand(Common.Notifications.MSG_ISSUE_COMMAND, () => new Controller.Send.SendDrawingCommand());
+            RegisterCommand(CommandList.AUTO_ATTACK_MONSTERS, () => new Controller.General.AutoAttackMonstersCommand());
+            RegisterCommand(CommandList.AUTO_BUY_BOOST, () => new Controller.Buy.AutoBuyBoostCommand());
+            RegisterCommand(CommandList.GENERAL_TOWER_ATTACK_CONTROL, () => new Controller.General.GeneralTowerAttackControlCommand());
             RegisterCommand(Controller.Notifications.NotificationNames.MAP_TAB_OWN_LOCATIONS_GET_RESOURCES, () => new Controller.Map.CollectMineResourcesCommand());
         }
     }
