@@ -1,5 +1,9 @@
 using Xunit;
 
+// WinForms under Mono and the program's static state (static data, the troop tables) are not
+// shared safely between threads: every collection runs alone.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Manager.Tests
 {
     /// <summary>
