@@ -119,6 +119,10 @@ namespace Manager.Dependency
             builder.RegisterType<ServerService>().As<IServerService>();
             builder.RegisterType<UserService>().As<IUserService>();
             builder.RegisterType<StorageService>().As<IStorageService>();
+            // Game helpers: location limit, failed-trade registry (one for the program), resource names
+            builder.RegisterType<Manager.Services.Game.Locations.LocationService>().As<Manager.Services.Game.Locations.ILocationService>();
+            builder.RegisterType<Manager.Services.Game.Trades.TradeService>().As<Manager.Services.Game.Trades.ITradeService>().SingleInstance();
+            builder.RegisterType<Manager.Services.Game.Resource.ResourceHelperService>().As<Manager.Services.Game.Resource.IResourceHelperService>();
 
             // Clans, loyalty, occupations, user and utility services
             builder.RegisterType<ClientToServerMethodsConverterService>().As<IClientToServerMethodsConverterService>();

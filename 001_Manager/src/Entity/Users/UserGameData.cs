@@ -71,5 +71,21 @@ namespace Manager.Entity.Users
 
         [DataMember(Name = "dr", EmitDefaultValue = false)]
         public Drawings.DrawingArchive DrawingArchive { get; set; }
+
+        /// <summary>
+        /// The gem troops, the element technologies and the storage yards (all, and the basic
+        /// ones) that the account's location limit counts.
+        /// </summary>
+        [DataMember(Name = "g2", EmitDefaultValue = false)]
+        public Manager.Model.Entity.Gem2Info Gem2 { get; set; }
+
+        [DataMember(Name = "el", EmitDefaultValue = false)]
+        public Manager.Model.Entity.ElementInfo Element { get; set; }
+
+        [DataMember(Name = "st")]
+        public int StorageCount { get; set; }
+
+        [DataMember(Name = "bs")]
+        public int BasicStorageCount { get; set; }
     }
 }

@@ -102,6 +102,7 @@ namespace Manager.Controller.User
             account.SkillData?.Skills?.ForEach(skill => skill.Owner = account);
             account.Technologies = data.Technologies ?? account.Technologies;
             account.DrawingArchive = data.DrawingArchive;
+            account.GameData = data;
         }
     }
 }

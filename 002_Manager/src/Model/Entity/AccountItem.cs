@@ -276,5 +276,24 @@ namespace Manager.Model.Entity
         /// </summary>
         public DrawingArchive DrawingArchive { get; set; }
         #endregion
+
+        #region Locations and bonuses
+        /// <summary>
+        /// The account's game data of its last sign-in answer.
+        /// </summary>
+        public UserGameData GameData { get; set; }
+
+        public Gem2Info Gem2 => GameData?.Gem2;
+
+        public ElementInfo Element => GameData?.Element ?? new ElementInfo();
+
+        /// <summary>
+        /// The account's storage yards: only the basic ones, or all.
+        /// </summary>
+        public int GetStorageCount(bool onlyBasic)
+        {
+            return GameData == null ? 0 : onlyBasic ? GameData.BasicStorageCount : GameData.StorageCount;
+        }
+        #endregion
     }
 }

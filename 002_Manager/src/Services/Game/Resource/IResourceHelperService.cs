@@ -8,6 +8,6 @@ namespace Manager.Services.Game.Resource
         /// Метод возвращающий название типа ресурса (с учётом существующего типа BlueStone)
         /// аналогично методу ToString(true) из ResourceTypeIdExt
         /// </summary>
-        string GetResourceTypeName(ResourceTypeId value);
+        string GetResourceLocalizedName(ResourceTypeId value);
     }
 }

@@ -3,12 +3,8 @@
  * an id has failed.
  */
 using System.Collections.Generic;
-using Manager.Entity.Scene.Types.Info;
 using Manager.Entity.Users.Trading;
 using Manager.Services;
-using Manager.Services.Game.Api;
-using Manager.Services.Net;
-using Manager.Services.Net.Locked.Api;
 
 namespace Manager.Services.Game.Trades
 {
