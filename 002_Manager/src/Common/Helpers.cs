@@ -14,5 +14,15 @@ namespace Manager.Common
         {
             return new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddMilliseconds(timestamp);
         }
+
+        /// <summary>
+        /// The display name of an enum value: its Description, else its name.
+        /// </summary>
+        public static string GetName<T>(T value) where T : struct
+        {
+            var field = typeof(T).GetField(value.ToString());
+            var description = field == null ? null : (System.ComponentModel.DescriptionAttribute)Attribute.GetCustomAttribute(field, typeof(System.ComponentModel.DescriptionAttribute));
+            return description?.Description ?? value.ToString();
+        }
     }
 }

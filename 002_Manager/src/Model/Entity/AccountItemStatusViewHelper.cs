@@ -10,11 +10,11 @@ namespace Manager.Model.Entity
 {
     public static class AccountItemStatusViewHelper
     {
-        public static string GetName(AccountItemStatus value)
+        public static string GetName(AccountState value)
         {
             try
             {
-                return Common.Helpers.GetName<AccountItemStatus>(value);
+                return Common.Helpers.GetName<AccountState>(value);
             }
             catch (Exception e)
             {
