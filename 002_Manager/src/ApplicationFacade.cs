@@ -26,6 +26,7 @@ namespace Manager
         protected override void InitializeFacade()
         {
             RegisterProxy(new ProxyToGUI());
+            RegisterProxy(new Model.VisitUserQueueProxy());
 
             RegisterCommand(STARTUP, () => new AppInitSettingsCommand());
             RegisterCommand(CommandList.GAME_SIGN_IN, () => new GameSignInCommand());

@@ -8,9 +8,7 @@ namespace Manager.Model
 {
     using Manager.Dependency;
     using Manager.Entity.Scene;
-    using Manager.Entity.Scene.Common;
     using Manager.Entity.Scene.Objects;
-    using Manager.Model.Base;
     using Manager.Model.Entity;
     using Manager.Services.Accounts;
     using System.Collections.Generic;
@@ -18,7 +16,7 @@ namespace Manager.Model
     /// <summary>
     /// VisitUserQueueProxy for queue visitings
     /// </summary>
-    public class VisitUserQueueProxy : Proxy
+    public class VisitUserQueueProxy : PureMVC.Patterns.Proxy.Proxy
     {
         #region Constants
 

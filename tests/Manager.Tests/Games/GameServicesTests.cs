@@ -22,6 +22,7 @@ namespace Manager.Tests.Games
                 // bob: the gem troops' time is over, so three elements count
                 Assert.Equal(11, service.GetCurrentMaxLocationCount(run.Bob, false));
                 Assert.Equal(3, service.GetBasicStoragesCount());
+                Assert.True(MainApplication.FacadeInstance().HasProxy(Model.VisitUserQueueProxy.NAME));
             }
         }
 
