@@ -62,5 +62,10 @@ namespace Manager.Entity.Skills
         /// </summary>
         public bool Visible => Max > 0;
 
+        /// <summary>
+        /// The effect's value at the skill's current level; 0 before the first level.
+        /// </summary>
+        public double Bonus => CurrentValue > 0 && CurrentValue <= Max ? Type.LevelInfos[CurrentValue - 1].EffectValue : 0;
+
     }
 }

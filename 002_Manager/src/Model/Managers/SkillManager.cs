@@ -3,11 +3,11 @@
  * which looks that effect up in the account's learned skill data and returns its bonus.
  */
 using Manager.Model.Entity;
+using System.Collections.Generic;
 using System.Linq;
 using Manager.Entity.Skills;
 using Manager.Entity.Users.Artifacts;
 using Manager.Entity.Scene.Objects.Info;
-using Manager.Entity.Users.Artifacts.Temporary;
 using Manager.Entity;
 using Manager.Entity.Scene.Objects;
 
@@ -62,8 +62,8 @@ namespace Manager.Model.Managers
         /// </summary>
         public static double GetBonus(AccountItem account, SkillEffectTypeId skillEffectTypeId)
         {
-            var s = (account.StCommon.M.Scn.Skl.Data.FirstOrDefault(a => a.TypeInfo.SkillEffectTypeId == skillEffectTypeId));
-            return s == null ? 0 : s.TypeInfo.Bonus;
+            var s = (account.SkillData?.Skills ?? new List<Skill>()).FirstOrDefault(a => a.Type?.EffectTypeId == skillEffectTypeId);
+            return s == null ? 0 : s.Bonus;
         }
     }
 }
