@@ -134,6 +134,16 @@ namespace Manager.Dependency
             builder.RegisterType<DatabaseService>().As<IDatabaseService>().SingleInstance();
             builder.RegisterType<FilesService>().As<IFilesService>().SingleInstance();
 
+            // The schedule and the auto-send of troops
+            builder.RegisterType<ScheduleTaskService>().As<IScheduleTaskService>();
+            builder.RegisterType<Manager.Services.Game.Troops.TroopsFilterService>().As<Manager.Services.Game.Troops.ITroopsFilterService>();
+
+            // The manager's web service; its Url, Settings and Tips are given at start
+            builder.RegisterType<Manager.Services.WebService.WebService>().As<Manager.Services.WebService.IWebService>().SingleInstance();
+            builder.RegisterType<CryptographyService>().As<ICryptographyService>();
+            builder.RegisterType<CompressionService>().As<ICompressionService>();
+            builder.RegisterType<AccountAccessRules>().As<IAccountAccessRules>();
+
             // The registrations are fixed once Build runs, so adding a type needs a new line
             // above.
             _container = builder.Build();
