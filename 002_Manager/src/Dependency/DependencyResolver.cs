@@ -123,6 +123,8 @@ namespace Manager.Dependency
             builder.RegisterType<Manager.Services.Game.Locations.LocationService>().As<Manager.Services.Game.Locations.ILocationService>();
             builder.RegisterType<Manager.Services.Game.Trades.TradeService>().As<Manager.Services.Game.Trades.ITradeService>().SingleInstance();
             builder.RegisterType<Manager.Services.Game.Resource.ResourceHelperService>().As<Manager.Services.Game.Resource.IResourceHelperService>();
+            // The social networks' machine identifier
+            builder.RegisterType<WinFormWindowsIdentifier>().As<IWindowsIdentifier>();
 
             // Clans, loyalty, occupations, user and utility services
             builder.RegisterType<ClientToServerMethodsConverterService>().As<IClientToServerMethodsConverterService>();

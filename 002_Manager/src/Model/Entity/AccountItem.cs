@@ -296,6 +296,19 @@ namespace Manager.Model.Entity
         }
         #endregion
 
+        #region Social network
+        /// <summary>
+        /// The account's own proxy ("[login:password@]ip:port"), used instead of the global one.
+        /// </summary>
+        [DataMember(Name = "proxy", EmitDefaultValue = false)]
+        public string ProxyString { get; set; }
+
+        /// <summary>
+        /// Skips the next re-login check once.
+        /// </summary>
+        public bool AdditionalIgnoreNextReloginCheck { get; set; }
+        #endregion
+
         #region Balance
         /// <summary>
         /// The account's payment at the manager's web service (the balance window): its payment

@@ -18,6 +18,23 @@ namespace Manager.Model.Entity
         [DataMember]
         public ProxyEntity Proxy { get; set; } = new ProxyEntity();
 
+        /// <summary>
+        /// The proxy as text ("[login:password@]ip:port"); setting it sets the proxy's address,
+        /// port and credentials, which Proxy.WebProxy reads.
+        /// </summary>
+        public string ProxyString
+        {
+            get { return string.IsNullOrEmpty(Proxy.Ip) ? null : (Proxy.Login == null ? "" : Proxy.Login + ":" + Proxy.Password + "@") + Proxy.Ip + ":" + Proxy.Port; }
+            set
+            {
+                var item = Manager.Entity.Proxies.ProxyItem.Parse(value);
+                Proxy.Ip = item?.Host;
+                Proxy.Port = item?.Port ?? 0;
+                Proxy.Login = item?.Login;
+                Proxy.Password = item?.Password;
+            }
+        }
+
         [DataMember]
         public FriendsSettingsEntity FriendsSettings { get; set; } = new FriendsSettingsEntity();
 

@@ -23,7 +23,7 @@ namespace Manager.Model.Networks
         protected readonly Manager.Services.WindowsSystem.IWindowsIdentifier _windowsIdentifier;
         private readonly Manager.Services.ICompressionService _compressionService;
         protected SocialNetworkResponse loginResponse;
-        private ILog log;
+        private ILog log = LogManager.GetLogger(typeof(BaseSocialNetwork));
         private IGame game;
         private string gameUrl;
         private string gameUrl_LastFromManagerServer;
@@ -125,7 +125,7 @@ namespace Manager.Model.Networks
                     "social_id=your social id&auth_key=your authKey...";
 
         public virtual string GetGameServerSocialId(Manager.Model.Entity.AccountItem account) {
-            return account.SocialID;
+            return account.SocialProfileID;
         }
 
         public virtual bool ReLoginRequired(Manager.Model.Entity.AccountItem account)
@@ -136,7 +136,7 @@ namespace Manager.Model.Networks
                 return false;
             }
 
-            if (string.IsNullOrEmpty(account.SessionID))
+            if (string.IsNullOrEmpty(account.SID))
             {
                 return false;
             }

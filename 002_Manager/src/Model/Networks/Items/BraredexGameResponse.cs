@@ -8,7 +8,6 @@
  */
 using System;
 using System.Runtime.Serialization;
-using Manager.Tools.JsonCaseInsensitive;
 namespace Manager.Model.Networks.Items
 {
     /// <summary>

@@ -5,7 +5,6 @@
  * while uid and ap are integers and the friends list is a string array.
  */
 using System.Runtime.Serialization;
-using Manager.Tools.JsonCaseInsensitive;
 namespace Manager.Model.Networks.Items
 {
     [DataContract]

@@ -941,15 +941,14 @@ namespace Manager.Model.Entity.Networks.Items
 
 
         /// <summary>
-        /// Calls the GetString extension from Core.Utility and passes it only this object's runtime
-        /// Type, not the instance. The call therefore gets no reference to the property values set
-        /// on this object. For a subclass, the subclass's Type is the one passed.
+        /// The parameters as name=value pairs in their Order, through the GetString extension from
+        /// Core.Utility.
         /// </summary>
         public string GetParametersString()
         {
             try
             {
-                return GetType().GetString();
+                return this.GetString();
             }
 
             catch

@@ -1,0 +1,10 @@
+/*
+ * The program's global proxies, one per request address (EndpointRequests' keys).
+ */
+namespace Manager.Model.Connection
+{
+    public static class GlobalProxyHelper
+    {
+        public static GlobalProxy GProxy { get; } = new GlobalProxy();
+    }
+}
