@@ -19,5 +19,24 @@ namespace Manager.Entity
 
         [DataMember(Name = "b")]
         public double Biochips { get; set; }
+
+        /// <summary>
+        /// The keys of Set: the three mined resources.
+        /// </summary>
+        public const ResourceTypeId CREDITS = ResourceTypeId.MONEY, URANIUM = ResourceTypeId.URANIUM, TITANITE = ResourceTypeId.TITANITE;
+
+        /// <summary>
+        /// Sets one resource's amount and gives these resources back, so that calls chain.
+        /// </summary>
+        public Resources Set(ResourceTypeId type, double value)
+        {
+            switch (type)
+            {
+                case ResourceTypeId.MONEY: Money = value; break;
+                case ResourceTypeId.URANIUM: Uranium = value; break;
+                case ResourceTypeId.TITANITE: Titanite = value; break;
+            }
+            return this;
+        }
     }
 }

@@ -19,5 +19,19 @@ namespace Manager.Tests.Games
                 Assert.Equal(0, SkillManager.GetTechnologyResearchSpeedBonus(run.Bob));
             }
         }
+
+        [Fact]
+        public void VipBonusesAreTheAccountsVipLevelsOfTheStaticData()
+        {
+            using (var run = new SignedInRun())
+            {
+                var mining = VipManager.GetMiningAcc(run.Alice);
+                Assert.Equal(new[] { 10.0, 20, 30 }, new[] { mining.Money, mining.Uranium, mining.Titanite });
+                Assert.Equal(5, VipManager.GetRobberyBonus(run.Alice));
+                Assert.Equal(3, VipManager.GetFreeBoostBonus(run.Alice));
+                Assert.Equal(1, VipManager.GetFreeBoostBonus(run.Bob));
+                Assert.Equal(5, VipManager.GetMiningAcc(run.Bob).Titanite);
+            }
+        }
     }
 }

@@ -87,5 +87,11 @@ namespace Manager.Entity.Users
 
         [DataMember(Name = "bs")]
         public int BasicStorageCount { get; set; }
+
+        /// <summary>
+        /// The user's VIP level and points.
+        /// </summary>
+        [DataMember(Name = "vp", EmitDefaultValue = false)]
+        public Vip.UserVipData VipData { get; set; }
     }
 }

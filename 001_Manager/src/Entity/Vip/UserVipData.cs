@@ -33,5 +33,10 @@ namespace Manager.Entity.Vip
         /// </summary>
         [DataMember(Name = "a")]
         public VipState ActiveState { get; set; }
+
+        /// <summary>
+        /// The static data's description of the user's VIP level.
+        /// </summary>
+        public Manager.Entity.Static.Vip.VipLevelInfo CurrentLevelInfo => StaticDataManager.Data?.VipData?.GetVipLevel(VipLevel);
     }
 }

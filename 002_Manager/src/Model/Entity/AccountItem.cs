@@ -294,6 +294,11 @@ namespace Manager.Model.Entity
         {
             return GameData == null ? 0 : onlyBasic ? GameData.BasicStorageCount : GameData.StorageCount;
         }
+
+        /// <summary>
+        /// The account's VIP level and points.
+        /// </summary>
+        public Manager.Entity.Vip.UserVipData VipData => GameData?.VipData;
         #endregion
 
         #region Social network

@@ -152,5 +152,20 @@ namespace Manager.Entity.Static.Vip
         /// </summary>
         [DataMember(Name = "ds")]
         public int DefenceSectorBonus { get; set; }
+
+        /// <summary>
+        /// The level's free boosts, and the mining and robbery bonuses under the names VipManager
+        /// reads them by.
+        /// </summary>
+        [DataMember(Name = "ba")]
+        public System.Collections.Generic.List<VipLevelBoost> BoostsArr { get; set; }
+
+        public int CreditMine => CreditsProdAcceleration;
+
+        public int UraniumMine => UraniumProdAcceleration;
+
+        public int TitaniteMine => TitaniteProdAcceleration;
+
+        public int Robbery => RobberyBonus;
     }
 }
