@@ -143,11 +143,18 @@ namespace GameServer
         private static void Write(HttpListenerResponse response, int status, string text)
         {
             var bytes = Encoding.UTF8.GetBytes(text);
-            response.StatusCode = status;
-            response.ContentType = "application/json; charset=utf-8";
-            response.ContentLength64 = bytes.Length;
-            response.OutputStream.Write(bytes, 0, bytes.Length);
-            response.OutputStream.Close();
+            try
+            {
+                response.StatusCode = status;
+                response.ContentType = "application/json; charset=utf-8";
+                response.ContentLength64 = bytes.Length;
+                response.OutputStream.Write(bytes, 0, bytes.Length);
+                response.OutputStream.Close();
+            }
+            catch (Exception)
+            {
+                // The client or the server has gone (a test stopped the server); nobody waits for the answer.
+            }
         }
 
         /// <summary>The user that the request's session id belongs to; refused without one.</summary>

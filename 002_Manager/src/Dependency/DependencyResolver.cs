@@ -119,10 +119,9 @@ namespace Manager.Dependency
             builder.RegisterType<ServerService>().As<IServerService>();
             builder.RegisterType<UserService>().As<IUserService>();
             builder.RegisterType<StorageService>().As<IStorageService>();
-            // Game helpers: location limit, failed-trade registry (one for the program), resource names
+            // Game helpers: location limit, failed-trade registry (one for the program)
             builder.RegisterType<Manager.Services.Game.Locations.LocationService>().As<Manager.Services.Game.Locations.ILocationService>();
             builder.RegisterType<Manager.Services.Game.Trades.TradeService>().As<Manager.Services.Game.Trades.ITradeService>().SingleInstance();
-            builder.RegisterType<Manager.Services.Game.Resource.ResourceHelperService>().As<Manager.Services.Game.Resource.IResourceHelperService>();
             // The social networks' machine identifier
             builder.RegisterType<WinFormWindowsIdentifier>().As<IWindowsIdentifier>();
 
@@ -135,6 +134,14 @@ namespace Manager.Dependency
             builder.RegisterType<RewardsService>().As<IRewardsService>().SingleInstance();
             builder.RegisterType<DatabaseService>().As<IDatabaseService>().SingleInstance();
             builder.RegisterType<FilesService>().As<IFilesService>().SingleInstance();
+
+            // Units viewer
+            builder.RegisterType<Manager.Services.Game.Resource.ResourceHelperService>().As<Manager.Services.Game.Resource.IResourceHelperService>();
+            builder.RegisterType<Manager.Services.Connection.SocialNetworks.LogoService>().As<Manager.Services.Connection.SocialNetworks.ILogoService>();
+            builder.RegisterType<Manager.Services.Game.Troops.UserTroopsFactory>().As<Manager.Services.Game.Troops.IUserTroopsFactory>();
+            builder.RegisterType<Manager.Services.Game.Map.MapService>().As<Manager.Services.Game.Map.IMapService>();
+            // Technologies window
+            builder.RegisterType<Manager.Services.Game.Technology.TehnologyHelperService>().As<Manager.Services.Game.Technology.ITehnologyHelperService>();
 
             // The schedule and the auto-send of troops
             builder.RegisterType<ScheduleTaskService>().As<IScheduleTaskService>();

@@ -93,5 +93,29 @@ namespace Manager.Entity.Users
         /// </summary>
         [DataMember(Name = "vp", EmitDefaultValue = false)]
         public Vip.UserVipData VipData { get; set; }
+        #region Units viewer
+        [DataMember(Name = "cp", EmitDefaultValue = false)]
+        public Units.Base Capital { get; set; }
+
+        [DataMember(Name = "ra", EmitDefaultValue = false)]
+        public Race Race { get; set; }
+
+        [DataMember(Name = "co", EmitDefaultValue = false)]
+        public List<Occupation.OccupiedUserNote> Colonies { get; set; }
+
+        [DataMember(Name = "oi", EmitDefaultValue = false)]
+        public List<Occupation.OccupationInfo> OccupationInfo { get; set; }
+        #endregion
+        [DataMember(Name = "gm")]
+        public double GoldMoney { get; set; }
+
+        /// <summary>
+        /// The player's class (1: collector) and whether its home is a moon (1).
+        /// </summary>
+        [DataMember(Name = "pc")]
+        public int PlayerClass { get; set; }
+
+        [DataMember(Name = "pt")]
+        public int PlanetType { get; set; }
     }
 }

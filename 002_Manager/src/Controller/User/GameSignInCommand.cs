@@ -46,6 +46,7 @@ namespace Manager.Controller.User
                 Fill(account, response);
                 account.State = AccountState.Connected;
                 account.AddLogMessage(ServerText.Instance.UserLoggedOn);
+                SendNotification(Common.Notifications.MSG_TECHNOLOGYCHANGED, account);
             }
             catch (Exception ex)
             {
@@ -98,11 +99,15 @@ namespace Manager.Controller.User
             account.RobberyCounter = data.RobberyCounter;
             account.BuildingWorkers = data.BuildingWorkers;
             account.MissileCount = data.MissileCount;
+            account.RefreshOccupations(data);
             account.SkillData = data.SkillData;
             account.SkillData?.Skills?.ForEach(skill => skill.Owner = account);
             account.Technologies = data.Technologies ?? account.Technologies;
             account.DrawingArchive = data.DrawingArchive;
             account.GameData = data;
+            account.Credits = (int)data.GoldMoney;
+            account.PlayerClass = (Model.Entity.PlayerClass)data.PlayerClass;
+            account.PlanetType = (Model.Entity.PlanetType)data.PlanetType;
         }
     }
 }

@@ -182,6 +182,36 @@ namespace Manager.Model.Entity
         [DataMember(Name = "mapSectorsFilter")]
         public string MapSectorsFilter { get; set; }
 
+        /// <summary>
+        /// Lazy loading of the account's map data; the alliances' cache switches it off.
+        /// </summary>
+        public bool LazyLoadingActive { get; set; }
+
+        /// <summary>
+        /// The account's own position on the map, from the game server.
+        /// </summary>
+        public Manager.Entity.Location.Location MainLocation { get; set; }
+
+        public int Id => ID;
+
+        public AccountLicence License => new AccountLicence(SocialProfileID);
+
+        /// <summary>
+        /// The user's id as the storages' troops are kept under it.
+        /// </summary>
+        public string Uuid => UserId.ToString();
+
+        /// <summary>
+        /// The account's own locations, as last loaded from the game server.
+        /// </summary>
+        public List<Manager.Entity.Location.Location> Castles
+        {
+            get { return _castles ?? (_castles = new List<Manager.Entity.Location.Location>()); }
+            set { _castles = value; }
+        }
+
+        private List<Manager.Entity.Location.Location> _castles;
+
         #endregion
 
         #region Commands
@@ -228,6 +258,7 @@ namespace Manager.Model.Entity
             Occupied = data.Occupied;
             FreeCaravansCount = data.FreeCaravansCount;
             RobberyCounter = data.RobberyCounter;
+            RefreshOccupations(data);
         }
         #endregion
 
@@ -269,7 +300,13 @@ namespace Manager.Model.Entity
         /// The account's technologies (level, and the end of a running research), from the game
         /// server.
         /// </summary>
-        public List<GeoSceneObject> Technologies { get; set; } = new List<GeoSceneObject>();
+        public List<GeoSceneObject> Technologies
+        {
+            get { return _technologies ?? (_technologies = new List<GeoSceneObject>()); }
+            set { _technologies = value; }
+        }
+
+        private List<GeoSceneObject> _technologies;
 
         /// <summary>
         /// The account's drawings and the parts of each that it holds, from the game server.
@@ -312,6 +349,100 @@ namespace Manager.Model.Entity
         /// Skips the next re-login check once.
         /// </summary>
         public bool AdditionalIgnoreNextReloginCheck { get; set; }
+        #endregion
+
+        #region Units viewer
+        public Base Capital { get; set; } = new Base();
+
+        public Race Race { get; set; } = new Race();
+
+        public List<Manager.Entity.Occupation.OccupiedUserNote> Colonies { get; set; } = new List<Manager.Entity.Occupation.OccupiedUserNote>();
+
+        public List<Manager.Entity.Occupation.OccupationInfo> OccupationInfo { get; set; } = new List<Manager.Entity.Occupation.OccupationInfo>();
+
+        /// <summary>
+        /// Takes the capital, race, colonies and occupations of the game server's answer.
+        /// </summary>
+        public void RefreshOccupations(Manager.Entity.Users.UserGameData data)
+        {
+            Capital = data.Capital ?? Capital ?? new Base();
+            Race = data.Race ?? Race ?? new Race();
+            Colonies = data.Colonies ?? new List<Manager.Entity.Occupation.OccupiedUserNote>();
+            OccupationInfo = data.OccupationInfo ?? new List<Manager.Entity.Occupation.OccupationInfo>();
+            OccupationInfo.ForEach(o => o.Account = this);
+        }
+        #endregion
+
+        #region Technologies window
+        /// <summary>
+        /// The account is played by a sitter; the technologies window leaves it out.
+        /// </summary>
+        [DataMember(Name = "sitterMode")]
+        public bool SitterMode { get; set; }
+
+        /// <summary>
+        /// The account's home planet is its user's; its world is the account's server.
+        /// </summary>
+        public int PlanetId => UserId;
+
+        public int WorldId => ServerId;
+
+        /// <summary>
+        /// The game world the account plays in, with the player's name the key of its game data.
+        /// </summary>
+        public string OgameId => ServerName;
+
+        /// <summary>
+        /// The account is its own player (Player.Name is its name) and its own coordinate
+        /// (Coordinate.PlanetType is where its home stands).
+        /// </summary>
+        public AccountItem Player => this;
+
+        public AccountItem Coordinate => this;
+
+        /// <summary>
+        /// The resource amounts, in the order of ResourceType.
+        /// </summary>
+        public System.Collections.IEnumerable Planet => new[] { (int)Resources.Titanite, (int)Resources.Uranium, (int)Resources.Money, (int)Resources.Biochips };
+
+        public PlayerClass PlayerClass { get; set; }
+
+        public PlanetType PlanetType { get; set; }
+
+        /// <summary>
+        /// The account's gold, which buys technology boosts.
+        /// </summary>
+        public int Credits { get; set; }
+
+        private List<int> _technologyExcludeList;
+
+        /// <summary>
+        /// The technologies the auto-update leaves out.
+        /// </summary>
+        [DataMember(Name = "technologyExclude")]
+        public List<int> TechnologyExcludeList
+        {
+            get { return _technologyExcludeList ?? (_technologyExcludeList = new List<int>()); }
+            set { _technologyExcludeList = value; }
+        }
+
+        private Dictionary<int, Drawings.BonusItem> _technologyBonuses;
+
+        /// <summary>
+        /// The bonus bought with boosts, by technology.
+        /// </summary>
+        [DataMember(Name = "technologyBonuses")]
+        public Dictionary<int, Drawings.BonusItem> TechnologyBonuses
+        {
+            get { return _technologyBonuses ?? (_technologyBonuses = new Dictionary<int, Drawings.BonusItem>()); }
+            set { _technologyBonuses = value; }
+        }
+
+        /// <summary>
+        /// The saved auto-update queue: the time left ("dd|hh|mm") to the technology to research next.
+        /// </summary>
+        [DataMember(Name = "technologyQueue")]
+        public Dictionary<string, int> TechnologyAutoUpdateQueue { get; set; }
         #endregion
 
         #region Balance

@@ -1,31 +1,21 @@
 /*
- * Names a resource type as the game names it: the game's own names for its five resources, the
- * type's own name for the others.
+ * The names of the resource types: the type's own name, and the same name as the windows show it.
  */
+using System.Globalization;
 using Manager.Entity;
 
 namespace Manager.Services.Game.Resource
 {
     public class ResourceHelperService : IResourceHelperService
     {
+        public string GetResourceTypeName(ResourceTypeId value)
+        {
+            return value.ToString();
+        }
+
         public string GetResourceLocalizedName(ResourceTypeId value)
         {
-            var game = Manager.Model.Games.Game.Instance;
-            switch (value)
-            {
-                case ResourceTypeId.MONEY:
-                    return game.GetName(Manager.Model.Games.Game.Names.RESOURCE_NAME_MONEY);
-                case ResourceTypeId.URANIUM:
-                    return game.GetName(Manager.Model.Games.Game.Names.RESOURCE_NAME_URANIUM);
-                case ResourceTypeId.TITANITE:
-                    return game.GetName(Manager.Model.Games.Game.Names.RESOURCE_NAME_TITANITE);
-                case ResourceTypeId.GOLD_MONEY:
-                    return game.GetName(Manager.Model.Games.Game.Names.RESOURCE_NAME_GOLDMONEY);
-                case ResourceTypeId.BIOCHIPS:
-                    return game.GetName(Manager.Model.Games.Game.Names.RESOURCE_NAME_BIOCHIPS);
-                default:
-                    return value.ToString();
-            }
+            return CultureInfo.CurrentCulture.TextInfo.ToTitleCase(GetResourceTypeName(value).ToLowerInvariant().Replace('_', ' '));
         }
     }
 }
