@@ -351,6 +351,32 @@ namespace Manager.Model.Entity
         public bool AdditionalIgnoreNextReloginCheck { get; set; }
         #endregion
 
+        #region Auto-buy troops
+        [DataMember(Name = "autoBuyTroopsEnable")]
+        public bool AutoBuyTroopsEnable { get; set; }
+
+        /// <summary>
+        /// The troops to buy, in order: one queue item (TroopsCountQueueEntity.ToQueueItem) per
+        /// purchase, so an order repeated three times stands three times.
+        /// </summary>
+        [DataMember(Name = "autoBuyTroopsQueue")]
+        public List<string> AutoBuyTroopsQueue { get; set; }
+
+        [DataMember(Name = "autoBuyTroopsFutureQueue")]
+        public List<string> AutoBuyTroopsFutureQueue { get; set; }
+
+        [DataMember(Name = "autoBuySpecialUnits")]
+        public bool AutoBuySpecialUnitsTroopsEnabled { get; set; }
+        #endregion
+
+        #region Auto-attack monsters
+        /// <summary>
+        /// Null until the auto-attack-monsters window saves settings for this account.
+        /// </summary>
+        [DataMember(Name = "autoAttackMonsters")]
+        public AutoAttackMonstersSettingsEntity AutoAttackMonstersSettings { get; set; }
+        #endregion
+
         #region Units viewer
         public Base Capital { get; set; } = new Base();
 
