@@ -314,6 +314,43 @@ namespace Manager.Model.Entity
         public DrawingArchive DrawingArchive { get; set; }
         #endregion
 
+        #region Locations and bonuses
+        /// <summary>
+        /// The account's game data of its last sign-in answer.
+        /// </summary>
+        public UserGameData GameData { get; set; }
+
+        public Gem2Info Gem2 => GameData?.Gem2;
+
+        public ElementInfo Element => GameData?.Element ?? new ElementInfo();
+
+        /// <summary>
+        /// The account's storage yards: only the basic ones, or all.
+        /// </summary>
+        public int GetStorageCount(bool onlyBasic)
+        {
+            return GameData == null ? 0 : onlyBasic ? GameData.BasicStorageCount : GameData.StorageCount;
+        }
+
+        /// <summary>
+        /// The account's VIP level and points.
+        /// </summary>
+        public Manager.Entity.Vip.UserVipData VipData => GameData?.VipData;
+        #endregion
+
+        #region Social network
+        /// <summary>
+        /// The account's own proxy ("[login:password@]ip:port"), used instead of the global one.
+        /// </summary>
+        [DataMember(Name = "proxy", EmitDefaultValue = false)]
+        public string ProxyString { get; set; }
+
+        /// <summary>
+        /// Skips the next re-login check once.
+        /// </summary>
+        public bool AdditionalIgnoreNextReloginCheck { get; set; }
+        #endregion
+
         #region Auto-buy troops
         [DataMember(Name = "autoBuyTroopsEnable")]
         public bool AutoBuyTroopsEnable { get; set; }
