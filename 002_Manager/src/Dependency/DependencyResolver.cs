@@ -152,6 +152,8 @@ namespace Manager.Dependency
             builder.RegisterType<CryptographyService>().As<ICryptographyService>();
             builder.RegisterType<CompressionService>().As<ICompressionService>();
             builder.RegisterType<AccountAccessRules>().As<IAccountAccessRules>();
+            // The generals' commands
+            builder.RegisterType<Manager.Services.Game.General.GeneralSelectService>().As<Manager.Services.Game.General.IGeneralSelectService>();
 
             // The registrations are fixed once Build runs, so adding a type needs a new line
             // above.

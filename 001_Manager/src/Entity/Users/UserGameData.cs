@@ -117,5 +117,11 @@ namespace Manager.Entity.Users
 
         [DataMember(Name = "pt")]
         public int PlanetType { get; set; }
+
+        /// <summary>
+        /// The user's generals.
+        /// </summary>
+        [DataMember(Name = "ge", EmitDefaultValue = false)]
+        public Manager.Entity.Generals.UserGeneralsData GeneralsData { get; set; }
     }
 }

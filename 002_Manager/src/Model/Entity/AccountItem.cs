@@ -486,5 +486,12 @@ namespace Manager.Model.Entity
         [DataMember(Name = "isActive", EmitDefaultValue = false)]
         public bool IsActive { get; set; }
         #endregion
+
+        #region Generals
+        /// <summary>
+        /// The account's generals, from the game server's sign-in answer.
+        /// </summary>
+        public Manager.Entity.Generals.UserGeneralsData GeneralsData { get; set; }
+        #endregion
     }
 }
