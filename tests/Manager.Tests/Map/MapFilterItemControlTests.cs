@@ -4,6 +4,7 @@ using Xunit;
 
 namespace Manager.Tests.Map
 {
+    [Collection("Program")]
     public class MapFilterItemControlTests
     {
         [Theory]
