@@ -58,6 +58,14 @@ namespace Manager
             RegisterCommand(Controller.Notifications.NotificationNames.DELAYEDSAVE_SET, () => new Controller.Settings.DelayedSaveSetCommand());
             RegisterCommand(Common.Notifications.MSG_ISSUE_COMMAND, () => new Controller.Send.SendDrawingCommand());
             RegisterCommand(Controller.Notifications.NotificationNames.MAP_TAB_OWN_LOCATIONS_GET_RESOURCES, () => new Controller.Map.CollectMineResourcesCommand());
+            RegisterCommand(Core.Notifications.Core.GeoNotes.GetMapTowers, () => new Controller.Map.MapTowersCommand());
+            RegisterCommand(Core.Notifications.Core.WorldNotes.GetTowerInfo, () => new Controller.Map.MapTowersCommand());
+            RegisterCommand(Core.Notifications.Core.WorldNotes.GetOwnLocations, () => new Controller.Map.MapTowersCommand());
+            RegisterCommand(Core.Notifications.Core.WorldNotes.GetLocationPosition, () => new Controller.Map.MapTowersCommand());
+            RegisterCommand(Core.Notifications.Core.WorldNotes.GetLocationUnitSelection, () => new Controller.Map.MapTowersCommand());
+            RegisterCommand(Core.Notifications.Core.WorldNotes.MutateTroops, () => new Controller.Map.MapTowersCommand());
+            RegisterCommand(Core.Notifications.Core.GeoNotes.UseAntigenEnergy, () => new Controller.Map.MapTowersCommand());
+            RegisterCommand(Core.Notifications.Core.WorldNotes.SendResources, () => new Controller.Map.MapTowersCommand());
         }
     }
 }

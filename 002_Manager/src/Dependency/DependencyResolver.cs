@@ -109,6 +109,7 @@ namespace Manager.Dependency
             builder.RegisterType<SensorService>().As<ISensorService>();
             builder.RegisterType<XmlSettingsService>().As<ISettingsService>().SingleInstance();
             builder.RegisterType<JsonService>().As<IJsonService>();
+            builder.RegisterType<Manager.Common.Services.Time.TimeService>().As<Manager.Common.Services.Time.ITimeService>();
             builder.RegisterType<ProxyService>().As<IProxyService>().SingleInstance();
             builder.RegisterType<Manager.Services.Connection.SocialNetworks.SocialNetworkService>().As<Manager.Services.Connection.SocialNetworks.ISocialNetworkService>().SingleInstance();
             builder.RegisterType<WindowsService>().As<IWindowsService>().SingleInstance();

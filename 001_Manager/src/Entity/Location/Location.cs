@@ -39,5 +39,18 @@ namespace Manager.Entity.Location
         /// Set while the map window has an order menu open on the location.
         /// </summary>
         public bool IsBusy { get; set; }
+
+        /// <summary>
+        /// The location's name and map position, as the towers tab shows the selected location.
+        /// </summary>
+        public string Description => Name + " (" + Position?.X + ":" + Position?.Y + ")";
+
+        public string DescriptionX5 => Description;
+
+        /// <summary>
+        /// The map's centre, where transports from towers start; the game server gives its
+        /// position with the towers.
+        /// </summary>
+        public static Location Eric { get; set; } = new Location();
     }
 }

@@ -145,5 +145,18 @@ namespace Manager.Entity.Location {
         public double CollectedResourceLimit => MineInfo.CollectedResourceLimit;
         public double CollectionTimeDelayHours => MineInfo.CollectionTimeDelayHours;
         public bool MapPosInitialized() { return MapPos != null; }
+
+        /// <summary>
+        /// The tower (or the bare position) that the note carries to the towers tab.
+        /// </summary>
+        [DataMember(Name = "b")]
+        public MapTower Body { get; set; }
+
+        /// <summary>
+        /// The id of the tab that asked for the note.
+        /// </summary>
+        public string SenderId { get; set; }
+
+        public bool IsMyNote(string senderId) { return SenderId == senderId; }
     }
 }

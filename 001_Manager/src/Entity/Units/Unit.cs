@@ -143,5 +143,26 @@ namespace Manager.Entity.Units
 
         public Base GetBaseDestination() => Destination?.Base;
         #endregion
+
+        #region Units kept in a location
+        /// <summary>
+        /// The unit's branch (Manager.Common.Enums.UnitTypeNo), its type in the static data, name,
+        /// count and the world it stands in, for the units kept in own locations.
+        /// </summary>
+        [DataMember(Name = "tn")]
+        public int TypeNo { get; set; }
+
+        [DataMember(Name = "ty")]
+        public int TypeId { get; set; }
+
+        [DataMember(Name = "nm")]
+        public string Name { get; set; }
+
+        [DataMember(Name = "cn")]
+        public double? Count { get; set; }
+
+        [DataMember(Name = "w")]
+        public int WorldId { get; set; }
+        #endregion
     }
 }

@@ -423,5 +423,24 @@ namespace Manager.Model.Entity
         [DataMember(Name = "isActive", EmitDefaultValue = false)]
         public bool IsActive { get; set; }
         #endregion
+
+        #region Map towers
+        /// <summary>
+        /// The account's player in combat reports: its user.
+        /// </summary>
+        public int PlayerId => UserId;
+
+        /// <summary>
+        /// The account's connection to the game, by the account's id.
+        /// </summary>
+        public AccountSocket Socket => new AccountSocket { Id = ID };
+
+        /// <summary>
+        /// The account's mobilizer skill and science, from the game server with its units.
+        /// </summary>
+        public AccountCountry Country { get; set; } = new AccountCountry();
+
+        public AccountScience Science { get; set; } = new AccountScience();
+        #endregion
     }
 }

@@ -76,5 +76,10 @@ namespace Manager.Model.Entity
         /// The map tabs' grid columns (visible ones in display order).
         /// </summary>
         public string MapColumns { get; set; }
+
+        /// <summary>
+        /// The towers tab's hidden columns per grid: "1,3;;" hides columns 1 and 3 of its first grid.
+        /// </summary>
+        public string MapTowersColumns { get; set; }
     }
 }

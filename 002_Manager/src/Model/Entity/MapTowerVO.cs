@@ -70,6 +70,45 @@ namespace Manager.Model.Entity
 
         public string UnitsView { get { return _unitsView; } set { if (value != this._unitsView) { _unitsView = value; Dispatch("UnitsView"); } } }
 
+        #region Towers tab
+        /// <summary>
+        /// A tower row of the map window's towers tab: the tower's id, place, owner, ground type,
+        /// values and the account's occupation and units there.
+        /// </summary>
+        public int ObjectId { get; set; }
+        public int XPos { get; set; }
+        public int YPos { get; set; }
+        public string Owner { get; set; }
+        public string Type { get; set; }
+        public double Population { get; set; }
+        public double Resources { get; set; }
+        public double PositiveItem { get; set; }
+        public long UpdateDate { get; set; }
+        public int TowerAccountId { get; set; }
+        public bool IsOwnTower { get; set; }
+        public bool IsOccupationTower { get; set; }
+        public double UnitCount { get; set; }
+        public string UnitInfo { get; set; }
+        public string Culture { get; set; }
+        public int TowerPromotion { get; set; }
+        public double GoldCostForOccupation { get; set; }
+        public double EssenceCostForOccupation { get; set; }
+        public string IsCapital { get; set; }
+        public double IsolationValueDefault { get; set; }
+        public int AltarLevel { get; set; }
+        public double BelozioPointPercent { get; set; }
+        public double CulturePopulation { get; set; }
+        public double IslationPercentForTower { get; set; }
+        public double IslationPercentForPosition { get; set; }
+        public double IslationValue1 { get; set; }
+        public double IslationValue2 { get; set; }
+        public double IslationValue3 { get; set; }
+        public double ConquestValue1 { get; set; }
+        public double ConquestValue2 { get; set; }
+        public double ConquestBelozioPointPercent { get; set; }
+        public int OccupationCDInSeconds { get; set; }
+        #endregion
+
         public MapTowerVO()
         {
         }

@@ -49,5 +49,9 @@ namespace Manager.Services.Settings
         event System.EventHandler GridColumnsVisibilityChanged;
 
         void OnGridColumnsVisibilityChanged();
+
+        Manager.Services.Configs.GlobalConfig GetGlobalConfig();
+
+        Manager.Services.Configs.CharacteristicsConfig GetCharacteristicsConfig();
     }
 }

@@ -6,5 +6,6 @@ namespace Manager.Services.Settings
     public static class SettingNames
     {
         public const string MapColumns = "MapColumns";
+        public const string MapTowersColumns = "MapTowersColumns";
     }
 }

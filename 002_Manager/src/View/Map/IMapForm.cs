@@ -89,5 +89,38 @@ namespace Manager.View.Map
         /// Runs the action on the window's thread.
         /// </summary>
         void Invoke(Action<object> action);
+
+        #region Towers tab
+        MapTabTowers MapTabTowersTab { get; }
+
+        System.Windows.Forms.ComboBox AccountsComboBox { get; }
+
+        IAsyncResult BeginInvoke(Delegate method);
+
+        object EndInvoke(IAsyncResult result);
+
+        bool IsHandleCreated { get; }
+
+        /// <summary>
+        /// The dialog that asks how many resources to send, and its two amounts.
+        /// </summary>
+        System.Windows.Forms.Form SendResourcesDialog { get; }
+
+        double SendResourceCrystal { get; }
+
+        double SendResourceMaterial { get; }
+
+        /// <summary>
+        /// The towers tab's choice of troops and list of own locations.
+        /// </summary>
+        System.Windows.Forms.ComboBox SelectedTroops { get; }
+
+        System.Windows.Forms.ListBox OwnLocationsListView { get; }
+
+        /// <summary>
+        /// Shows the mutation dialog over the window.
+        /// </summary>
+        Manager.Helper.DialogHelper MutateTroopsDialog { get; }
+        #endregion
     }
 }

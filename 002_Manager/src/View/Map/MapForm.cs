@@ -141,6 +141,7 @@ namespace Manager.View.Map
                     list.Add(typeof(MapTabLocationsMediator));
                     list.Add(typeof(MapTabAllianceCityMediator));
                     list.Add(typeof(MapTabStorageMediator));
+                    list.Add(typeof(MapTabTowersMediator));
                     return list;
                 }
                 catch (Exception ex)
@@ -651,6 +652,26 @@ namespace Manager.View.Map
         public MapPos MapCurrentCoordinate => SelectedAccount?.MainLocation?.Coordinate;
 
         public Messenger Messenger { get; } = new Messenger();
+
+        #region Towers tab
+        private readonly SendResourcesForm sendResourcesForm = new SendResourcesForm();
+
+        public MapTabTowers MapTabTowersTab => mapTowers;
+
+        public ComboBox AccountsComboBox => cmbAccounts;
+
+        public Form SendResourcesDialog => sendResourcesForm;
+
+        public double SendResourceCrystal => sendResourcesForm.Crystal;
+
+        public double SendResourceMaterial => sendResourcesForm.Material;
+
+        public ComboBox SelectedTroops => mapTowers.TroopsSelection;
+
+        public ListBox OwnLocationsListView => mapTowers.OwnLocationsListView;
+
+        public Manager.Helper.DialogHelper MutateTroopsDialog => new Manager.Helper.DialogHelper(this);
+        #endregion
 
         public void Invoke(Action<object> action)
         {

@@ -37,7 +37,6 @@ using Manager.Services.Configs;
 using Manager.Services.Game.Resource;
 using Manager.Services.Game.Troops;
 using Manager.Services.Settings;
-using Manager.Services.Users.Simple;
 using Manager.View.Core;
 using Manager.View.WindowSystem;
 using PureMVC.Interfaces;
@@ -158,6 +157,9 @@ namespace Manager.View.Map
         /// </summary>
         protected override void InternalHandleNotification(INotification notification)
         {
+            // The tab's own requests go out under the names of their answers; only answers are handled.
+            if (notification.Body is string || notification.Body is ChangeTroopsOfAntigenOrder)
+                return;
             switch (notification.Name)
             {
                 case WorldNotes.GetLocationPosition:
@@ -1067,7 +1069,7 @@ namespace Manager.View.Map
         {
             return Tab.TroopsData.Select(u => new TroopsVO
                 {
-                    Count = u.Count ?? 0.0,
+                    Count = (int)(u.Count ?? 0.0),
                     UnitId = u.Id,
                     TypeNo = u.TypeNo,
                     Name = u.Name
@@ -1166,7 +1168,7 @@ namespace Manager.View.Map
                 sb.Append(@",");
                 sb.Append(t.IslationValue3);
                 sb.Append(@",");
-                sb.Append(t.IslationValueDefault);
+                sb.Append(t.IsolationValueDefault);
                 sb.Append(@",");
                 sb.Append(t.ConquestValue1);
                 sb.Append(@",");
@@ -1184,6 +1186,7 @@ namespace Manager.View.Map
                     DependencyResolver.Resolve<ITimeService>().CurrentTime.ToString("yyyyMMddHHmmss")));
             e.Result.Units = Tab.AllTroops;
             e.Result.Delimiter = AppResource.WebService.Social.SheetDelimiter;
+            e.Result.Text = sb.ToString();
         }
 
         /// <summary>

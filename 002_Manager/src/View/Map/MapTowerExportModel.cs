@@ -40,5 +40,10 @@ namespace Manager.View.Map
             get { return _delimiter; }
             set { _delimiter = value; }
         }
+
+        /// <summary>
+        /// The CSV text to write in the file.
+        /// </summary>
+        public string Text { get; set; }
     }
 }

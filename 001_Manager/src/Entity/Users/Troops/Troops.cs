@@ -1081,6 +1081,36 @@ namespace Manager.Entity.Users.Troops
         internal string Type { get; set; }
 
         /// <summary>
+        /// The units (with the account they belong to) that a towers tab selection stands for;
+        /// internal like Type so that the reflection loops see ints only.
+        /// </summary>
+        internal System.Collections.Generic.List<Manager.Entity.Units.Unit> Entities { get; set; } = new System.Collections.Generic.List<Manager.Entity.Units.Unit>();
+
+        internal Manager.Model.Entity.AccountItem Account { get; set; }
+
+        internal bool ShowAll { get; set; }
+
+        /// <summary>
+        /// How many times faster than the static data's speed the troops move on the map.
+        /// </summary>
+        internal double SpeedFactor { get; set; } = 1;
+
+        /// <summary>
+        /// The counts of the troop kinds that a combat report lists, by the kind of the unit codes.
+        /// </summary>
+        internal int Archers => Kind(UnitTypes.Archer.Id);
+        internal int Knights => Kind(UnitTypes.Knight.Id);
+        internal int Militias => Kind(UnitTypes.Melee.Id);
+        internal int CloseCombatUnit => Kind(UnitTypes.CloseCombat.Id);
+        internal int RangeCombatUnit => Kind(UnitTypes.RangeCombat.Id);
+        internal int SpecialCombatUnit => Kind(UnitTypes.SpecialCombat.Id);
+        internal int RangeCavalryUnit => Kind(UnitTypes.RangeCavalry.Id);
+        internal int LightCavalryUnit => Kind(UnitTypes.LightCavalry.Id);
+        internal int HeavyCavalryUnit => Kind(UnitTypes.HeavyCavalry.Id);
+
+        private int Kind(int typeId) => this.Where(p => p.Key.ID == typeId).Sum(p => p.Value);
+
+        /// <summary>
         /// The counts keyed by unit code (the DataMember names), read and written through the
         /// properties.
         /// </summary>

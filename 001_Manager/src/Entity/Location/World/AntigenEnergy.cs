@@ -1,0 +1,7 @@
+namespace Manager.Entity.Location.World
+{
+    public class AntigenEnergy
+    {
+        public Manager.Common.Enums.UnitAntigen AntigenId { get; set; }
+    }
+}

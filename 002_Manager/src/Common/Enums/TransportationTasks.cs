@@ -1,0 +1,10 @@
+/*
+ * What a transport from a tower is for.
+ */
+namespace Manager.Common.Enums
+{
+    public enum TransportationTasks
+    {
+        LocationTask = 0
+    }
+}
