@@ -99,6 +99,12 @@ namespace Manager.View.Map
             TroopsSelection = new ComboBox { Dock = DockStyle.Top, DropDownStyle = ComboBoxStyle.DropDownList, Name = "TroopsSelection" };
 
             OccupationGrid = NewGrid("OccupationGrid");
+            foreach (var grid in new[] { OwnLocationsGrid, OccupationGrid })
+            {
+                grid.AutoGenerateColumns = false;
+                foreach (var name in new[] { "Id", "Name", "TypeNo", "Count", "WorldId" })
+                    grid.Columns.Add(new DataGridViewTextBoxColumn { Name = name, DataPropertyName = name, HeaderText = name });
+            }
             MutationHistoryGrid = NewGrid("MutationHistoryGrid");
             ResourceTransferHistoryGrid = NewGrid("ResourceTransferHistoryGrid");
 
@@ -174,7 +180,10 @@ namespace Manager.View.Map
         /// </summary>
         public string UuId { get; } = Guid.NewGuid().ToString();
 
-        public int AccountId => GetAccountItemId?.Invoke() ?? 0;
+        /// <summary>
+        /// The game's user id of the account chosen in the window.
+        /// </summary>
+        public int AccountId => Manager.Model.Services.MainService.Instance.AccountService.GetAccountByID(GetAccountItemId?.Invoke() ?? 0)?.UserId ?? 0;
 
         /// <summary>
         /// The tower selected in the grid or found by its id.

@@ -47,13 +47,15 @@ namespace Manager.View.Map
         }
 
         /// <summary>
-        /// Shows the own locations, clears the selected one and sets the grids' columns as saved.
+        /// Shows the own locations with the game's cap of mobilizers, and sets the grids' columns
+        /// as saved.
         /// </summary>
         private void OwnLocationsReceived(List<Location> locations)
         {
             Component.BeginInvoke(new System.Windows.Forms.MethodInvoker(() =>
             {
                 Tab.OwnLocationData = locations;
+                Tab.MobilizersMaxCount = (int)_settingsService.GetGlobalConfig().MaxMobilizerCount;
                 var saved = (_settingsService.Settings.Main.MapTowersColumns ?? ";;").Split(';');
                 gridsInited = false;
                 Tab.MapGridColumns = saved.Select(g => new MapGridColumn

@@ -104,6 +104,7 @@ namespace Manager.View.Map
         protected override void InternalOnRegister()
         {
             Component.Load += ComponentLoad;
+            Component.AccountsSelectedIndexChanged += Component_AccountsSelectedIndexChanged;
             _tab = Component.MapTabTowersTab;
             _tab.InitMapData += InitDataHandler;
             _tab.MapRadiusChanged += Tab_MapRadiusChanged;
@@ -331,9 +332,11 @@ namespace Manager.View.Map
                 Tab.XTo = location.XPos + Tab.MapRadius;
                 Tab.YFrom = location.YPos - Tab.MapRadius;
                 Tab.YTo = location.YPos + Tab.MapRadius;
-            }));
 
-            InitMapTowers();
+                // The moved box's towers replace the rows, asked once the box has moved.
+                dirtyData = true;
+                InitMapTowers();
+            }));
         }
 
         /// <summary>
