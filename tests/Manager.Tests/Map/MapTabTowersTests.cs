@@ -20,14 +20,20 @@ namespace Manager.Tests.Map
             var windows = (ToolStripMenuItem)run.Form.Controls.OfType<MenuStrip>().Single().Items[1];
             windows.DropDownItems["miMap"].PerformClick();
             run.Wait();
-            var form = Application.OpenForms.OfType<MapForm>().Single();
+            var form = Application.OpenForms.OfType<MapForm>().Last();
             var tabs = (TabControl)form.Controls.Find("tabControl", true).Single();
             tabs.SelectedTab = tabs.TabPages["tabPageTowers"];
             run.Wait();
             var tab = form.MapTabTowersTab;
             Open(tab.TowerContextMenu);
             run.Wait();
+            Update(tab);
             return tab;
+        }
+
+        private static void Update(MapTabTowers tab)
+        {
+            tab.FindForm().Controls.OfType<ToolStrip>().Select(s => s.Items["tsbUpdate"]).Single(i => i != null).PerformClick();
         }
 
         private static void Open(ToolStripDropDown menu)
@@ -62,7 +68,7 @@ namespace Manager.Tests.Map
                 Assert.Equal(new object[] { "Bob", false, "No" }, new object[] { tab.Data[1].Owner, tab.Data[1].IsOwnTower, tab.Data[1].IsCapital });
 
                 run.Server.World["towers"]["list"][1]["l"] = 6;
-                ((Form)tab.FindForm()).Controls.OfType<ToolStrip>().Select(s => s.Items["tsbUpdate"]).Single(i => i != null).PerformClick();
+                Update(tab);
                 run.Wait();
                 Assert.Equal(6, tab.Data[1].Level);
 
@@ -90,6 +96,83 @@ namespace Manager.Tests.Map
                 run.Wait();
                 Assert.Contains(alice.Units, u => u.TargetUserID == 702 && u.TroopsPayload.Order == TroopsOrderId.Occupation);
                 Assert.False(tab.IsExecuting);
+                tab.FindForm().Close();
+            }
+        }
+
+        /// <summary>Selects the own location in the tab's list; its units come from the game server.</summary>
+        private static void SelectOwnLocation(ProgramRun run, MapTabTowers tab, int id)
+        {
+            run.Wait();
+            tab.OwnLocationsListView.SelectedItem = tab.OwnLocationData.Single(l => l.Id == id);
+            run.Wait();
+        }
+
+        [Fact]
+        public void UnitsOfAnOwnLocationMutateWithinTheMobilizersAndTheHistoryShowsIt()
+        {
+            using (var run = new ProgramRun(ProgramRun.SampleAccounts))
+            {
+                var tab = OpenTowers(run, out _);
+                SelectOwnLocation(run, tab, 503);
+                Assert.Equal(new long[] { 8001, 8002, 8003 }, tab.TroopsData.Select(u => u.Id));
+                Assert.Single(tab.MutationHistoryData);
+                tab.OwnLocationsGrid.ClearSelection();
+                tab.OwnLocationsGrid.Rows[0].Selected = true;
+                run.Wait();
+
+                var max = 0;
+                using (Answer(f =>
+                {
+                    if (f is MutateTroopsForm mutate)
+                    {
+                        max = (int)((NumericUpDown)mutate.Controls["nudTroopsCount"]).Maximum;
+                        mutate.TroopsCount = 2;
+                    }
+                    f.DialogResult = DialogResult.OK;
+                }))
+                {
+                    Open(tab.MutateTroopsMenu);
+                    tab.MutateTroopsMenu.Items["miMutateTroops"].PerformClick();
+                    run.Wait();
+                }
+                // 10 mobilizers at 3.6 each (skill 25, science 150, level 2 of 0.1 and 2) allow 2.
+                Assert.Equal(2, max);
+                var units = run.Server.World["towers"]["units"].Where(u => (int)u["l"] == 503).ToList();
+                Assert.Equal(38, (double)units.Single(u => (long)u["i"] == 8001)["cn"]);
+                Assert.Equal(2, (double)units.Single(u => (int)u["tn"] == 4)["cn"]);
+                Assert.Equal(2, tab.MutationHistoryData.Count);
+                Assert.False(tab.IsExecuting);
+                tab.FindForm().Close();
+            }
+        }
+
+        [Fact]
+        public void ResourcesSentFromATowerToAnOwnLocationAreTakenAndKeptInTheHistory()
+        {
+            using (var run = new ProgramRun(ProgramRun.SampleAccounts))
+            {
+                var tab = OpenTowers(run, out _);
+                SelectOwnLocation(run, tab, 508);
+                using (Answer(f =>
+                {
+                    if (f is SendResourcesForm send)
+                    {
+                        send.Crystal = 100;
+                        send.Material = 50;
+                    }
+                    f.DialogResult = DialogResult.OK;
+                }))
+                {
+                    Open(tab.OwnLocationsContextMenu);
+                    tab.OwnLocationsContextMenu.Items["miOwnSendResources"].PerformClick();
+                    run.Wait();
+                }
+                // There and back from the map's centre (100, 120) to (97, 99) at the slowest unit's 12 cells an hour, and 5 minutes there.
+                Assert.Equal(3.62, tab.BusyTime);
+                var resources = run.Server.World["users"].Single(u => (string)u["login"] == "alice")["user"]["g"]["r"];
+                Assert.Equal(new[] { 4900.0, 2950.0 }, new[] { (double)resources["t"], (double)resources["u"] });
+                Assert.Equal(2, tab.ResourceTransferHistoryData.Count);
                 tab.FindForm().Close();
             }
         }
