@@ -36,10 +36,13 @@ namespace Manager.Tests.Map
             tab.FindForm().Controls.OfType<ToolStrip>().Select(s => s.Items["tsbUpdate"]).Single(i => i != null).PerformClick();
         }
 
-        private static void Open(ToolStripDropDown menu)
+        /// <summary>Raises the menu's Opening; answers whether it was cancelled.</summary>
+        private static bool Open(ToolStripDropDown menu)
         {
+            var args = new CancelEventArgs();
             typeof(ToolStripDropDown).GetMethod("OnOpening", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(menu, new object[] { new CancelEventArgs() });
+                .Invoke(menu, new object[] { args });
+            return args.Cancel;
         }
 
         /// <summary>Answers each dialog that opens over the windows until disposed.</summary>
@@ -173,6 +176,28 @@ namespace Manager.Tests.Map
                 var resources = run.Server.World["users"].Single(u => (string)u["login"] == "alice")["user"]["g"]["r"];
                 Assert.Equal(new[] { 4900.0, 2950.0 }, new[] { (double)resources["t"], (double)resources["u"] });
                 Assert.Equal(2, tab.ResourceTransferHistoryData.Count);
+                tab.FindForm().Close();
+            }
+        }
+
+        [Fact]
+        public void TheMutationMenuWarnsAndStaysShutWhileAnOrderRunsOrNothingIsChosen()
+        {
+            using (var run = new ProgramRun(ProgramRun.SampleAccounts))
+            {
+                var tab = OpenTowers(run, out _);
+                var warnings = 0;
+                using (Answer(f => { warnings++; f.DialogResult = DialogResult.OK; }))
+                {
+                    Assert.True(Open(tab.MutateTroopsMenu));
+                    SelectOwnLocation(run, tab, 503);
+                    tab.SelectedTroops = null;
+                    Assert.True(Open(tab.MutateTroopsMenu));
+                    tab.IsExecuting = true;
+                    Assert.True(Open(tab.MutateTroopsMenu));
+                    run.Wait();
+                }
+                Assert.Equal(3, warnings);
                 tab.FindForm().Close();
             }
         }

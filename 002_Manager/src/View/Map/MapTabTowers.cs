@@ -41,6 +41,15 @@ namespace Manager.View.Map
         public MapTabTowers()
         {
             MapGrid.Name = "TowerGrid";
+            MapGrid.AutoGenerateColumns = false;
+            foreach (var name in new[]
+            {
+                "ObjectId", "X", "Y", "XPos", "YPos", "Owner", "Type", "Level", "Population", "Resources", "IsCapital", "IsOwnTower",
+                "Culture", "TowerPromotion", "GoldCostForOccupation", "EssenceCostForOccupation", "IsolationValueDefault", "AltarLevel",
+                "BelozioPointPercent", "CulturePopulation", "IslationPercentForTower", "IslationPercentForPosition", "IslationValue1",
+                "IslationValue2", "IslationValue3", "ConquestValue1", "ConquestValue2", "ConquestBelozioPointPercent", "UpdateDate"
+            })
+                MapGrid.Columns.Add(new DataGridViewTextBoxColumn { Name = name, DataPropertyName = name, HeaderText = name });
             MapGrid.SelectionChanged += (s, e) =>
             {
                 var tower = MapGrid.SelectedRows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).OfType<MapTowerVO>().FirstOrDefault();
