@@ -28,6 +28,7 @@ namespace Manager.Tests.Map
             Open(tab.TowerContextMenu);
             run.Wait();
             Update(tab);
+            run.Wait();
             return tab;
         }
 
@@ -198,6 +199,31 @@ namespace Manager.Tests.Map
                     run.Wait();
                 }
                 Assert.Equal(3, warnings);
+                tab.FindForm().Close();
+            }
+        }
+
+        [Fact]
+        public void HiddenColumnsAreKeptInTheSettingsAndComeBackWithTheOwnLocations()
+        {
+            using (var run = new ProgramRun(ProgramRun.SampleAccounts))
+            {
+                var tab = OpenTowers(run, out _);
+                run.Wait(tab.HideColumn(0, 1));
+                run.Wait(tab.HideColumn(2, 3));
+                Assert.False(tab.TowerGrid.Columns[1].Visible);
+                Assert.False(tab.OwnLocationsGrid.Columns[3].Visible);
+                var settings = Manager.Dependency.DependencyResolver.Resolve<Manager.Services.Settings.ISettingsService>().Settings.Main;
+                Assert.Equal("1;;3", settings.MapTowersColumns);
+
+                tab.TowerContextMenu.Items["miTowerShowColumns"].PerformClick();
+                run.Wait(System.Threading.Tasks.Task.Delay(500));
+                Assert.True(tab.TowerGrid.Columns[1].Visible);
+                settings.MapTowersColumns = ";2;";
+                Update(tab);
+                run.Wait(System.Threading.Tasks.Task.Delay(500));
+                Assert.False(tab.OccupationGrid.Columns[2].Visible);
+                Assert.True(tab.OwnLocationsGrid.Columns[3].Visible);
                 tab.FindForm().Close();
             }
         }

@@ -131,6 +131,16 @@ namespace Manager.View.Map
                 page.Controls.Add(grid);
                 pages.TabPages.Add(page);
             }
+            var grids = new[] { TowerGrid, OccupationGrid, OwnLocationsGrid };
+            foreach (var grid in grids)
+                grid.ColumnHeaderMouseClick += (s, e) =>
+                {
+                    if (e.Button == MouseButtons.Right)
+                        HideColumn(Array.IndexOf(grids, s), e.ColumnIndex);
+                };
+            var showAll = new ToolStripMenuItem("Show all columns") { Name = "miTowerShowColumns" };
+            showAll.Click += (s, e) => MapGridColumns = grids.Select(g => new MapGridColumn()).ToList();
+            TowerContextMenu.Items.Add(showAll);
             Controls.Add(pages);
             Controls.Add(bar);
             MapGrid.BringToFront();
@@ -323,18 +333,21 @@ namespace Manager.View.Map
 
         /// <summary>
         /// The hidden columns of the towers, occupation and own-locations grids; setting them
-        /// raises MapGridColumnsChanged.
+        /// raises MapGridColumnsChanged off the window's thread, as its handler waits for the
+        /// window to change the grids.
         /// </summary>
         public List<MapGridColumn> MapGridColumns
         {
             get { return _mapGridColumns; }
-            set
-            {
-                _mapGridColumns = value;
-                MapGridColumnsChanged?.Invoke(this, EventArgs.Empty);
-            }
+            set { SetColumns(value); }
         }
         private List<MapGridColumn> _mapGridColumns;
+
+        private System.Threading.Tasks.Task SetColumns(List<MapGridColumn> columns)
+        {
+            _mapGridColumns = columns;
+            return System.Threading.Tasks.Task.Run(() => MapGridColumnsChanged?.Invoke(this, EventArgs.Empty));
+        }
         #endregion
 
         /// <summary>
@@ -347,6 +360,21 @@ namespace Manager.View.Map
             if (!string.IsNullOrEmpty(model.FileName))
                 System.IO.File.WriteAllText(model.FileName, model.Text);
             return model;
+        }
+
+        /// <summary>
+        /// Hides the column of the grid (0: towers, 1: occupation, 2: own locations) with the ones
+        /// hidden before.
+        /// </summary>
+        public System.Threading.Tasks.Task HideColumn(int grid, int column)
+        {
+            var columns = Enumerable.Range(0, 3).Select(i => new MapGridColumn
+            {
+                Columns = new List<int>(_mapGridColumns != null && i < _mapGridColumns.Count ? _mapGridColumns[i].Columns : new List<int>())
+            }).ToList();
+            if (!columns[grid].Columns.Contains(column))
+                columns[grid].Columns.Add(column);
+            return SetColumns(columns);
         }
 
         private static DataGridView NewGrid(string name)
