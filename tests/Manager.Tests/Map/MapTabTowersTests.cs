@@ -227,5 +227,37 @@ namespace Manager.Tests.Map
                 tab.FindForm().Close();
             }
         }
+
+        [Fact]
+        public void FindingATowerChoosesItsOwnersAccountAndTheTower()
+        {
+            using (var run = new ProgramRun(ProgramRun.SampleAccounts))
+            {
+                var bob = run.Form.GridSource.Cast<AccountItem>().Single(a => a.Login == "bob");
+                run.Wait(run.Mediator.SignIn(new[] { bob }).ToArray());
+                var tab = OpenTowers(run, out _);
+                ((NumericUpDown)tab.Controls.Find("nudTowerId", true).Single()).Value = 703;
+                ((Button)tab.Controls.Find("btFindTower", true).Single()).PerformClick();
+                run.Wait();
+                Assert.Same(bob, ((MapForm)tab.FindForm()).AccountsComboBox.SelectedItem);
+                Assert.Equal(703, tab.ObjectId);
+                tab.FindForm().Close();
+            }
+        }
+
+        [Fact]
+        public void OwnUnitsOnlyLeavesOtherUsersUnitsOut()
+        {
+            using (var run = new ProgramRun(ProgramRun.SampleAccounts))
+            {
+                var tab = OpenTowers(run, out _);
+                SelectOwnLocation(run, tab, 503);
+                ((CheckBox)tab.Controls.Find("cbOwnUnitsOnly", true).Single()).Checked = true;
+                run.Wait();
+                run.Wait();
+                Assert.Equal(new long[] { 8001, 8002 }, tab.TroopsData.Select(u => u.Id));
+                tab.FindForm().Close();
+            }
+        }
     }
 }

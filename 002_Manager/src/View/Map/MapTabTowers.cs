@@ -25,12 +25,12 @@ namespace Manager.View.Map
     public class MapTabTowers : MapTabBase
     {
         private readonly NumericUpDown nudRadius = new NumericUpDown { Minimum = 1, Maximum = 500, Value = 10, Width = 50 };
-        private readonly NumericUpDown nudTowerId = new NumericUpDown { Maximum = int.MaxValue, Width = 70 };
+        private readonly NumericUpDown nudTowerId = new NumericUpDown { Maximum = int.MaxValue, Width = 70, Name = "nudTowerId" };
         private readonly Label lblBox = new Label { AutoSize = true };
         private readonly Label lblMobilizers = new Label { AutoSize = true };
         private readonly Label lblBusyTime = new Label { AutoSize = true };
         private readonly Label lblLocationInfo = new Label { AutoSize = true };
-        private readonly CheckBox cbOwnUnitsOnly = new CheckBox { Text = "Own units only", AutoSize = true };
+        private readonly CheckBox cbOwnUnitsOnly = new CheckBox { Text = "Own units only", AutoSize = true, Name = "cbOwnUnitsOnly" };
         private readonly ToolStripMenuItem miMutate;
         private List<MapTowerVO> _data;
         private List<Location> _ownLocations;
@@ -57,7 +57,7 @@ namespace Manager.View.Map
                     ObjectId = tower.ObjectId;
             };
 
-            var find = new Button { Text = "Find", AutoSize = true };
+            var find = new Button { Text = "Find", AutoSize = true, Name = "btFindTower" };
             find.Click += (s, e) => FindMapTower?.Invoke(this, new ResultEventArgs<int>((int)nudTowerId.Value));
             nudRadius.ValueChanged += (s, e) => MapRadiusChanged?.Invoke(this, EventArgs.Empty);
             cbOwnUnitsOnly.CheckedChanged += (s, e) => ShowOwnUnitOnlyChanged?.Invoke(this, new ResultEventArgs<bool>(cbOwnUnitsOnly.Checked));
