@@ -94,6 +94,37 @@ namespace Manager.Entity.Alliances
         /// </summary>
         [DataMember(Name = "ac")]
         public int AllianceCityId { get; set; }
+
+        #region Alliance-held sector
+        /// <summary>
+        /// The sector that the alliance holds, as the consulate lists it: the sector's id, revision,
+        /// name and level, the occupying alliance, its plutonium, the units seen there, when its
+        /// consumption started (a browser timestamp) and its headquarters' position (as text).
+        /// </summary>
+        [DataMember(Name = "si")] public string SectorID { get; set; }
+        [DataMember(Name = "sv")] public uint SectorRevision { get; set; }
+        [DataMember(Name = "sn")] public string SectorName { get; set; }
+        [DataMember(Name = "sl")] public int SectorLevel { get; set; }
+        [DataMember(Name = "oa")] public int OccupantAllianceID { get; set; }
+        [DataMember(Name = "on")] public string OccupantAllianceName { get; set; }
+        [DataMember(Name = "sr")] public SectorResources Resources { get; set; } = new SectorResources();
+        [DataMember(Name = "su")] public SectorUnits Units { get; set; } = new SectorUnits();
+        [DataMember(Name = "lc")] public double LastConsumptionStartTime { get; set; }
+        [DataMember(Name = "hx")] public string HQ_X { get; set; }
+        [DataMember(Name = "hy")] public string HQ_Y { get; set; }
+
+        [DataContract]
+        public class SectorResources
+        {
+            [DataMember(Name = "pl")] public double Pl { get; set; }
+        }
+
+        [DataContract]
+        public class SectorUnits
+        {
+            [DataMember(Name = "v")] public int View { get; set; }
+        }
+        #endregion
     }
 
     /// <summary>
