@@ -26,6 +26,7 @@ namespace Manager
         protected override void InitializeFacade()
         {
             RegisterProxy(new ProxyToGUI());
+            RegisterProxy(new Model.VisitUserQueueProxy());
 
             RegisterCommand(STARTUP, () => new AppInitSettingsCommand());
             RegisterCommand(CommandList.GAME_SIGN_IN, () => new GameSignInCommand());
@@ -57,6 +58,9 @@ namespace Manager
             RegisterCommand(CommandList.AUTO_SEND_RESOURCES, () => new AutoSendResourcesCommand());
             RegisterCommand(Controller.Notifications.NotificationNames.DELAYEDSAVE_SET, () => new Controller.Settings.DelayedSaveSetCommand());
             RegisterCommand(Common.Notifications.MSG_ISSUE_COMMAND, () => new Controller.Send.SendDrawingCommand());
+            RegisterCommand(CommandList.AUTO_ATTACK_MONSTERS, () => new Controller.General.AutoAttackMonstersCommand());
+            RegisterCommand(CommandList.AUTO_BUY_BOOST, () => new Controller.Buy.AutoBuyBoostCommand());
+            RegisterCommand(CommandList.GENERAL_TOWER_ATTACK_CONTROL, () => new Controller.General.GeneralTowerAttackControlCommand());
             RegisterCommand(Controller.Notifications.NotificationNames.MAP_TAB_OWN_LOCATIONS_GET_RESOURCES, () => new Controller.Map.CollectMineResourcesCommand());
             RegisterCommand(Core.Notifications.Core.GeoNotes.GetMapTowers, () => new Controller.Map.MapTowersCommand());
             RegisterCommand(Core.Notifications.Core.WorldNotes.GetTowerInfo, () => new Controller.Map.MapTowersCommand());

@@ -62,6 +62,8 @@ namespace Manager.View
                 new Model.Senders.ManageDatabaseCommandSender { ShowSelectAccount = true });
             Component.SendTroopsFormOpen += (s, e) => OpenSendTroops();
             Component.SkillsFormOpenClick += (s, e) => new Skills.SkillsForm().Show();
+            Component.AutoBuyTroopsFormOpen += (s, e) => new Buy.AutoBuyTroopsForm().Show();
+            Component.AutoAttackMonstersOpenClick += (s, e) => new General.AutoAttackMonstersSettingsForm().Show();
             Component.AutoSendResourcesMenuClicked += (s, e) => SendNotification(CommandList.AUTO_SEND_RESOURCES, _accountsService.Accounts.ToList());
             Component.ViewerFormOpen += (s, e) =>
             {

@@ -314,6 +314,69 @@ namespace Manager.Model.Entity
         public DrawingArchive DrawingArchive { get; set; }
         #endregion
 
+        #region Locations and bonuses
+        /// <summary>
+        /// The account's game data of its last sign-in answer.
+        /// </summary>
+        public UserGameData GameData { get; set; }
+
+        public Gem2Info Gem2 => GameData?.Gem2;
+
+        public ElementInfo Element => GameData?.Element ?? new ElementInfo();
+
+        /// <summary>
+        /// The account's storage yards: only the basic ones, or all.
+        /// </summary>
+        public int GetStorageCount(bool onlyBasic)
+        {
+            return GameData == null ? 0 : onlyBasic ? GameData.BasicStorageCount : GameData.StorageCount;
+        }
+
+        /// <summary>
+        /// The account's VIP level and points.
+        /// </summary>
+        public Manager.Entity.Vip.UserVipData VipData => GameData?.VipData;
+        #endregion
+
+        #region Social network
+        /// <summary>
+        /// The account's own proxy ("[login:password@]ip:port"), used instead of the global one.
+        /// </summary>
+        [DataMember(Name = "proxy", EmitDefaultValue = false)]
+        public string ProxyString { get; set; }
+
+        /// <summary>
+        /// Skips the next re-login check once.
+        /// </summary>
+        public bool AdditionalIgnoreNextReloginCheck { get; set; }
+        #endregion
+
+        #region Auto-buy troops
+        [DataMember(Name = "autoBuyTroopsEnable")]
+        public bool AutoBuyTroopsEnable { get; set; }
+
+        /// <summary>
+        /// The troops to buy, in order: one queue item (TroopsCountQueueEntity.ToQueueItem) per
+        /// purchase, so an order repeated three times stands three times.
+        /// </summary>
+        [DataMember(Name = "autoBuyTroopsQueue")]
+        public List<string> AutoBuyTroopsQueue { get; set; }
+
+        [DataMember(Name = "autoBuyTroopsFutureQueue")]
+        public List<string> AutoBuyTroopsFutureQueue { get; set; }
+
+        [DataMember(Name = "autoBuySpecialUnits")]
+        public bool AutoBuySpecialUnitsTroopsEnabled { get; set; }
+        #endregion
+
+        #region Auto-attack monsters
+        /// <summary>
+        /// Null until the auto-attack-monsters window saves settings for this account.
+        /// </summary>
+        [DataMember(Name = "autoAttackMonsters")]
+        public AutoAttackMonstersSettingsEntity AutoAttackMonstersSettings { get; set; }
+        #endregion
+
         #region Units viewer
         public Base Capital { get; set; } = new Base();
 
@@ -441,6 +504,13 @@ namespace Manager.Model.Entity
         public AccountCountry Country { get; set; } = new AccountCountry();
 
         public AccountScience Science { get; set; } = new AccountScience();
+        #endregion
+
+        #region Generals
+        /// <summary>
+        /// The account's generals, from the game server's sign-in answer.
+        /// </summary>
+        public Manager.Entity.Generals.UserGeneralsData GeneralsData { get; set; }
         #endregion
     }
 }
