@@ -72,9 +72,12 @@ namespace Manager.Tests.Map
                 Assert.Equal(new object[] { "Bob", false, "No" }, new object[] { tab.Data[1].Owner, tab.Data[1].IsOwnTower, tab.Data[1].IsCapital });
 
                 run.Server.World["towers"]["list"][1]["l"] = 6;
+                tab.IsExecuting = true;
                 Update(tab);
                 run.Wait();
                 Assert.Equal(6, tab.Data[1].Level);
+                // The tower owners' info answers end an order's executing state.
+                Assert.False(tab.IsExecuting);
 
                 var path = System.IO.Path.GetTempFileName();
                 tab.ExportToCSV += (s, e) => e.Result.FileName = path;
