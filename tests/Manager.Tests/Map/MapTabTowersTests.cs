@@ -115,6 +115,30 @@ namespace Manager.Tests.Map
             run.Wait();
         }
 
+        /// <summary>Chooses the location's first units, mutates 2 of them and answers the questions; gives the dialog's maximum.</summary>
+        private static int Mutate(ProgramRun run, MapTabTowers tab)
+        {
+            tab.OwnLocationsGrid.ClearSelection();
+            tab.OwnLocationsGrid.Rows[0].Selected = true;
+            run.Wait();
+            var max = 0;
+            using (Answer(f =>
+            {
+                if (f is MutateTroopsForm mutate)
+                {
+                    max = (int)((NumericUpDown)mutate.Controls["nudTroopsCount"]).Maximum;
+                    mutate.TroopsCount = 2;
+                }
+                f.DialogResult = DialogResult.OK;
+            }))
+            {
+                Open(tab.MutateTroopsMenu);
+                tab.MutateTroopsMenu.Items["miMutateTroops"].PerformClick();
+                run.Wait();
+            }
+            return max;
+        }
+
         [Fact]
         public void UnitsOfAnOwnLocationMutateWithinTheMobilizersAndTheHistoryShowsIt()
         {
@@ -124,25 +148,7 @@ namespace Manager.Tests.Map
                 SelectOwnLocation(run, tab, 503);
                 Assert.Equal(new long[] { 8001, 8002, 8003 }, tab.TroopsData.Select(u => u.Id));
                 Assert.Single(tab.MutationHistoryData);
-                tab.OwnLocationsGrid.ClearSelection();
-                tab.OwnLocationsGrid.Rows[0].Selected = true;
-                run.Wait();
-
-                var max = 0;
-                using (Answer(f =>
-                {
-                    if (f is MutateTroopsForm mutate)
-                    {
-                        max = (int)((NumericUpDown)mutate.Controls["nudTroopsCount"]).Maximum;
-                        mutate.TroopsCount = 2;
-                    }
-                    f.DialogResult = DialogResult.OK;
-                }))
-                {
-                    Open(tab.MutateTroopsMenu);
-                    tab.MutateTroopsMenu.Items["miMutateTroops"].PerformClick();
-                    run.Wait();
-                }
+                var max = Mutate(run, tab);
                 // 10 mobilizers at 3.6 each (skill 25, science 150, level 2 of 0.1 and 2) allow 2.
                 Assert.Equal(2, max);
                 var units = run.Server.World["towers"]["units"].Where(u => (int)u["l"] == 503).ToList();
@@ -259,6 +265,22 @@ namespace Manager.Tests.Map
                 run.Wait();
                 run.Wait();
                 Assert.Equal(new long[] { 8001, 8002 }, tab.TroopsData.Select(u => u.Id));
+                tab.FindForm().Close();
+            }
+        }
+
+        [Fact]
+        public void AnotherAntigenThanAlphaSpendsAntigenEnergyInsteadOfMutating()
+        {
+            using (var run = new ProgramRun(ProgramRun.SampleAccounts))
+            {
+                var tab = OpenTowers(run, out _);
+                SelectOwnLocation(run, tab, 503);
+                tab.MutateToInfantry = Manager.Common.Enums.UnitAntigen.Beta;
+                Mutate(run, tab);
+                Assert.Equal(40, (double)run.Server.World["towers"]["units"].Single(u => (long)u["i"] == 8001)["cn"]);
+                Assert.Equal(2, tab.MutationHistoryData.Count);
+                Assert.False(tab.IsExecuting);
                 tab.FindForm().Close();
             }
         }
