@@ -62,6 +62,14 @@ namespace Manager
             RegisterCommand(CommandList.AUTO_BUY_BOOST, () => new Controller.Buy.AutoBuyBoostCommand());
             RegisterCommand(CommandList.GENERAL_TOWER_ATTACK_CONTROL, () => new Controller.General.GeneralTowerAttackControlCommand());
             RegisterCommand(Controller.Notifications.NotificationNames.MAP_TAB_OWN_LOCATIONS_GET_RESOURCES, () => new Controller.Map.CollectMineResourcesCommand());
+            RegisterCommand(Core.Notifications.Core.GeoNotes.GetMapTowers, () => new Controller.Map.MapTowersCommand());
+            RegisterCommand(Core.Notifications.Core.WorldNotes.GetTowerInfo, () => new Controller.Map.MapTowersCommand());
+            RegisterCommand(Core.Notifications.Core.WorldNotes.GetOwnLocations, () => new Controller.Map.MapTowersCommand());
+            RegisterCommand(Core.Notifications.Core.WorldNotes.GetLocationPosition, () => new Controller.Map.MapTowersCommand());
+            RegisterCommand(Core.Notifications.Core.WorldNotes.GetLocationUnitSelection, () => new Controller.Map.MapTowersCommand());
+            RegisterCommand(Core.Notifications.Core.WorldNotes.MutateTroops, () => new Controller.Map.MapTowersCommand());
+            RegisterCommand(Core.Notifications.Core.GeoNotes.UseAntigenEnergy, () => new Controller.Map.MapTowersCommand());
+            RegisterCommand(Core.Notifications.Core.WorldNotes.SendResources, () => new Controller.Map.MapTowersCommand());
         }
     }
 }
