@@ -91,5 +91,34 @@ namespace Manager.Entity.Alliances
             get;
             set;
         }
+
+        /// <summary>
+        /// The server times (milliseconds since 1970) from which and until which the bonus counts.
+        /// </summary>
+        [DataMember(Name = "sd")]
+        public Double StartDate { get; set; }
+
+        [DataMember(Name = "ed")]
+        public Double EndDate { get; set; }
+
+        public bool IsActive(double date)
+        {
+            return StartDate <= date && date < EndDate;
+        }
+
+        public Double GetBonusAntigen()
+        {
+            return AntigenBonus;
+        }
+
+        public Double GetBonusAttack()
+        {
+            return AttackBonus;
+        }
+
+        public Double GetBonusDefense()
+        {
+            return DefenseBonus;
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace Manager.Entity.Alliances
@@ -16,6 +17,12 @@ namespace Manager.Entity.Alliances
         /// </summary>
         [DataMember(Name = "b")]
         public AlianceAchievementBonusInfo BonusInfo { get; set; }
+
+        /// <summary>
+        /// The level's bonuses, each active in its own time span.
+        /// </summary>
+        [DataMember(Name = "bi")]
+        public List<AlianceAchievementBonusInfo> BonusInfos { get; set; }
 
         /// <summary>
         /// Marks a gold level of the achievement.

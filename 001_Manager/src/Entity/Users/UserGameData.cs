@@ -123,5 +123,11 @@ namespace Manager.Entity.Users
         /// </summary>
         [DataMember(Name = "ge", EmitDefaultValue = false)]
         public Manager.Entity.Generals.UserGeneralsData GeneralsData { get; set; }
+
+        [DataMember(Name = "ar", EmitDefaultValue = false)]
+        public Artifacts.UserArtifactData ArtifactData { get; set; }
+
+        [DataMember(Name = "aal", EmitDefaultValue = false)]
+        public List<Manager.Model.Networks.Messages.Response.GetAllianceAchievementLevelNetworkResponse> AllianceAchievementLevels { get; set; }
     }
 }

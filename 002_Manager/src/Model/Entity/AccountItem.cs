@@ -512,5 +512,20 @@ namespace Manager.Model.Entity
         /// </summary>
         public Manager.Entity.Generals.UserGeneralsData GeneralsData { get; set; }
         #endregion
+
+        #region Artifacts and alliance achievements
+        /// <summary>
+        /// The account's artifacts, from the game server.
+        /// </summary>
+        public Manager.Entity.Users.Artifacts.UserArtifactData ArtifactData => GameData?.ArtifactData;
+
+        /// <summary>
+        /// The account's alliance achievement levels, from the game server; empty when it has none.
+        /// </summary>
+        public List<Manager.Model.Networks.Messages.Response.GetAllianceAchievementLevelNetworkResponse> GetAllianceAchievemetLevelResponse()
+        {
+            return GameData?.AllianceAchievementLevels ?? new List<Manager.Model.Networks.Messages.Response.GetAllianceAchievementLevelNetworkResponse>();
+        }
+        #endregion
     }
 }

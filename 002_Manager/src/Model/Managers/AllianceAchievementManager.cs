@@ -7,6 +7,8 @@
 using System;
 using Manager.Entity.AllianceCity;
 using Manager.Entity.Alliances;
+using Manager.Entity.Game;
+using Manager.Helpers;
 using Manager.Model.Entity;
 using Manager.Model.Networks.Messages.Response;
 namespace Manager.Model.Managers
@@ -41,7 +43,7 @@ namespace Manager.Model.Managers
             double num = 0;
             // The time comes from the account's server rather than the local clock, so activity is
             // judged on the game's own time.
-            double date = (double)EnvironmentModel.GetServer(account.Server).ServerTime.UnixConvert();
+            double date = (double)ServerTime.ServerNow.ToUnixTime();
             foreach (GetAllianceAchievementLevelNetworkResponse response in account.GetAllianceAchievemetLevelResponse())
             {
                 foreach (AllianceAchievementLevelInfo info in response.Levels)

@@ -11,8 +11,6 @@ using Manager.Entity.Users.Artifacts;
 using Manager.Entity.Scene.Objects.Info;
 using Manager.Entity;
 using Manager.Entity.Scene.Objects;
-using Manager.Entity.Users.Artifacts.Temporary;
-using Manager.Entity.Jobs;
 using Manager.Entity.Scene.Types.Info;
 using Manager.Model.Entity;
 
@@ -22,7 +20,7 @@ namespace Manager.Model.Managers
     {
         public static double GetResourcesConsumptionBonus(UserArtifactData data)
         {
-            return GetBonuses(data, (info) => info.PropIncrRateResourcesNeed);
+            return GetBonuses(data, (info) => info.ResourcesConsumptionBonus);
         }
 
         private delegate double GetBonusesDelegate(ArtifactTypeInfo info);
@@ -33,13 +31,13 @@ namespace Manager.Model.Managers
         /// </summary>
         private static double GetBonuses(UserArtifactData data, GetBonusesDelegate convertMeth)
         {
-            return data.ByStorageId(ArtifactStorageId.Active).Sum(a => convertMeth(a.TypeInfo));
+            return data.ByStorageId(ArtifactStorageId.ACTIVE).Sum(a => convertMeth(a.TypeInfo));
         }
 
         public static Resources GetResourceMiningBonus(AccountItem account)
         {
             double bonus = 0;
-            foreach (var artifact in account.StCommon.M.Scn.Artcs.ByStorageId(ArtifactStorageId.Active))
+            foreach (var artifact in account.ArtifactData.ByStorageId(ArtifactStorageId.ACTIVE))
                 bonus += artifact.TypeInfo.PropIncrRateResourcesProd;
             // One summed rate goes to all three resources, so two active artifacts at 0.1 each
             // yield 0.2 for credits, uranium and titanite alike.
@@ -51,12 +49,12 @@ namespace Manager.Model.Managers
 
         public static List<GeoSceneObject> GetActiveArtifacts(UserArtifactData data)
         {
-            return GetArtifactsByStorageId(data, ArtifactStorageId.Active);            
+            return GetArtifactsByStorageId(data, ArtifactStorageId.ACTIVE);            
         }
 
         public static List<GeoSceneObject> GetTemporaryStorageArtifacts(UserArtifactData data)
         {
-            return GetArtifactsByStorageId(data, ArtifactStorageId.TemporaryStorage);
+            return GetArtifactsByStorageId(data, ArtifactStorageId.TEMPORARY_STORAGE);
         }
 
         /// <summary>
@@ -65,8 +63,8 @@ namespace Manager.Model.Managers
         /// </summary>
         private static List<GeoSceneObject> GetArtifactsByStorageId(UserArtifactData data, ArtifactStorageId storageId)
         {
-            return data.OccupierInfo.Objects.Where(a =>
-                (!a.SceneObjectTypeInfo.IsBuilding && a is IArtifact && ((IArtifact)a).StorageId == storageId)).ToList();
+            return data.ArtifactsById.Values.Where(a =>
+                (!a.ObjectType.IsBuilding && a is IArtifact && ((IArtifact)a).StorageId == storageId)).ToList();
         }
     }
 }

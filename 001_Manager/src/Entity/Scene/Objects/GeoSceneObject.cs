@@ -9,7 +9,7 @@ namespace Manager.Entity.Scene.Objects
     /// The type itself comes from the loaded static data.
     /// </summary>
     [DataContract]
-    public class GeoSceneObject
+    public class GeoSceneObject : Users.Artifacts.IArtifact
     {
         [DataMember(Name = "t")]
         public int TypeID { get; set; }
@@ -33,6 +33,16 @@ namespace Manager.Entity.Scene.Objects
 
         [DataMember(Name = "d")]
         public DrawingObjInfo DrawingInfo { get; set; }
+
+        [DataMember(Name = "a")]
+        public ArtifactObjInfo ArtifactInfo { get; set; }
+
+        /// <summary>
+        /// NONE for an object that is not an artifact.
+        /// </summary>
+        public ArtifactStorageId StorageId => ArtifactInfo?.StorageId ?? ArtifactStorageId.NONE;
+
+        public Types.Info.ArtifactTypeInfo TypeInfo => ObjectType?.ArtifactInfo;
 
         /// <summary>
         /// Null while static data is not loaded or the type id is unknown.

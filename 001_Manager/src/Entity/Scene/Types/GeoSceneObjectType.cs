@@ -31,6 +31,11 @@ namespace Manager.Entity.Scene.Types
         [DataMember(Name = "g")]
         public GraphicsTypeInfo GraphicsInfo { get; set; }
 
+        [DataMember(Name = "a")]
+        public ArtifactTypeInfo ArtifactInfo { get; set; }
+
+        public bool IsBuilding => BuildingInfo != null;
+
         [DataMember(Name = "n")]
         public DescriptionEntity Name { get; set; }
 

@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Runtime.Serialization;
 using Manager.Entity.Scene.Objects;
+using Manager.Entity.Scene.Objects.Info;
 using Manager.Entity.Scene.Types;
 using Manager.Entity.Scene.Types.Info;
 
@@ -54,5 +56,13 @@ namespace Manager.Entity.Users.Artifacts
         public int ActiveSlotsOpenedForFriends { get; set; }
         [DataMember(Name="a")]
         public Dictionary<int, GeoSceneObject> ArtifactsById { get; set; }
+
+        /// <summary>
+        /// The artifacts that the given storage holds.
+        /// </summary>
+        public IEnumerable<IArtifact> ByStorageId(ArtifactStorageId storageId)
+        {
+            return (ArtifactsById?.Values ?? Enumerable.Empty<GeoSceneObject>()).Where(a => a.StorageId == storageId);
+        }
     }
 }

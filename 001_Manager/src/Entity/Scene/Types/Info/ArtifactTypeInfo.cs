@@ -72,6 +72,12 @@ namespace Manager.Entity.Scene.Types.Info
         [DataMember(Name = "yb")]
         public double ResourcesConsumptionBonus { get; set; }
 
+        /// <summary>
+        /// One production rate for all resources.
+        /// </summary>
+        [DataMember(Name = "rp")]
+        public double PropIncrRateResourcesProd { get; set; }
+
         [DataMember(Name = "p")]
         public Resources SellingPrice { get; set; }
     }
