@@ -12,7 +12,7 @@ namespace Manager.Tests.Games
         {
             using (var run = new SignedInRun())
             {
-                // alice: artifacts of 0.1 and 0.05 consumption (0.1 production each) active, one of 0.5 in temporary storage
+                // alice: artifacts of 0.1 and 0.05 consumption (0.1 production each) active, one of 0.5 and a building in temporary storage
                 Assert.Equal(0.15, ArtifactManager.GetResourcesConsumptionBonus(run.Alice.ArtifactData), 6);
                 var mining = ArtifactManager.GetResourceMiningBonus(run.Alice);
                 Assert.Equal(new[] { 0.2, 0.2, 0.2 }, new[] { mining.Money, mining.Uranium, mining.Titanite });
