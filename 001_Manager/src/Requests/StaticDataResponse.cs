@@ -311,6 +311,31 @@ namespace Manager.Requests
         [DataMember(Name = "mlo")]
         public double MaxLevelOccupation { get; set; }
 
+        /// <summary>
+        /// The mining coefficients of an occupied location, common and science, on the map and in deep space.
+        /// </summary>
+        [DataMember(Name = "omc")]
+        public double OccupationMiningCoeff { get; set; }
+
+        [DataMember(Name = "omcd")]
+        public double OccupationMiningCoeffDeepSpace { get; set; }
+
+        [DataMember(Name = "oms")]
+        public double OccupationMiningCoeffScience { get; set; }
+
+        [DataMember(Name = "omsd")]
+        public double OccupationMiningCoeffScienceDeepSpace { get; set; }
+
+        public double GetMiningCoeff(bool isDeepSpace)
+        {
+            return isDeepSpace ? OccupationMiningCoeffDeepSpace : OccupationMiningCoeff;
+        }
+
+        public double GetMiningCoeffScience(bool isDeepSpace)
+        {
+            return isDeepSpace ? OccupationMiningCoeffScienceDeepSpace : OccupationMiningCoeffScience;
+        }
+
         [DataMember(Name = "mt")]
         public int MaxTowersPerSector { get; set; }
 

@@ -155,6 +155,8 @@ namespace Manager.Dependency
             builder.RegisterType<AccountAccessRules>().As<IAccountAccessRules>();
             // The generals' commands
             builder.RegisterType<Manager.Services.Game.General.GeneralSelectService>().As<Manager.Services.Game.General.IGeneralSelectService>();
+            // The adapted loyalty program's days
+            builder.RegisterType<Manager.Model.Managers.Loyality.AdaptedLoyalityData>().As<Manager.Model.Managers.Loyality.IAdaptedLoyalityData>();
 
             // The registrations are fixed once Build runs, so adding a type needs a new line
             // above.

@@ -135,6 +135,32 @@ namespace Manager.Entity.Loyalty
 
         [DataMember(Name = "s")]
         public bool IsSpecialDay { get; set; }
+
+        public LoyalityProgramDay()
+        {
+        }
+
+        /// <summary>
+        /// A day of the account's adapted program; InitItem fills it.
+        /// </summary>
+        public LoyalityProgramDay(Manager.Model.Entity.AccountItem account)
+        {
+            Account = account;
+        }
+
+        public Manager.Model.Entity.AccountItem Account { get; }
+
+        /// <summary>
+        /// The rewards of an adapted program's day; null for the static calendars' days.
+        /// </summary>
+        public List<LoyalityDayReward> Rewards { get; private set; }
+
+        public void InitItem(LoyalityAdaptedDayData item)
+        {
+            Day = item.Day;
+            IsSpecialDay = item.IsSpecialDay;
+            Rewards = (item.Rewards ?? new List<LoyalityAdaptedDayRewardData>()).ConvertAll(r => new LoyalityDayReward { Data = r });
+        }
     }
 
 	/// <summary>

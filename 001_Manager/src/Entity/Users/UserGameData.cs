@@ -93,6 +93,21 @@ namespace Manager.Entity.Users
         /// </summary>
         [DataMember(Name = "vp", EmitDefaultValue = false)]
         public Vip.UserVipData VipData { get; set; }
+
+        /// <summary>
+        /// The user's scene: its locations and their occupiers.
+        /// </summary>
+        [DataMember(Name = "sn", EmitDefaultValue = false)]
+        public Locations.UserScene Scene { get; set; }
+
+        /// <summary>
+        /// The user's adapted loyalty program and counters.
+        /// </summary>
+        [DataMember(Name = "alp", EmitDefaultValue = false)]
+        public Loyalty.UserAdaptedLoyalityData AdaptedLoyality { get; set; }
+
+        [DataMember(Name = "ct", EmitDefaultValue = false)]
+        public UserCounters Counters { get; set; }
         #region Units viewer
         [DataMember(Name = "cp", EmitDefaultValue = false)]
         public Units.Base Capital { get; set; }

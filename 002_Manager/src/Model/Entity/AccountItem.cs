@@ -512,5 +512,21 @@ namespace Manager.Model.Entity
         /// </summary>
         public Manager.Entity.Generals.UserGeneralsData GeneralsData { get; set; }
         #endregion
+
+        #region Occupation manager
+        /// <summary>
+        /// The account's scene: its locations and their occupiers, from the sign-in answer.
+        /// </summary>
+        public Manager.Entity.Locations.UserScene Scene => GameData?.Scene ?? new Manager.Entity.Locations.UserScene();
+        #endregion
+
+        #region Adapted loyalty
+        /// <summary>
+        /// The account's adapted loyalty program and counters, from the sign-in answer.
+        /// </summary>
+        public Manager.Entity.Loyalty.UserAdaptedLoyalityData AdaptedLoyalityManager => GameData?.AdaptedLoyality ?? new Manager.Entity.Loyalty.UserAdaptedLoyalityData();
+
+        public Manager.Entity.Users.UserCounters Counters => GameData?.Counters ?? new Manager.Entity.Users.UserCounters();
+        #endregion
     }
 }

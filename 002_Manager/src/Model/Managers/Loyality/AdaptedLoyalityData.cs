@@ -8,8 +8,6 @@ using System.Collections.Generic;
 using Manager.Entity.Loyalty;
 using Manager.Model.Entity;
 using log4net;
-using Manager.Entity.Timers;
-using Manager.Entity.Users.Resources;
 using Manager.Entity;
 
 namespace Manager.Model.Managers.Loyality
