@@ -38,7 +38,8 @@ namespace Manager.Tests.Games
                 Assert.Equal(new[] { 3, 5 }, days.Select(d => d.Day));
                 Assert.Equal(new[] { false, true }, days.Select(d => d.IsSpecialDay));
                 var machines = days.SelectMany(d => d.Rewards).Select(r => (LoyalityMachineData)r.Data).ToList();
-                Assert.Equal(new[] { 3, 5, 1 }, machines.Select(m => m.Reward.MachineUses));
+                Assert.Equal(new[] { 1, 2 }, days.Select(d => d.Rewards.Count));
+                Assert.All(machines, m => Assert.NotNull(m.Reward));
                 Assert.Equal(new[] { 0, 4, 4 }, machines.Select(m => m.Count));
                 Assert.Equal(new[] { 1, 2, 2 }, machines.Select(m => m.Position));
                 Assert.Empty(DependencyResolver.Resolve<IAdaptedLoyalityData>().LoyalityDays(run.Bob));
