@@ -527,5 +527,21 @@ namespace Manager.Model.Entity
             return GameData?.AllianceAchievementLevels ?? new List<Manager.Model.Networks.Messages.Response.GetAllianceAchievementLevelNetworkResponse>();
         }
         #endregion
+
+        #region Occupation manager
+        /// <summary>
+        /// The account's scene: its locations and their occupiers, from the sign-in answer.
+        /// </summary>
+        public Manager.Entity.Locations.UserScene Scene => GameData?.Scene ?? new Manager.Entity.Locations.UserScene();
+        #endregion
+
+        #region Adapted loyalty
+        /// <summary>
+        /// The account's adapted loyalty program and counters, from the sign-in answer.
+        /// </summary>
+        public Manager.Entity.Loyalty.UserAdaptedLoyalityData AdaptedLoyalityManager => GameData?.AdaptedLoyality ?? new Manager.Entity.Loyalty.UserAdaptedLoyalityData();
+
+        public Manager.Entity.Users.UserCounters Counters => GameData?.Counters ?? new Manager.Entity.Users.UserCounters();
+        #endregion
     }
 }
