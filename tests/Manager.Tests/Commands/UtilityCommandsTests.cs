@@ -47,7 +47,12 @@ namespace Manager.Tests.Commands
 
                 SignedInRun.Click(run.Run.Form, "miManageDatabase");
                 Form window = null;
-                run.Until(() => (window = Application.OpenForms.OfType<SelectAccountForm>().FirstOrDefault()) != null);
+                // The window runs on its own thread, so the open forms may change while they are read.
+                run.Until(() =>
+                {
+                    try { return (window = Application.OpenForms.OfType<SelectAccountForm>().FirstOrDefault()) != null; }
+                    catch (InvalidOperationException) { return false; }
+                });
                 window.Invoke(new Action(() =>
                 {
                     ((ListBox)window.Controls["lstAccounts"]).SelectedItem = run.Bob;
