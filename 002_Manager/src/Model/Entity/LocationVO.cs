@@ -302,35 +302,7 @@ namespace Manager.Model.Entity
         /// </summary>
         public static LocationVO Update(LocationVO vo, LocationNote note)
         {
-            var view = new LocationVO
-            {
-                Updated = true,
-                ID = note.ID,
-                TypeId = (int)note.NoteTypeId,
-                TypeName = note.GetType().Name,
-                SectorName = note.SectorName,
-                OccupantUserId = note.OccupantUserId,
-                OccupantUserName = note.OccupantUserName,
-                OccupantUserAllianceName = note.OccupantAllianceName,
-                OccupationStartTime = note.OccupationStartTime,
-                OccupationStartTimeDateTime = note.OccupationStartDateTime,
-                ResourceTotal = note.MineInfo?.ResourceTotal ?? 0,
-                Resource = note.MineInfo?.Resources ?? 0,
-                TimeFound = note.MineInfo?.TimeFound ?? 0,
-                TimeFoundDateTime = Manager.Model.Extensions.DateHelper.TimestampToDateTimeBrowser(note.MineInfo?.TimeFound ?? 0).ToLocalTime(),
-                TimeToLiveDays = note.MineInfo?.TimeToLiveDays ?? 0,
-                CollectedResourceLimit = note.MineInfo?.CollectedResourceLimit ?? 0,
-                CollectionTimeDelayHours = note.MineInfo?.CollectionTimeDelayHours ?? 0,
-                MaxArtifactIssueCost = note.MineInfo?.MaxArtifactIssueCost ?? 0,
-                AttackersMinimalLevel = note.MineInfo?.AttackersMinimalLevel ?? -1,
-                AttackersMaximalLevel = note.MineInfo?.AttackersMaximalLevel ?? -1,
-                X = note.MapPos.X,
-                Y = note.MapPos.Y,
-                Distance = note.Distance,
-                UnitsView = note.UnitsView,
-                SegmentId = note.SegmentId,
-                Revision = note.Revision,
-            };
+            var view = Create(note);
 
             // The returned instance has no subscribers yet; views must bind to it to receive later
             // changes.

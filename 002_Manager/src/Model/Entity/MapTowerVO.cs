@@ -154,22 +154,7 @@ namespace Manager.Model.Entity
         /// </summary>
         public static MapTowerVO Update(MapTowerVO vo, LocationNote note)
         {
-            var view = new MapTowerVO
-            {
-                ID = note.ID,
-                Revision = note.Revision,
-                SectorName = note.SectorName,
-                OccupantAllianceId = note.OccupantAllianceId,
-                OccupantAllianceName = note.OccupantAllianceName,
-                Level = note.TowerInfo.Level,
-                Plutonium = note.TowerInfo.Plutonium,
-                ConsumptionStartTime = note.TowerInfo.ConsumptionStartTime,
-                ConsumptionStartTimeDateTime = Manager.Model.Extensions.DateHelper.TimestampToDateTimeBrowser(note.TowerInfo.ConsumptionStartTime).ToLocalTime(),
-                X = note.MapPos.X,
-                Y = note.MapPos.Y,
-                Distance = note.Distance,
-                UnitsView = note.UnitsView,
-            };
+            var view = Create(note);
 
             // The new instance has no subscribers until a view binds to it.
             return view;
