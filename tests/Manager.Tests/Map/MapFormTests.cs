@@ -19,13 +19,7 @@ namespace Manager.Tests.Map
         /// <summary>Signs alice and bob in and opens the map window from the main menu.</summary>
         private static MapForm OpenMap(ProgramRun run)
         {
-            run.Wait(run.Mediator.SignIn(new[] { Account(run, "alice"), Account(run, "bob") }).ToArray());
-            var windows = (ToolStripMenuItem)run.Form.Controls.OfType<MenuStrip>().Single().Items[1];
-            windows.DropDownItems["miMap"].PerformClick();
-            run.Wait();
-            var form = Application.OpenForms.OfType<MapForm>().Single();
-            run.Wait();
-            return form;
+            return MapWindow.Open(run, null, "alice", "bob");
         }
 
         private static T Find<T>(Form form, string name) where T : Control =>

@@ -17,14 +17,7 @@ namespace Manager.Tests.Map
         /// <summary>Signs alice and bob in, opens the map window from the main menu and shows the alliance city tab.</summary>
         private static MapTabAllianceCity OpenAllianceCity(ProgramRun run)
         {
-            run.Wait(run.Mediator.SignIn(run.Form.GridSource.Cast<AccountItem>().Where(a => a.Enabled).ToArray()).ToArray());
-            var windows = (ToolStripMenuItem)run.Form.Controls.OfType<MenuStrip>().Single().Items[1];
-            windows.DropDownItems["miMap"].PerformClick();
-            run.Wait();
-            var form = Application.OpenForms.OfType<MapForm>().Single();
-            var tabs = (TabControl)form.Controls.Find("tabControl", true).Single();
-            tabs.SelectedTab = tabs.TabPages["tabPageAllianceCity"];
-            run.Wait();
+            var form = MapWindow.Open(run, "tabPageAllianceCity", "alice", "bob");
             return (MapTabAllianceCity)form.Controls.Find("mapAllianceCity", true).Single();
         }
 

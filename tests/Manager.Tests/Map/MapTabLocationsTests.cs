@@ -20,15 +20,7 @@ namespace Manager.Tests.Map
         /// <summary>Signs alice in, opens the map window from the main menu and shows the locations tab.</summary>
         private static MapTabLocations OpenLocations(ProgramRun run)
         {
-            var alice = run.Form.GridSource.Cast<AccountItem>().Single(a => a.Login == "alice");
-            run.Wait(run.Mediator.SignIn(new[] { alice }).ToArray());
-            var windows = (ToolStripMenuItem)run.Form.Controls.OfType<MenuStrip>().Single().Items[1];
-            windows.DropDownItems["miMap"].PerformClick();
-            run.Wait();
-            var form = Application.OpenForms.OfType<MapForm>().Single();
-            var tabs = (TabControl)form.Controls.Find("tabControl", true).Single();
-            tabs.SelectedTab = tabs.TabPages["tabPageLocations"];
-            run.Wait();
+            var form = MapWindow.Open(run, "tabPageLocations", "alice");
             return (MapTabLocations)form.Controls.Find("mapLocations", true).Single();
         }
 

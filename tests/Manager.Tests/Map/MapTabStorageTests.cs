@@ -16,14 +16,8 @@ namespace Manager.Tests.Map
             using (var run = new ProgramRun(ProgramRun.SampleAccounts))
             {
                 var alice = run.Form.GridSource.Cast<AccountItem>().Single(a => a.Login == "alice");
-                run.Wait(run.Mediator.SignIn(new[] { alice }).ToArray());
-                var windows = (ToolStripMenuItem)run.Form.Controls.OfType<MenuStrip>().Single().Items[1];
-                windows.DropDownItems["miMap"].PerformClick();
-                run.Wait();
-                var form = Application.OpenForms.OfType<MapForm>().Single();
+                var form = MapWindow.Open(run, "tabPageStorage", "alice");
                 var tabs = (TabControl)form.Controls.Find("tabControl", true).Single();
-                tabs.SelectedTab = tabs.TabPages["tabPageStorage"];
-                run.Wait();
                 form.Controls.OfType<ToolStrip>().Single(t => t.Items["tsbUpdate"] != null).Items["tsbUpdate"].PerformClick();
 
                 var tab = (MapTabStorage)tabs.SelectedTab.Controls[0];

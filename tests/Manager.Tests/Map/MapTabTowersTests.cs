@@ -16,14 +16,7 @@ namespace Manager.Tests.Map
         private static MapTabTowers OpenTowers(ProgramRun run, out AccountItem alice)
         {
             alice = run.Form.GridSource.Cast<AccountItem>().Single(a => a.Login == "alice");
-            run.Wait(run.Mediator.SignIn(new[] { alice }).ToArray());
-            var windows = (ToolStripMenuItem)run.Form.Controls.OfType<MenuStrip>().Single().Items[1];
-            windows.DropDownItems["miMap"].PerformClick();
-            run.Wait();
-            var form = Application.OpenForms.OfType<MapForm>().Last();
-            var tabs = (TabControl)form.Controls.Find("tabControl", true).Single();
-            tabs.SelectedTab = tabs.TabPages["tabPageTowers"];
-            run.Wait();
+            var form = MapWindow.Open(run, "tabPageTowers", "alice");
             var tab = form.MapTabTowersTab;
             Open(tab.TowerContextMenu);
             run.Wait();
