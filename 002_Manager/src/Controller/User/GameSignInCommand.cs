@@ -108,7 +108,6 @@ namespace Manager.Controller.User
             account.Credits = (int)data.GoldMoney;
             account.PlayerClass = (Model.Entity.PlayerClass)data.PlayerClass;
             account.PlanetType = (Model.Entity.PlanetType)data.PlanetType;
-            account.GeneralsData = data.GeneralsData;
         }
     }
 }

@@ -510,7 +510,7 @@ namespace Manager.Model.Entity
         /// <summary>
         /// The account's generals, from the game server's sign-in answer.
         /// </summary>
-        public Manager.Entity.Generals.UserGeneralsData GeneralsData { get; set; }
+        public Manager.Entity.Generals.UserGeneralsData GeneralsData => GameData?.GeneralsData;
         #endregion
 
         #region Artifacts and alliance achievements
