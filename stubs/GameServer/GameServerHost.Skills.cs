@@ -1,6 +1,7 @@
 /*
  * The game server stand-in's skills, technologies and drawings: seed.skills.json completes the
- * static skill definitions (by id) and each user's game data (by user id); the handlers answer
+ * static skill definitions (by id) and each user's game data (by user id, merged as the world
+ * loads); the handlers answer
  * the technologies window's research and the sending of drawings from that state.
  */
 using System.Linq;
@@ -20,12 +21,6 @@ namespace GameServer
                     skillTypes.Add(type);
                 else
                     known.Merge(type);
-            }
-            foreach (var user in Users)
-            {
-                var part = World["userGameData"]?[(string)user["user"]["i"]] as JObject;
-                if (part != null)
-                    ((JObject)user["user"]["g"]).Merge(part);
             }
             Handle("send-drawing", SendDrawing);
             Handle("user/technologies", request =>

@@ -46,7 +46,8 @@ namespace GameServer
 
         /// <summary>
         /// The seed file, with every seed.*.json beside it merged in (each area of the game keeps
-        /// its part of the world in its own file).
+        /// its part of the world in its own file); an area's "userGameData" (by user id) completes
+        /// each user's game data.
         /// </summary>
         private static JObject LoadWorld(string seedPath)
         {
@@ -54,6 +55,12 @@ namespace GameServer
             var folder = Path.GetDirectoryName(Path.GetFullPath(seedPath));
             foreach (var part in Directory.GetFiles(folder, "seed.*.json").OrderBy(f => f))
                 world.Merge(JObject.Parse(File.ReadAllText(part)), new JsonMergeSettings { MergeArrayHandling = MergeArrayHandling.Union });
+            foreach (var user in world["users"].Children<JObject>())
+            {
+                var part = world["userGameData"]?[(string)user["user"]["i"]] as JObject;
+                if (part != null)
+                    ((JObject)user["user"]["g"]).Merge(part);
+            }
             return world;
         }
 
