@@ -47,7 +47,7 @@ namespace GameServer
             {
                 ["k"] = user["sid"],
                 ["s"] = World["staticDataKey"],
-                ["t"] = (DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalMilliseconds,
+                ["t"] = Now,
                 ["u"] = user["user"]
             };
         }
