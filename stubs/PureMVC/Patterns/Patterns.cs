@@ -198,7 +198,7 @@ namespace PureMVC.Patterns.Facade
             {
                 _commands.TryGetValue(notification.Name, out factory);
                 interested = _mediators.Values
-                    .Where(m => m.ListNotificationInterests != null && m.ListNotificationInterests.Contains(notification.Name))
+                    .Where(m => m.ListNotificationInterests?.Contains(notification.Name) == true)
                     .ToList();
             }
 
