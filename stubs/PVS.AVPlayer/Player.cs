@@ -21,7 +21,6 @@ namespace PVS.AVPlayer
         private string _fileName;
         private Timer _timer;
         private SynchronizationContext _context;
-        private bool _fileMissing;
 
         /// <summary>
         /// The volume is not used: there is no sound device.
@@ -39,12 +38,11 @@ namespace PVS.AVPlayer
         public void Load(string fileName)
         {
             _fileName = fileName;
-            _fileMissing = !File.Exists(fileName);
         }
 
         public void Play()
         {
-            if (_fileMissing || _fileName == null)
+            if (_fileName == null || !File.Exists(_fileName))
                 return;
 
             TimeSpan length;
