@@ -1,9 +1,9 @@
 /*
- * GZip over the UTF-8 bytes of the text; the compressed bytes travel as a Latin-1 string.
+ * GZip over the UTF-8 bytes of the text (ZipCompress, ZipDecompress); the compressed bytes travel
+ * as a Latin-1 string.
  */
-using System.IO;
-using System.IO.Compression;
 using System.Text;
+using Manager.Compression;
 
 namespace Manager.Services
 {
@@ -13,22 +13,12 @@ namespace Manager.Services
 
         public string CompressString(string value)
         {
-            using (var output = new MemoryStream())
-            {
-                using (var zip = new GZipStream(output, CompressionMode.Compress))
-                {
-                    var data = Encoding.UTF8.GetBytes(value);
-                    zip.Write(data, 0, data.Length);
-                }
-                return Bytes.GetString(output.ToArray());
-            }
+            return Bytes.GetString(ZipCompress.CMultiZip(value));
         }
 
         public string DecompressString(string value)
         {
-            using (var input = new GZipStream(new MemoryStream(Bytes.GetBytes(value)), CompressionMode.Decompress))
-            using (var reader = new StreamReader(input, Encoding.UTF8))
-                return reader.ReadToEnd();
+            return ZipDecompress.CUnZip(Bytes.GetBytes(value));
         }
     }
 }
