@@ -12,7 +12,7 @@ namespace Manager.Common
         /// </summary>
         public static DateTime ConvertTimestampToDateTime(double timestamp)
         {
-            return new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddMilliseconds(timestamp);
+            return Manager.Model.Extensions.DateHelper.TimestampToDateTimeBrowser(timestamp);
         }
 
         /// <summary>

@@ -18,10 +18,5 @@ namespace Manager.Helpers
         {
             return (long)date.ToMilliseconds();
         }
-
-        public static DateTime FromMilliseconds(double milliseconds)
-        {
-            return Epoch.AddMilliseconds(milliseconds);
-        }
     }
 }

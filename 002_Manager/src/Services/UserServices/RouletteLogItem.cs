@@ -2,7 +2,7 @@
  * One spin of the daily roulette in the game server's log: its time (ms since 1970).
  */
 using System.Runtime.Serialization;
-using Manager.Helpers;
+using Manager.Model.Extensions;
 
 namespace Manager.Services.UserServices
 {
@@ -12,6 +12,6 @@ namespace Manager.Services.UserServices
         [DataMember(Name = "d")]
         public double Date { get; set; }
 
-        public System.DateTime DateAsUtcDateTime => DateTimeExtensions.FromMilliseconds(Date);
+        public System.DateTime DateAsUtcDateTime => DateHelper.TimestampToDateTimeBrowser(Date);
     }
 }

@@ -81,7 +81,7 @@ namespace Manager.Services.Game.Technology
                     InfrastructureType = o.TypeID,
                     DrawingName = o.ObjectType?.ToString() ?? o.TypeID.ToString(),
                     Level = o.GetLevel(),
-                    Ends = DateHelper.TimestampToDateTimeBrowser(o.ConstructionInfo.ConstructionFinishTime).ToLocalTime(),
+                    Ends = o.ConstructionInfo.ConstructionFinishTime.ToDateTime(),
                     Bonus = string.Format("metal {0}, crystal {1}, deuterium {2}", bonus.Metal, bonus.Crystal, bonus.Deuterium)
                 };
             }).ToArray();
