@@ -9,11 +9,11 @@
 using System;
 using System.IO;
 using System.Net;
-using System.Runtime.Serialization.Json;
 using System.Text;
 using System.Threading.Tasks;
 using Manager.Dependency;
 using Manager.Model.Entity;
+using Manager.Services.Json;
 using Manager.Services.NetworkProxy;
 using Manager.Services.Settings;
 
@@ -25,6 +25,8 @@ namespace Manager.Services.Connection.GameServer
         /// The game server's address, from the app settings file.
         /// </summary>
         public static string BaseUrl { get; set; }
+
+        private static readonly IJsonService Json = new JsonService();
 
         public TResponse Send<TResponse>(string path, object request, AccountItem account = null)
         {
@@ -65,21 +67,14 @@ namespace Manager.Services.Connection.GameServer
         {
             if (string.IsNullOrEmpty(text) || text == "null")
                 return default(T);
-            using (var stream = new MemoryStream(Encoding.UTF8.GetBytes(text)))
-            {
-                return (T)new DataContractJsonSerializer(typeof(T)).ReadObject(stream);
-            }
+            return Json.Deserialize<T>(text);
         }
 
         public static string Serialize(object request)
         {
             if (request == null)
                 return "";
-            using (var stream = new MemoryStream())
-            {
-                new DataContractJsonSerializer(request.GetType()).WriteObject(stream, request);
-                return Encoding.UTF8.GetString(stream.ToArray());
-            }
+            return Json.Serialize(request);
         }
 
         private string Post(string path, AccountItem account, string body, string authorization)
