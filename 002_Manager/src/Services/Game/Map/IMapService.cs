@@ -38,6 +38,8 @@ namespace Manager.Services.Game.Map
         /// Opens the send-troops window from the source base to the destination with the order chosen.
         /// </summary>
         void InfoWindowShowTroops(TroopsOrderId order, Base source, Base destination, Point point);
+
+        /// <summary>
         /// The id of the account's troops that stand at the target; none when it has none there.
         /// </summary>
         long? GetTroopsId(Manager.Model.Entity.AccountItem account, int targetId);
