@@ -5,6 +5,7 @@
  */
 using System.Collections.Generic;
 using System.Linq;
+using Manager.Controller.Notifications;
 using Manager.Model.Entity;
 using Manager.View.Accounts;
 using Manager.View.Settings;
@@ -20,11 +21,6 @@ namespace Manager.View
             Component.SettingsFormOpen += (s, e) => OpenSettingsForm();
             Component.SaveSectorFormOpen += (s, e) => OpenSaveSectorForm();
             Component.AccountsManagerOpen += (s, e) => new AccountsManagerForm().Show();
-        }
-
-        private void SaveSettingsAndAccounts()
-        {
-            _settingsService.SaveAll(false, Accounts, MainApplication.Instance().Settings?.SocialNetwork);
         }
 
         private void OpenSettingsForm()
@@ -106,7 +102,7 @@ namespace Manager.View
                 main.CefBrowserPath = view.CefBrowserPath;
                 main.Friends = view.Friends;
                 main.ResetLimitMode = view.ResetLimitMode;
-                SaveSettingsAndAccounts();
+                SendNotification(NotificationNames.DELAYEDSAVE_SET);
                 view.CloseSafely();
             };
             form.Show();
@@ -153,7 +149,7 @@ namespace Manager.View
                     account.AutoSendTroopsKinds = view.AutoSendTroopsKinds;
                     account.AutoSendToBunker = autoSendToBunker;
                 }
-                SaveSettingsAndAccounts();
+                SendNotification(NotificationNames.DELAYEDSAVE_SET);
             };
             form.Show();
         }

@@ -6,12 +6,12 @@
  * form type to reach the events.
  */
 using Manager.Common;
+using Manager.Controller.Notifications;
 using Manager.Model.Entity;
 using Manager.Services.Accounts;
 using Manager.Services.Connection.SocialNetworks;
 using Manager.Services.Json;
 using Manager.Services.Licence;
-using Manager.Services.Settings;
 using Manager.View.Core;
 using Manager.View.WindowSystem;
 using System;
@@ -28,7 +28,6 @@ namespace Manager.View.Accounts
         private readonly ILicenceService _licenceService;
         private readonly ISocialNetworkService _socialNetworkService;
         private readonly IAccountsService _accountsService = Dependency.DependencyResolver.Resolve<IAccountsService>();
-        private readonly ISettingsService _settingsService = Dependency.DependencyResolver.Resolve<ISettingsService>();
         private readonly IJsonService _jsonService = Dependency.DependencyResolver.Resolve<IJsonService>();
 
         public AccountsManagerMediator(BaseComponent viewComponent) : base(NAME, viewComponent)
@@ -112,7 +111,7 @@ namespace Manager.View.Accounts
             _accountsService.Accounts.Clear();
             foreach (var account in accounts)
                 _accountsService.Accounts.Add(account);
-            _settingsService.SaveAll(false, accounts, MainApplication.Instance().Settings?.SocialNetwork);
+            SendNotification(NotificationNames.DELAYEDSAVE_SET);
             MainApplication.Instance().MainForm.Accounts = accounts;
             RefreshRules();
         }
