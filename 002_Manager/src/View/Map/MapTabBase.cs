@@ -15,17 +15,25 @@ namespace Manager.View.Map
     {
         protected MapTabBase()
         {
-            MapGrid = CreateGrid();
-            MapGrid.Dock = DockStyle.Fill;
-            MapGrid.ReadOnly = true;
-            MapGrid.AllowUserToAddRows = false;
-            MapGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            MapGrid.Name = GetType().Name + "Grid";
+            MapGrid = TabGrid(CreateGrid(), GetType().Name + "Grid");
             Dock = DockStyle.Fill;
             Controls.Add(MapGrid);
         }
 
         public DataGridView MapGrid { get; }
+
+        /// <summary>
+        /// Sets a grid of the tabs up, under the name: read-only rows, selected whole, filling its place.
+        /// </summary>
+        protected static DataGridView TabGrid(DataGridView grid, string name)
+        {
+            grid.Dock = DockStyle.Fill;
+            grid.ReadOnly = true;
+            grid.AllowUserToAddRows = false;
+            grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            grid.Name = name;
+            return grid;
+        }
 
         /// <summary>
         /// The grid of the tab's rows; a tab with rows of its own kind gives its own grid.

@@ -17,14 +17,7 @@ namespace Manager.View.Map
 {
     public class MapTabLocations : MapTabBase
     {
-        private readonly DataGridView _ownGrid = new DataGridView
-        {
-            Dock = DockStyle.Fill,
-            ReadOnly = true,
-            AllowUserToAddRows = false,
-            SelectionMode = DataGridViewSelectionMode.FullRowSelect,
-            Name = "MapTabLocationsOwnGrid"
-        };
+        private readonly DataGridView _ownGrid = TabGrid(new DataGridView(), "MapTabLocationsOwnGrid");
 
         private readonly NumericUpDown _radius = new NumericUpDown { Minimum = 1, Maximum = 100, Value = 10, Width = 60, Name = "nudRadius" };
 

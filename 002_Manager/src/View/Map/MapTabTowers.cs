@@ -93,7 +93,7 @@ namespace Manager.View.Map
             OwnLocationsContextMenu.Opening += (s, e) => LocationsMenuOpening?.Invoke(this, e);
             OwnLocationsListView.ContextMenuStrip = OwnLocationsContextMenu;
 
-            OwnLocationsGrid = NewGrid("OwnLocationsGrid");
+            OwnLocationsGrid = TabGrid(new DataGridView(), "OwnLocationsGrid");
             OwnLocationsGrid.SelectionChanged += (s, e) =>
             {
                 var units = OwnLocationsGrid.SelectedRows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem).OfType<Unit>().ToList();
@@ -107,15 +107,15 @@ namespace Manager.View.Map
             OwnLocationsGrid.ContextMenuStrip = MutateTroopsMenu;
             TroopsSelection = new ComboBox { Dock = DockStyle.Top, DropDownStyle = ComboBoxStyle.DropDownList, Name = "TroopsSelection" };
 
-            OccupationGrid = NewGrid("OccupationGrid");
+            OccupationGrid = TabGrid(new DataGridView(), "OccupationGrid");
             foreach (var grid in new[] { OwnLocationsGrid, OccupationGrid })
             {
                 grid.AutoGenerateColumns = false;
                 foreach (var name in new[] { "Id", "Name", "TypeNo", "Count", "WorldId" })
                     grid.Columns.Add(new DataGridViewTextBoxColumn { Name = name, DataPropertyName = name, HeaderText = name });
             }
-            MutationHistoryGrid = NewGrid("MutationHistoryGrid");
-            ResourceTransferHistoryGrid = NewGrid("ResourceTransferHistoryGrid");
+            MutationHistoryGrid = TabGrid(new DataGridView(), "MutationHistoryGrid");
+            ResourceTransferHistoryGrid = TabGrid(new DataGridView(), "ResourceTransferHistoryGrid");
 
             var ownPage = new TabPage("Own locations");
             ownPage.Controls.Add(OwnLocationsGrid);
@@ -375,15 +375,6 @@ namespace Manager.View.Map
             if (!columns[grid].Columns.Contains(column))
                 columns[grid].Columns.Add(column);
             return SetColumns(columns);
-        }
-
-        private static DataGridView NewGrid(string name)
-        {
-            return new DataGridView
-            {
-                Name = name, Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false,
-                SelectionMode = DataGridViewSelectionMode.FullRowSelect
-            };
         }
 
         private void ShowBox()
