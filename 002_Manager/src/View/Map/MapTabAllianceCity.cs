@@ -46,16 +46,11 @@ namespace Manager.View.Map
             _towerUser.SelectedIndexChanged += (s, e) => TowerUserSelected?.Invoke(this, new ResultEventArgs<List<Unit>>(((AccountItem)_towerUser.SelectedItem)?.Units ?? new List<Unit>()));
             _ownUnitsOnly.CheckedChanged += (s, e) => ShowOwnUnitOnlyChanged?.Invoke(this, new ResultEventArgs<bool>(_ownUnitsOnly.Checked));
 
-            var menu = new ContextMenuStrip { Name = "cmsAllianceCities" };
-            menu.Items.AddRange(new ToolStripItem[]
-            {
+            MapGrid.ContextMenuStrip = Menu("cmsAllianceCities", (s, e) => ContextMainMenuOpening?.Invoke(this, e),
                 Item("miScout", "Scout", () => SendIntellegence),
                 Item("miAttack", "Attack", () => SendAttack),
                 Item("miReinforce", "Reinforce", () => SendReinforcement),
-                Item("miReinforceOwn", "Reinforce own city", () => SendReinforcementOwnLocation)
-            });
-            menu.Opening += (s, e) => ContextMainMenuOpening?.Invoke(this, e);
-            MapGrid.ContextMenuStrip = menu;
+                Item("miReinforceOwn", "Reinforce own city", () => SendReinforcementOwnLocation));
         }
 
         public event EventHandler ComponentLoad;
@@ -104,8 +99,7 @@ namespace Manager.View.Map
             }
         }
 
-        public MapAllianceCityVO[] SelectedLocations =>
-            MapGrid.SelectedRows.Cast<DataGridViewRow>().OrderBy(r => r.Index).Select(r => r.DataBoundItem).OfType<MapAllianceCityVO>().ToArray();
+        public MapAllianceCityVO[] SelectedLocations => Selected<MapAllianceCityVO>(MapGrid);
 
         public MapAllianceCityVO SelectedMapAllianceCity => SelectedLocations.FirstOrDefault();
 

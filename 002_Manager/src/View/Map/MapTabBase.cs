@@ -99,6 +99,25 @@ namespace Manager.View.Map
             return item;
         }
 
+        /// <summary>
+        /// A grid's menu of the items, which tells the handler when it opens.
+        /// </summary>
+        protected static ContextMenuStrip Menu(string name, System.ComponentModel.CancelEventHandler opening, params ToolStripItem[] items)
+        {
+            var menu = new ContextMenuStrip { Name = name };
+            menu.Items.AddRange(items);
+            menu.Opening += opening;
+            return menu;
+        }
+
+        /// <summary>
+        /// The rows of the grid's selection, in the grid's order.
+        /// </summary>
+        protected static T[] Selected<T>(DataGridView grid)
+        {
+            return grid.SelectedRows.Cast<DataGridViewRow>().OrderBy(r => r.Index).Select(r => r.DataBoundItem).OfType<T>().ToArray();
+        }
+
         private void CopyRows(IEnumerable<DataGridViewRow> rows)
         {
             var columns = MapGrid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();

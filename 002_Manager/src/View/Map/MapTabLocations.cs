@@ -124,18 +124,5 @@ namespace Manager.View.Map
             base.OnLoad(e);
             ComponentLoad?.Invoke(this, EventArgs.Empty);
         }
-
-        private static T[] Selected<T>(DataGridView grid)
-        {
-            return grid.SelectedRows.Cast<DataGridViewRow>().OrderBy(r => r.Index).Select(r => r.DataBoundItem).OfType<T>().ToArray();
-        }
-
-        private static ContextMenuStrip Menu(string name, System.ComponentModel.CancelEventHandler opening, params ToolStripItem[] items)
-        {
-            var menu = new ContextMenuStrip { Name = name };
-            menu.Items.AddRange(items);
-            menu.Opening += opening;
-            return menu;
-        }
     }
 }

@@ -68,29 +68,23 @@ namespace Manager.View.Map
                 lblBox, lblMobilizers, lblBusyTime, cbOwnUnitsOnly
             });
 
-            TowerContextMenu = new ContextMenuStrip { Name = "TowerContextMenu" };
-            TowerContextMenu.Items.AddRange(new ToolStripItem[]
-            {
+            var export = new ToolStripMenuItem("Export to CSV") { Name = "miTowerExport" };
+            export.Click += (s, e) => Export(MapTowerExportModel.All_Trained_Troops);
+            TowerContextMenu = Menu("TowerContextMenu", (s, e) => ContextMainMenuOpening?.Invoke(this, e),
                 Item("miTowerScout", "Scout", () => SendIntellegence),
                 Item("miTowerOccupy", "Occupy", () => SendOccupation),
                 Item("miTowerReinforce", "Reinforce", () => SendReinforcement),
-            });
-            var export = new ToolStripMenuItem("Export to CSV") { Name = "miTowerExport" };
-            export.Click += (s, e) => Export(MapTowerExportModel.All_Trained_Troops);
-            TowerContextMenu.Items.Add(export);
-            TowerContextMenu.Opening += (s, e) => ContextMainMenuOpening?.Invoke(this, e);
+                export);
             MapGrid.ContextMenuStrip = TowerContextMenu;
 
             OwnLocationsListView = new ListBox { Dock = DockStyle.Left, Width = 200, Name = "OwnLocationsList" };
             OwnLocationsListView.SelectedIndexChanged += (s, e) =>
                 OwnLocationsSelected?.Invoke(this, new ResultEventArgs<Location>(OwnLocationsListView.SelectedItem as Location));
-            OwnLocationsContextMenu = new ContextMenuStrip { Name = "OwnLocationsContextMenu" };
             var reinforce = new ToolStripMenuItem("Busy time of a reinforcement") { Name = "miOwnReinforce" };
             reinforce.Click += (s, e) => SendReinforcementOwnLocation?.Invoke(this, new ResultEventArgs<Location>(OwnLocationsListView.SelectedItem as Location));
             var sendResources = new ToolStripMenuItem("Send resources") { Name = "miOwnSendResources" };
             sendResources.Click += (s, e) => SendResources?.Invoke(this, new ResultEventArgs<Location>(OwnLocationsListView.SelectedItem as Location));
-            OwnLocationsContextMenu.Items.AddRange(new ToolStripItem[] { reinforce, sendResources });
-            OwnLocationsContextMenu.Opening += (s, e) => LocationsMenuOpening?.Invoke(this, e);
+            OwnLocationsContextMenu = Menu("OwnLocationsContextMenu", (s, e) => LocationsMenuOpening?.Invoke(this, e), reinforce, sendResources);
             OwnLocationsListView.ContextMenuStrip = OwnLocationsContextMenu;
 
             OwnLocationsGrid = TabGrid(new DataGridView(), "OwnLocationsGrid");
@@ -100,10 +94,8 @@ namespace Manager.View.Map
                 if (units.Any())
                     TowerUserSelected?.Invoke(this, new ResultEventArgs<List<Unit>>(units));
             };
-            MutateTroopsMenu = new ContextMenuStrip { Name = "MutateTroopsMenu" };
             miMutate = Item("miMutateTroops", "Mutate troops", () => MutateTroops);
-            MutateTroopsMenu.Items.Add(miMutate);
-            MutateTroopsMenu.Opening += (s, e) => MutateTroopsMenuOpening?.Invoke(this, e);
+            MutateTroopsMenu = Menu("MutateTroopsMenu", (s, e) => MutateTroopsMenuOpening?.Invoke(this, e), miMutate);
             OwnLocationsGrid.ContextMenuStrip = MutateTroopsMenu;
             TroopsSelection = new ComboBox { Dock = DockStyle.Top, DropDownStyle = ComboBoxStyle.DropDownList, Name = "TroopsSelection" };
 
