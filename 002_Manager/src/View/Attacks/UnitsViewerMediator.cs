@@ -238,11 +238,7 @@ namespace Manager.View.Attacks
         /// </summary>
         void RefreshManual()
         {
-            var units = FilterUnits(accountItem.Units);
-            RefreshUnits(units, accountItem);
-            var returnOccupationAfterAttack = GetRegister("returnOccupationAfterAttack", new List<long>()) as List<long>;
-            foreach (var unit in units)
-                Component.SetReturnOccupation(unit.Id, returnOccupationAfterAttack.Contains(unit.Id) ? "+" : "");
+            RefreshUnits(FilterUnits(accountItem.Units), accountItem);
             Component.RefreshUnitsTime(accountItem);
         }
 
@@ -255,10 +251,11 @@ namespace Manager.View.Attacks
 		{
 			try
 			{
+				var returnOccupationAfterAttack = GetRegister("returnOccupationAfterAttack", new List<long>()) as List<long>;
 				// Rows are ordered by Action.Arrival ascending, earliest arrival first; the Select
 				// is lazy, so the helpers for each row run only when ToList materializes it on the
 				// next line.
-				var viewModel = units.OrderBy(u => u.Action.Arrival).Select(u => { var model = new UnitsViewerViewModel(u); UnitAddSectorInfo(model, u, account); UnitAddTime(model, u); UnitAddTimeControl(model, u); UnitAddDestination(model, u); UnitAddResources(model, u); UnitCheckResetLimit(model, u); return model; });
+				var viewModel = units.OrderBy(u => u.Action.Arrival).Select(u => { var model = new UnitsViewerViewModel(u); UnitAddSectorInfo(model, u, account); UnitAddTime(model, u); UnitAddTimeControl(model, u); UnitAddDestination(model, u); UnitAddResources(model, u); UnitCheckResetLimit(model, u); UnitAutoReturnOccupation(model, u, returnOccupationAfterAttack); return model; });
 				Component.RefreshUnits(viewModel.ToList());
 				// After the rows are replaced, the menu is re-evaluated for the selected unit;
 				// with no selection RefreshUnitInfo does nothing and the items keep their previous
