@@ -49,11 +49,6 @@ namespace Manager.Model.Games
 
         #region Resources Images & Names
         /// <summary>
-        /// Gives the default Russian names for the resources and the support label. Every Names
-        /// value without a case, which covers all the interface entries, gets an empty string, so a
-        /// subclass that passes such a value on to base.GetName also gets an empty string.
-        /// </summary>
-        /// <summary>
         /// The name under a key: a Names member's name, else the key's part after its prefix
         /// ("SACOLUMN_Passives" gives "Passives").
         /// </summary>
@@ -63,6 +58,11 @@ namespace Manager.Model.Games
             return Enum.TryParse(key, out value) ? GetName(value) : key.Substring(key.IndexOf('_') + 1);
         }
 
+        /// <summary>
+        /// Gives the default Russian names for the resources and the support label. Every Names
+        /// value without a case, which covers all the interface entries, gets an empty string, so a
+        /// subclass that passes such a value on to base.GetName also gets an empty string.
+        /// </summary>
         public virtual string GetName(Names value)
         {
             switch (value)
