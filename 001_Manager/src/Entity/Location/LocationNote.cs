@@ -40,7 +40,7 @@ namespace Manager.Entity.Location {
         /// <summary>
         /// The occupation start (a browser timestamp) as a UTC date; none when it is not occupied.
         /// </summary>
-        public DateTime? OccupationStartDateTime => OccupationStartTime > 0 ? new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddMilliseconds(OccupationStartTime) : (DateTime?)null;
+        public DateTime? OccupationStartDateTime => OccupationStartTime > 0 ? Manager.Model.Extensions.DateHelper.TimestampToDateTimeBrowser(OccupationStartTime) : (DateTime?)null;
 
         /// <summary>
         /// Worked out by the client: the distance from the account's own position.
