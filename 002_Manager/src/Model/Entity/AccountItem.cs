@@ -39,6 +39,12 @@ namespace Manager.Model.Entity
             Resources = new Resources();
             Units = new List<Unit>();
             LogMessages = new List<string>();
+            Capital = new Base();
+            Race = new Race();
+            Colonies = new List<Manager.Entity.Occupation.OccupiedUserNote>();
+            OccupationInfo = new List<Manager.Entity.Occupation.OccupationInfo>();
+            Country = new AccountCountry();
+            Science = new AccountScience();
         }
 
         /// <summary>
@@ -378,13 +384,13 @@ namespace Manager.Model.Entity
         #endregion
 
         #region Units viewer
-        public Base Capital { get; set; } = new Base();
+        public Base Capital { get; set; }
 
-        public Race Race { get; set; } = new Race();
+        public Race Race { get; set; }
 
-        public List<Manager.Entity.Occupation.OccupiedUserNote> Colonies { get; set; } = new List<Manager.Entity.Occupation.OccupiedUserNote>();
+        public List<Manager.Entity.Occupation.OccupiedUserNote> Colonies { get; set; }
 
-        public List<Manager.Entity.Occupation.OccupationInfo> OccupationInfo { get; set; } = new List<Manager.Entity.Occupation.OccupationInfo>();
+        public List<Manager.Entity.Occupation.OccupationInfo> OccupationInfo { get; set; }
 
         /// <summary>
         /// Takes the capital, race, colonies and occupations of the game server's answer.
@@ -501,9 +507,9 @@ namespace Manager.Model.Entity
         /// <summary>
         /// The account's mobilizer skill and science, from the game server with its units.
         /// </summary>
-        public AccountCountry Country { get; set; } = new AccountCountry();
+        public AccountCountry Country { get; set; }
 
-        public AccountScience Science { get; set; } = new AccountScience();
+        public AccountScience Science { get; set; }
         #endregion
 
         #region Generals
