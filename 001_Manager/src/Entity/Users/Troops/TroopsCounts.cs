@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
@@ -17,8 +18,13 @@ namespace Manager.Entity.Users.Troops
             _troops = troops;
         }
 
-        private static PropertyInfo Property(string code) =>
-            typeof(Troops).GetProperties().FirstOrDefault(p => p.GetCustomAttribute<DataMemberAttribute>()?.Name == code);
+        /// <summary>
+        /// The properties by unit code, read once.
+        /// </summary>
+        private static readonly Dictionary<string, PropertyInfo> Properties = typeof(Troops).GetProperties()
+            .Where(p => p.GetCustomAttribute<DataMemberAttribute>() != null).ToDictionary(p => p.GetCustomAttribute<DataMemberAttribute>().Name);
+
+        private static PropertyInfo Property(string code) => code != null && Properties.TryGetValue(code, out var p) ? p : null;
 
         public bool ContainsKey(string code) => Property(code) != null && this[code] != 0;
 
