@@ -4,7 +4,6 @@
  * kept in the accounts file).
  */
 using System.Collections.Generic;
-using System.Linq;
 using Manager.Model.Entity.Drawings;
 
 namespace Manager.Model.Proxy
@@ -24,7 +23,7 @@ namespace Manager.Model.Proxy
             {
                 foreach (var planet in time.Value)
                 {
-                    var account = ProxyProvider.Instance.AccountProxy.Items.FirstOrDefault(a => a.PlanetId == planet.Key);
+                    var account = ProxyProvider.Instance.GeoSceneObjectProxy.GetItem(planet.Key);
                     if (account != null)
                         account.TechnologyAutoUpdateQueue = new Dictionary<string, int> { { time.Key, planet.Value } };
                 }
