@@ -5,6 +5,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using GameServer;
+using Manager.Model.Entity;
 using Manager.Services.Connection.GameServer;
 using Manager.View;
 
@@ -45,6 +46,10 @@ namespace Manager.Tests
 
         public MainFormMediator Mediator =>
             (MainFormMediator)MainApplication.FacadeInstance().RetrieveMediator(MainFormMediator.NAME);
+
+        /// <summary>The account of that login in the main window's list.</summary>
+        public AccountItem Account(string login) =>
+            Form.GridSource.Cast<AccountItem>().Single(a => a.Login == login);
 
         /// <summary>Waits for the tasks while the window handles its messages.</summary>
         public void Wait(params Task[] tasks)

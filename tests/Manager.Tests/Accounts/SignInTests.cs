@@ -13,9 +13,6 @@ namespace Manager.Tests.Accounts
     [Collection("Program")]
     public class SignInTests
     {
-        private static AccountItem Account(ProgramRun run, string login) =>
-            run.Form.GridSource.Cast<AccountItem>().Single(a => a.Login == login);
-
         [Fact]
         public void AccountsLoadFromTheFileAndShowInTheGrid()
         {
@@ -25,7 +22,7 @@ namespace Manager.Tests.Accounts
                 Assert.Equal(new[] { "alice", "bob", "carol" },
                     grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["Login"].Value));
                 Assert.All(run.Form.GridSource.Cast<AccountItem>(), a => Assert.Equal(AccountState.Disconnected, a.State));
-                Assert.False(Account(run, "carol").Enabled);
+                Assert.False(run.Account("carol").Enabled);
             }
         }
 
@@ -38,11 +35,11 @@ namespace Manager.Tests.Accounts
                 while (run.Form.GridSource.Cast<AccountItem>().Count(a => a.State == AccountState.Connected) < 2 && DateTime.Now < until)
                     run.Wait();
 
-                var alice = Account(run, "alice");
-                var bob = Account(run, "bob");
+                var alice = run.Account("alice");
+                var bob = run.Account("bob");
                 Assert.Equal(AccountState.Connected, alice.State);
                 Assert.Equal(AccountState.Connected, bob.State);
-                Assert.Equal(AccountState.Disconnected, Account(run, "carol").State);
+                Assert.Equal(AccountState.Disconnected, run.Account("carol").State);
                 Assert.NotNull(alice.SID);
                 Assert.Equal(12, alice.Level);
                 Assert.Equal("Northern Wolves", alice.AllianceName);
@@ -68,8 +65,8 @@ namespace Manager.Tests.Accounts
         {
             using (var run = new ProgramRun(ProgramRun.SampleAccounts))
             {
-                var alice = Account(run, "alice");
-                var carol = Account(run, "carol");
+                var alice = run.Account("alice");
+                var carol = run.Account("carol");
                 run.Wait(run.Mediator.SignIn(new[] { alice, carol }).ToArray());
 
                 Assert.Equal(AccountState.Connected, alice.State);
@@ -85,7 +82,7 @@ namespace Manager.Tests.Accounts
         {
             using (var run = new ProgramRun(ProgramRun.SampleAccounts))
             {
-                var alice = Account(run, "alice");
+                var alice = run.Account("alice");
                 run.Server.Dispose();
                 run.Wait(run.Mediator.SignIn(new[] { alice }).ToArray());
 

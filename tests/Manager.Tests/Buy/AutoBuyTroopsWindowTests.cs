@@ -84,7 +84,7 @@ namespace Manager.Tests.Buy
                 Assert.Null(Press(form, "btSaveForAll"));
                 form.Close();
 
-                var bob = run.Form.GridSource.Cast<AccountItem>().Single(a => a.Login == "bob");
+                var bob = run.Account("bob");
                 var expected = new[] { "099991" + "00500", "099991" + "00500", "099991" + "00500", "099992" + "99999", "099992" + "99999" };
                 Assert.Equal(expected, alice.AutoBuyTroopsQueue);
                 Assert.Equal(expected, bob.AutoBuyTroopsQueue);

@@ -34,8 +34,7 @@ namespace Manager.Tests.Commands
 
         public List<INotification> Heard => _recorder.Heard;
 
-        public AccountItem Account(string login) =>
-            Run.Form.GridSource.Cast<AccountItem>().Single(a => a.Login == login);
+        public AccountItem Account(string login) => Run.Account(login);
 
         public void Send(string name, object body) =>
             MainApplication.FacadeInstance().SendNotification(name, body);

@@ -13,9 +13,6 @@ namespace Manager.Tests.Map
     [Collection("Program")]
     public class MapFormTests
     {
-        private static AccountItem Account(ProgramRun run, string login) =>
-            run.Form.GridSource.Cast<AccountItem>().Single(a => a.Login == login);
-
         /// <summary>Signs alice and bob in and opens the map window from the main menu.</summary>
         private static MapForm OpenMap(ProgramRun run)
         {
@@ -65,7 +62,7 @@ namespace Manager.Tests.Map
                 group.Items.Add(new MapFilterItem { Type = new MapFilterItemFieldMarks(), Comparator = new MapFilterItemLogicContains(), Value = { Expression = "FARM" } });
                 group.Items.Add(new MapFilterItem { Type = new MapFilterItemFieldLastUpdate(), Comparator = new MapFilterItemLogicSet() });
                 filter.Items.Add(group);
-                Account(run, "alice").MapSectorsFilter = filter.ToString();
+                run.Account("alice").MapSectorsFilter = filter.ToString();
 
                 Tool(form, "tsbUpdate").PerformClick();
                 Assert.Equal(new[] { "Alpha", "Bravo", "Delta" }, Rows(form));
@@ -105,7 +102,7 @@ namespace Manager.Tests.Map
                 timer.Start();
                 Tool(form, "tsbAddFilter").PerformClick();
 
-                var saved = MapFilterGroup.FromXmlString(Account(run, "alice").MapSectorsFilter);
+                var saved = MapFilterGroup.FromXmlString(run.Account("alice").MapSectorsFilter);
                 var inner = (MapFilterGroup)saved.Items.Single();
                 Assert.Equal(MapFilterGroupLogicEnum.OR, inner.Logic.Enum);
                 var item = inner.Items.Single();

@@ -37,7 +37,7 @@ namespace Manager.Tests.Map
                 Assert.Equal("Current place is unknown.\r\nScan map to continue", tab.MapIndicator.Caption);
                 Assert.Equal("xx:xx:xx Warning Time, xx:xx:xx Abandon Time", tab.MapIndicator.Info);
 
-                var alice = run.Form.GridSource.Cast<AccountItem>().Single(a => a.Login == "alice");
+                var alice = run.Account("alice");
                 alice.Units = new List<Unit> { Unit(1, 510, TroopsOrderId.Attack), Unit(2, 510, TroopsOrderId.Intelligence), Unit(3, 507, TroopsOrderId.Reinforcement) };
                 var users = (ComboBox)tab.Controls.Find("cmbTowerUser", true).Single();
                 users.SelectedIndex = 1;

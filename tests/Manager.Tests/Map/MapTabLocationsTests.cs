@@ -72,7 +72,7 @@ namespace Manager.Tests.Map
             using (var run = new ProgramRun(ProgramRun.SampleAccounts))
             {
                 var tab = OpenLocations(run);
-                var alice = run.Form.GridSource.Cast<AccountItem>().Single(a => a.Login == "alice");
+                var alice = run.Account("alice");
                 Select(tab.OwnLocationsGrid, 0);
                 var collect = tab.OwnLocationsGrid.ContextMenuStrip.Items["miCollectResources"];
 

@@ -15,7 +15,7 @@ namespace Manager.Tests.Map
         {
             using (var run = new ProgramRun(ProgramRun.SampleAccounts))
             {
-                var alice = run.Form.GridSource.Cast<AccountItem>().Single(a => a.Login == "alice");
+                var alice = run.Account("alice");
                 var form = MapWindow.Open(run, "tabPageStorage", "alice");
                 var tabs = (TabControl)form.Controls.Find("tabControl", true).Single();
                 form.Controls.OfType<ToolStrip>().Single(t => t.Items["tsbUpdate"] != null).Items["tsbUpdate"].PerformClick();

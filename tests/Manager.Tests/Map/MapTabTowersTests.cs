@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using Manager.Entity.Users.Troops;
-using Manager.Model.Entity;
 using Manager.View.Map;
 using Xunit;
 
@@ -13,9 +12,8 @@ namespace Manager.Tests.Map
     public class MapTabTowersTests
     {
         /// <summary>Signs alice in, opens the map window on its towers tab and centres it on alice's position.</summary>
-        private static MapTabTowers OpenTowers(ProgramRun run, out AccountItem alice)
+        private static MapTabTowers OpenTowers(ProgramRun run)
         {
-            alice = run.Form.GridSource.Cast<AccountItem>().Single(a => a.Login == "alice");
             var form = MapWindow.Open(run, "tabPageTowers", "alice");
             var tab = form.MapTabTowersTab;
             Open(tab.TowerContextMenu);
@@ -57,7 +55,7 @@ namespace Manager.Tests.Map
         {
             using (var run = new ProgramRun(ProgramRun.SampleAccounts))
             {
-                var tab = OpenTowers(run, out _);
+                var tab = OpenTowers(run);
                 Assert.Equal(new[] { 90, 110, 90, 110 }, new[] { tab.XFrom, tab.XTo, tab.YFrom, tab.YTo });
                 Assert.Equal(new[] { 701, 702, 703 }, tab.Data.Select(t => t.ObjectId));
                 var own = tab.Data[0];
@@ -89,7 +87,8 @@ namespace Manager.Tests.Map
         {
             using (var run = new ProgramRun(ProgramRun.SampleAccounts))
             {
-                var tab = OpenTowers(run, out var alice);
+                var tab = OpenTowers(run);
+                var alice = run.Account("alice");
                 tab.MapGrid.ClearSelection();
                 tab.MapGrid.Rows[1].Selected = true;
                 tab.TowerContextMenu.Items["miTowerOccupy"].PerformClick();
@@ -137,7 +136,7 @@ namespace Manager.Tests.Map
         {
             using (var run = new ProgramRun(ProgramRun.SampleAccounts))
             {
-                var tab = OpenTowers(run, out _);
+                var tab = OpenTowers(run);
                 SelectOwnLocation(run, tab, 503);
                 Assert.Equal(new long[] { 8001, 8002, 8003 }, tab.TroopsData.Select(u => u.Id));
                 Assert.Single(tab.MutationHistoryData);
@@ -158,7 +157,7 @@ namespace Manager.Tests.Map
         {
             using (var run = new ProgramRun(ProgramRun.SampleAccounts))
             {
-                var tab = OpenTowers(run, out _);
+                var tab = OpenTowers(run);
                 SelectOwnLocation(run, tab, 508);
                 using (Answer(f =>
                 {
@@ -188,7 +187,7 @@ namespace Manager.Tests.Map
         {
             using (var run = new ProgramRun(ProgramRun.SampleAccounts))
             {
-                var tab = OpenTowers(run, out _);
+                var tab = OpenTowers(run);
                 var warnings = 0;
                 using (Answer(f => { warnings++; f.DialogResult = DialogResult.OK; }))
                 {
@@ -210,7 +209,7 @@ namespace Manager.Tests.Map
         {
             using (var run = new ProgramRun(ProgramRun.SampleAccounts))
             {
-                var tab = OpenTowers(run, out _);
+                var tab = OpenTowers(run);
                 run.Wait(tab.HideColumn(0, 1));
                 run.Wait(tab.HideColumn(2, 3));
                 Assert.False(tab.TowerGrid.Columns[1].Visible);
@@ -235,9 +234,9 @@ namespace Manager.Tests.Map
         {
             using (var run = new ProgramRun(ProgramRun.SampleAccounts))
             {
-                var bob = run.Form.GridSource.Cast<AccountItem>().Single(a => a.Login == "bob");
+                var bob = run.Account("bob");
                 run.Wait(run.Mediator.SignIn(new[] { bob }).ToArray());
-                var tab = OpenTowers(run, out _);
+                var tab = OpenTowers(run);
                 ((NumericUpDown)tab.Controls.Find("nudTowerId", true).Single()).Value = 703;
                 ((Button)tab.Controls.Find("btFindTower", true).Single()).PerformClick();
                 run.Wait();
@@ -252,7 +251,7 @@ namespace Manager.Tests.Map
         {
             using (var run = new ProgramRun(ProgramRun.SampleAccounts))
             {
-                var tab = OpenTowers(run, out _);
+                var tab = OpenTowers(run);
                 SelectOwnLocation(run, tab, 503);
                 ((CheckBox)tab.Controls.Find("cbOwnUnitsOnly", true).Single()).Checked = true;
                 run.Wait();
@@ -267,7 +266,7 @@ namespace Manager.Tests.Map
         {
             using (var run = new ProgramRun(ProgramRun.SampleAccounts))
             {
-                var tab = OpenTowers(run, out _);
+                var tab = OpenTowers(run);
                 SelectOwnLocation(run, tab, 503);
                 tab.MutateToInfantry = Manager.Common.Enums.UnitAntigen.Beta;
                 Mutate(run, tab);

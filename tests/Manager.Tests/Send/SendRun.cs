@@ -31,7 +31,7 @@ namespace Manager.Tests.Send
 
         public GameServerHost Server => Run.Server;
 
-        public AccountItem Account(string login) => Run.Form.GridSource.Cast<AccountItem>().Single(a => a.Login == login);
+        public AccountItem Account(string login) => Run.Account(login);
 
         public JObject Game(string login) => (JObject)Server.Users.Single(u => (string)u["login"] == login)["user"]["g"];
 

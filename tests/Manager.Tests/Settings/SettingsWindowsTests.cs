@@ -178,7 +178,7 @@ namespace Manager.Tests.Settings
             {
                 var form = OpenFromMenu<SettingsForm>(run, "Settings");
                 var accounts = Field<AccountsListViewControl>(form, "accountsResetLimit");
-                var bob = run.Form.GridSource.Cast<AccountItem>().Single(a => a.Login == "bob");
+                var bob = run.Account("bob");
                 accounts.CheckedAccounts = new List<AccountItem> { bob };
                 ((ListView)accounts.Controls[0]).Items.Cast<ListViewItem>().First().Checked = true;
                 ((ListView)accounts.Controls[0]).Items.Cast<ListViewItem>().First().Checked = false;
@@ -219,7 +219,7 @@ namespace Manager.Tests.Settings
             {
                 var form = OpenFromMenu<SetSaveSectorForm>(run, "Save sector");
                 ISetSaveSectorForm view = form;
-                var bob = run.Form.GridSource.Cast<AccountItem>().Single(a => a.Login == "bob");
+                var bob = run.Account("bob");
                 ((ListView)Field<AccountsListViewControl>(form, "accountsChooser").Controls[0]).Items.Cast<ListViewItem>().Single(i => i.Tag == bob).Selected = true;
                 Application.DoEvents();
                 view.AutoSaveEnable = true;

@@ -61,7 +61,7 @@ namespace Manager.Tests.Skills
             using (var run = new ProgramRun(ProgramRun.SampleAccounts))
             {
                 SkillsWindowTests.OpenSkills(run).Close();
-                var alice = run.Form.GridSource.Cast<AccountItem>().Single(a => a.Login == "alice");
+                var alice = run.Account("alice");
                 var results = SendAlicesTank(run, alice, false);
 
                 Assert.Equal(new[] { Notifications.SEND_DRAWING_DONE }, results.Names);
@@ -77,7 +77,7 @@ namespace Manager.Tests.Skills
             using (var run = new ProgramRun(ProgramRun.SampleAccounts))
             {
                 SkillsWindowTests.OpenSkills(run).Close();
-                var alice = run.Form.GridSource.Cast<AccountItem>().Single(a => a.Login == "alice");
+                var alice = run.Account("alice");
                 var results = SendAlicesTank(run, alice, true);
 
                 Assert.Equal(new[] { Notifications.SEND_DRAWING_FAILED }, results.Names);

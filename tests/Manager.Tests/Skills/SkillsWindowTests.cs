@@ -79,8 +79,8 @@ namespace Manager.Tests.Skills
             {
                 var form = OpenSkills(run);
                 var grid = Grid(form);
-                var alice = run.Form.GridSource.Cast<AccountItem>().Single(a => a.Login == "alice");
-                var bob = run.Form.GridSource.Cast<AccountItem>().Single(a => a.Login == "bob");
+                var alice = run.Account("alice");
+                var bob = run.Account("bob");
 
                 // Alice's Strength target set to 4: every Characteristics skill below its maximum gets 4.
                 Select(grid, "alice", "Skill1");

@@ -15,9 +15,6 @@ namespace Manager.Tests.Skills
     [Collection("Program")]
     public class TechnologiesWindowTests
     {
-        private static AccountItem Account(ProgramRun run, string login) =>
-            run.Form.GridSource.Cast<AccountItem>().Single(a => a.Login == login);
-
         /// <summary>Signs alice and bob in and opens the technologies window from the main window's menu.</summary>
         private static TechnologiesForm Open(ProgramRun run)
         {
@@ -75,7 +72,7 @@ namespace Manager.Tests.Skills
         {
             using (var run = new ProgramRun(ProgramRun.SampleAccounts))
             {
-                Account(run, "carol").SitterMode = true;
+                run.Account("carol").SitterMode = true;
                 var form = Open(run);
 
                 Assert.Equal(new[] { "alice", "bob" }, Find<ListBox>(form, "lbAccounts").Items.Cast<AccountItem>().Select(a => a.Login));
@@ -88,7 +85,7 @@ namespace Manager.Tests.Skills
                 Assert.Equal(new[] { "1050 0", "Armour 0", "Engines 0", "Logistics 1" }, Rows(form, "dgvTechnologies", "Name", "Level"));
                 Assert.Equal(new[] { "Tank blueprint 0 / 0 / 1" }, Rows(form, "dgvDrawings", "Drawing", "Parts"));
                 Assert.Empty(Rows(form, "dgvResearch", "DrawingName"));
-                Assert.Same(Account(run, "bob"), ProxyProvider.Instance.AccountProxy.CurrentAccount);
+                Assert.Same(run.Account("bob"), ProxyProvider.Instance.AccountProxy.CurrentAccount);
                 Select(form, "alice");
                 Assert.Equal(new[] { "1050 0", "Armour 2", "Engines 1", "Logistics 0" }, Rows(form, "dgvTechnologies", "Name", "Level"));
                 form.Close();
@@ -106,13 +103,13 @@ namespace Manager.Tests.Skills
                 Press(form, "btExclude");
 
                 Assert.Equal(new[] { "Bob Engines" }, Rows(form, "dgvExclude", "Account", "DrawingName"));
-                Assert.Equal(new[] { 1052 }, Account(run, "bob").TechnologyExcludeList);
+                Assert.Equal(new[] { 1052 }, run.Account("bob").TechnologyExcludeList);
                 Assert.Contains("technologyExclude\":[1052]", File.ReadAllText(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "gai_vk.dat")));
 
                 SelectRow(form, "dgvExclude", "DrawingName", "Engines");
                 Press(form, "btRemoveExclude");
                 Assert.Empty(Rows(form, "dgvExclude", "Account"));
-                Assert.Empty(Account(run, "bob").TechnologyExcludeList);
+                Assert.Empty(run.Account("bob").TechnologyExcludeList);
                 form.Close();
             }
         }
@@ -123,8 +120,8 @@ namespace Manager.Tests.Skills
             using (var run = new ProgramRun(ProgramRun.SampleAccounts))
             {
                 var form = Open(run);
-                var alice = Account(run, "alice");
-                var bob = Account(run, "bob");
+                var alice = run.Account("alice");
+                var bob = run.Account("bob");
                 // Alice researches Engines until 2100; Armour is her next technology not at its last level.
                 Press(form, "btSave");
                 var wait = alice.TechnologyAutoUpdateQueue.Single();
@@ -160,7 +157,7 @@ namespace Manager.Tests.Skills
                 alice["dr"]["d"][0]["d"]["p"][2] = 1;
 
                 // Bob signing in again tells that technologies changed, which starts the refresh timer.
-                run.Wait(run.Mediator.SignIn(new[] { Account(run, "bob") }).ToArray());
+                run.Wait(run.Mediator.SignIn(new[] { run.Account("bob") }).ToArray());
                 var until = DateTime.Now.AddSeconds(20);
                 while (Rows(form, "dgvDrawings", "Drawing", "Parts")[0] != "Tank blueprint 2 / 1 / 1" && DateTime.Now < until)
                 {
@@ -171,10 +168,10 @@ namespace Manager.Tests.Skills
 
                 Assert.Equal("Engines 2", Rows(form, "dgvTechnologies", "Name", "Level")[2]);
                 Assert.Equal("Tank blueprint 2 / 1 / 1", Rows(form, "dgvDrawings", "Drawing", "Parts")[0]);
-                Assert.Empty(Account(run, "alice").Technologies.Where(t => t.ConstructionInfo.ConstructionFinishTime > 0));
+                Assert.Empty(run.Account("alice").Technologies.Where(t => t.ConstructionInfo.ConstructionFinishTime > 0));
 
                 // A refused re-read keeps what the account had and tells why.
-                var account = Account(run, "alice");
+                var account = run.Account("alice");
                 account.SID = "expired";
                 SelectRow(form, "dgvTechnologies", "Name", "Armour");
                 Press(form, "btExclude");
@@ -195,7 +192,7 @@ namespace Manager.Tests.Skills
                 SelectRow(form, "dgvTechnologies", "Name", "Armour");
                 Press(form, "btResearch");
                 Press(form, "btResearch");
-                Assert.Equal(new[] { Account(run, "alice").WorldId }, infrastructures.Select(i => i.WorldId));
+                Assert.Equal(new[] { run.Account("alice").WorldId }, infrastructures.Select(i => i.WorldId));
                 form.Close();
             }
         }
@@ -206,7 +203,7 @@ namespace Manager.Tests.Skills
             using (var run = new ProgramRun(ProgramRun.SampleAccounts))
             {
                 var form = Open(run);
-                var alice = Account(run, "alice");
+                var alice = run.Account("alice");
                 SelectRow(form, "dgvTechnologies", "Name", "Engines");
 
                 // No leaves the credits and the bonus as they are.
@@ -221,7 +218,7 @@ namespace Manager.Tests.Skills
 
                 // Bob, no collector, on a moon, with uranium his largest resource: deuterium grows.
                 Select(form, "bob");
-                var bob = Account(run, "bob");
+                var bob = run.Account("bob");
                 bob.Resources.Uranium = 99999;
                 SelectRow(form, "dgvTechnologies", "Name", "Logistics");
                 Assert.Contains("Bob: buy the uranium boost for 25 credits? Credits: 30", Answer(form, "btBuyBoost", "Yes"));
@@ -243,7 +240,7 @@ namespace Manager.Tests.Skills
                 var dialog = Application.OpenForms.OfType<SendDrawingForm>().Last();
                 Assert.Contains(dialog.Controls.Cast<Control>(), c => c.Text == "Radar blueprint");
                 Assert.Contains(dialog.Controls.Cast<Control>(), c => c.Text == "of 2");
-                Assert.Same(Account(run, "alice"), ProxyProvider.Instance.AccountProxy.CurrentAccount);
+                Assert.Same(run.Account("alice"), ProxyProvider.Instance.AccountProxy.CurrentAccount);
                 dialog.Close();
                 form.Close();
             }
