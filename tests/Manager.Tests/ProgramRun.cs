@@ -22,6 +22,8 @@ namespace Manager.Tests
 
         public ProgramRun(string accountsJson, params string[] args)
         {
+            // A program that starts has no static data; the sign-in loads the stand-in's, whatever other tests left.
+            Manager.Entity.StaticDataManager.Data = null;
             Server = new GameServerHost(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.json")).Start();
             var settings = Program.Initialize();
             GameServerClient.BaseUrl = Server.Url;

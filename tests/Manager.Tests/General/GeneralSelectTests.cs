@@ -2,7 +2,6 @@ using System.Linq;
 using System.Reflection;
 using Manager.Controller.General;
 using Manager.Dependency;
-using Manager.Entity;
 using Manager.Entity.Generals.Enums;
 using Manager.Entity.Users;
 using Manager.Entity.Users.Troops;
@@ -38,8 +37,6 @@ namespace Manager.Tests.General
         [Fact]
         public void TheStrongestGeneralThatCanGoAndFitsTheJobIsChosen()
         {
-            // Other tests leave their own static data behind; the sign-in loads the stand-in's.
-            StaticDataManager.Data = null;
             using (var run = new SignedInRun())
             {
                 var service = DependencyResolver.Resolve<IGeneralSelectService>();

@@ -17,8 +17,6 @@ namespace Manager.Tests.Send
             Run = new ProgramRun(ProgramRun.SampleAccounts);
             Alice = Account("alice");
             Bob = Account("bob");
-            // Other tests leave their own static data behind; the sign-in loads the stand-in's.
-            Manager.Entity.StaticDataManager.Data = null;
             Run.Wait(Run.Mediator.SignIn(new[] { Alice, Bob }).ToArray());
             DependencyResolver.Resolve<IAccountsService>().SelectedAccount = Alice;
         }

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using Manager.Entity;
 using Manager.Model.Entity;
 using Manager.View.Skills;
 using Xunit;
@@ -15,8 +14,6 @@ namespace Manager.Tests.Skills
         /// <summary>Signs alice and bob in and opens the skills window from the main window's menu.</summary>
         internal static SkillsForm OpenSkills(ProgramRun run)
         {
-            // Other tests leave their own static data; the sign-in loads the stand-in's.
-            StaticDataManager.Data = null;
             run.Wait(run.Mediator.SignIn(run.Form.GridSource.Cast<AccountItem>().Where(a => a.Enabled)).ToArray());
             return Open<SkillsForm>(run, "miSkills");
         }

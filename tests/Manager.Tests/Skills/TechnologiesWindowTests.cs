@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using Manager.Entity;
 using Manager.Model.Entity;
 using Manager.Model.Entity.Drawings;
 using Manager.Model.Proxy;
@@ -18,7 +17,6 @@ namespace Manager.Tests.Skills
         /// <summary>Signs alice and bob in and opens the technologies window from the main window's menu.</summary>
         private static TechnologiesForm Open(ProgramRun run)
         {
-            StaticDataManager.Data = null;
             run.Wait(run.Mediator.SignIn(run.Form.GridSource.Cast<AccountItem>().Where(a => a.Enabled)).ToArray());
             return SkillsWindowTests.Open<TechnologiesForm>(run, "miTechnologies");
         }
