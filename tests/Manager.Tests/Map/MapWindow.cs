@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Windows.Forms;
 using Manager.Model.Entity;
+using Manager.Tests.Commands;
 using Manager.View.Map;
 
 namespace Manager.Tests.Map
@@ -16,8 +17,7 @@ namespace Manager.Tests.Map
         {
             var accounts = run.Form.GridSource.Cast<AccountItem>().Where(a => logins.Contains(a.Login)).ToArray();
             run.Wait(run.Mediator.SignIn(accounts).ToArray());
-            var windows = (ToolStripMenuItem)run.Form.Controls.OfType<MenuStrip>().Single().Items[1];
-            windows.DropDownItems["miMap"].PerformClick();
+            SignedInRun.Click(run.Form, "miMap");
             run.Wait();
             var form = Application.OpenForms.OfType<MapForm>().Single();
             if (tabPage != null)

@@ -7,6 +7,7 @@ using Manager.Model;
 using Manager.Model.Entity;
 using Manager.Model.Senders;
 using Manager.Services.Connection.GameServer;
+using Manager.Tests.Commands;
 using Xunit;
 
 namespace Manager.Tests.Send
@@ -137,8 +138,7 @@ namespace Manager.Tests.Send
             {
                 run.Alice.AutoSendEnable = true;
                 run.Alice.AutoSendBaseNote = new Manager.Entity.Users.BaseNote { ID = 103 };
-                run.Run.Form.Controls.OfType<System.Windows.Forms.MenuStrip>().Single().Items.OfType<System.Windows.Forms.ToolStripMenuItem>()
-                    .SelectMany(m => m.DropDownItems.Cast<System.Windows.Forms.ToolStripItem>()).Single(i => i.Name == "miAutoSendResources").PerformClick();
+                SignedInRun.Click(run.Run.Form, "miAutoSendResources");
 
                 var unit = run.Alice.Units.Last();
                 Assert.Equal(103, unit.TargetUserID);

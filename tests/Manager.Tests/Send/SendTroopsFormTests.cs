@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Windows.Forms;
 using Manager.Entity.Users.Troops;
+using Manager.Tests.Commands;
 using Manager.View.Attacks;
 using Manager.View.CustomControls;
 using Xunit;
@@ -12,8 +13,7 @@ namespace Manager.Tests.Send
     {
         private static SendTroopsForm Open(SendRun run)
         {
-            run.Run.Form.Controls.OfType<MenuStrip>().Single().Items.OfType<ToolStripMenuItem>()
-                .SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).Single(i => i.Name == "miSendTroops").PerformClick();
+            SignedInRun.Click(run.Run.Form, "miSendTroops");
             run.Run.Wait();
             return Application.OpenForms.OfType<SendTroopsForm>().Single();
         }

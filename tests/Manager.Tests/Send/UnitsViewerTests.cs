@@ -6,6 +6,7 @@ using Manager.Entity.Units;
 using Manager.Entity.Users.Troops;
 using Manager.Model;
 using Manager.Model.Senders;
+using Manager.Tests.Commands;
 using Manager.View.Attacks;
 using Xunit;
 
@@ -16,8 +17,7 @@ namespace Manager.Tests.Send
     {
         private static UnitsViewerForm Open(SendRun run)
         {
-            run.Run.Form.Controls.OfType<MenuStrip>().Single().Items.OfType<ToolStripMenuItem>()
-                .SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).Single(i => i.Name == "miUnitsViewer").PerformClick();
+            SignedInRun.Click(run.Run.Form, "miUnitsViewer");
             run.Run.Wait();
             return Application.OpenForms.OfType<UnitsViewerForm>().Single();
         }

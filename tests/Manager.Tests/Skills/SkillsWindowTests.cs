@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Manager.Model.Entity;
+using Manager.Tests.Commands;
 using Manager.View.Skills;
 using Xunit;
 
@@ -20,8 +21,7 @@ namespace Manager.Tests.Skills
 
         internal static T Open<T>(ProgramRun run, string menuItem) where T : Form
         {
-            var windows = (ToolStripMenuItem)run.Form.Controls.OfType<MenuStrip>().Single().Items[1];
-            windows.DropDownItems[menuItem].PerformClick();
+            SignedInRun.Click(run.Form, menuItem);
             run.Wait();
             return Application.OpenForms.OfType<T>().Last();
         }
