@@ -34,7 +34,7 @@ namespace Manager.Tests.Buy
         {
             using (var run = new ProgramRun(ProgramRun.SampleAccounts))
             {
-                var form = AutoBuyTroopsWindowTests.OpenSignedIn<AutoAttackMonstersSettingsForm>(run, "miAutoAttackMonsters");
+                var form = Skills.SkillsWindowTests.OpenSignedIn<AutoAttackMonstersSettingsForm>(run, "miAutoAttackMonsters");
                 Assert.Equal("Использовать Oblivion scroll", Find<CheckBox>(form, "checkUseGeneralDropScroll").Text);
                 Assert.Equal("Воскрешать генерала за Revival stone [Не Аккаунт]", Find<CheckBox>(form, "checkUnfreezeGeneralByBlackMarket").Text);
                 Assert.True(Find<CheckBox>(form, "checkAutoImproveAllianceTower").Enabled);

@@ -15,12 +15,6 @@ namespace Manager.Tests.Buy
     [Collection("Program")]
     public class AutoBuyTroopsWindowTests
     {
-        internal static T OpenSignedIn<T>(ProgramRun run, string menuItem) where T : Form
-        {
-            Skills.SkillsWindowTests.OpenSkills(run).Close();
-            return Skills.SkillsWindowTests.Open<T>(run, menuItem);
-        }
-
         private static T Find<T>(Control form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
 
         private static void Click(Control control) =>
@@ -65,7 +59,7 @@ namespace Manager.Tests.Buy
         {
             using (var run = new ProgramRun(ProgramRun.SampleAccounts))
             {
-                var form = OpenSignedIn<AutoBuyTroopsForm>(run, "miAutoBuyTroops");
+                var form = Skills.SkillsWindowTests.OpenSignedIn<AutoBuyTroopsForm>(run, "miAutoBuyTroops");
                 var alice = ((IAutoBuyTroopsForm)form).SelectedAccount;
                 Assert.Equal("alice", alice.Login);
                 Assert.Equal(new[] { "1", "2", "3" }, ((IAutoBuyTroopsForm)form).TroopsTypes.Select(t => t.Name));
@@ -111,7 +105,7 @@ namespace Manager.Tests.Buy
         {
             using (var run = new ProgramRun(ProgramRun.SampleAccounts))
             {
-                var form = OpenSignedIn<AutoBuyTroopsForm>(run, "miAutoBuyTroops");
+                var form = Skills.SkillsWindowTests.OpenSignedIn<AutoBuyTroopsForm>(run, "miAutoBuyTroops");
                 var accounts = run.Form.GridSource.Cast<AccountItem>().ToList();
                 Click(Find<PictureBox>(form, "btAddTroops"));
                 Click(Find<PictureBox>(form, "btAddTroops"));

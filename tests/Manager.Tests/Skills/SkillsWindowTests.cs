@@ -12,11 +12,11 @@ namespace Manager.Tests.Skills
     [Collection("Program")]
     public class SkillsWindowTests
     {
-        /// <summary>Signs alice and bob in and opens the skills window from the main window's menu.</summary>
-        internal static SkillsForm OpenSkills(ProgramRun run)
+        /// <summary>Signs the enabled accounts (alice and bob) in and opens the window of that item of the main window's menu.</summary>
+        internal static T OpenSignedIn<T>(ProgramRun run, string menuItem) where T : Form
         {
             run.Wait(run.Mediator.SignIn(run.Form.GridSource.Cast<AccountItem>().Where(a => a.Enabled)).ToArray());
-            return Open<SkillsForm>(run, "miSkills");
+            return Open<T>(run, menuItem);
         }
 
         internal static T Open<T>(ProgramRun run, string menuItem) where T : Form
@@ -48,7 +48,7 @@ namespace Manager.Tests.Skills
         {
             using (var run = new ProgramRun(ProgramRun.SampleAccounts))
             {
-                var form = OpenSkills(run);
+                var form = OpenSignedIn<SkillsForm>(run, "miSkills");
                 var grid = Grid(form);
 
                 Assert.Equal(new[] { "alice", "bob" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value));
@@ -74,7 +74,7 @@ namespace Manager.Tests.Skills
         {
             using (var run = new ProgramRun(ProgramRun.SampleAccounts))
             {
-                var form = OpenSkills(run);
+                var form = OpenSignedIn<SkillsForm>(run, "miSkills");
                 var grid = Grid(form);
                 var alice = run.Account("alice");
                 var bob = run.Account("bob");

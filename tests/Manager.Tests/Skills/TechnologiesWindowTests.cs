@@ -15,11 +15,7 @@ namespace Manager.Tests.Skills
     public class TechnologiesWindowTests
     {
         /// <summary>Signs alice and bob in and opens the technologies window from the main window's menu.</summary>
-        private static TechnologiesForm Open(ProgramRun run)
-        {
-            run.Wait(run.Mediator.SignIn(run.Form.GridSource.Cast<AccountItem>().Where(a => a.Enabled)).ToArray());
-            return SkillsWindowTests.Open<TechnologiesForm>(run, "miTechnologies");
-        }
+        private static TechnologiesForm Open(ProgramRun run) => SkillsWindowTests.OpenSignedIn<TechnologiesForm>(run, "miTechnologies");
 
         private static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
 
