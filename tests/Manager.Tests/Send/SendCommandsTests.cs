@@ -71,19 +71,6 @@ namespace Manager.Tests.Send
         }
 
         [Fact]
-        public void CancelUnitRemovesTheUnitThatHasNotSetOutAndItsTroopsComeHome()
-        {
-            using (var run = new SendRun())
-            {
-                Send(CommandList.SEND_TROOPS, Troops(run, 20, TroopsOrderId.Reinforcement));
-                new CancelUnitOrder { AttackId = run.Alice.Units.Last().Id }.Send();
-
-                Assert.Single(run.Alice.Units);
-                Assert.Equal(120, run.Alice.Troops.Pehotinec);
-            }
-        }
-
-        [Fact]
         public void CancelUnitOfAnAttackIsRefused()
         {
             using (var run = new SendRun())

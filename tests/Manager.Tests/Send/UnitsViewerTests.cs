@@ -128,6 +128,7 @@ namespace Manager.Tests.Send
 
                 Choose(run, form, unit, "miCancelUnit", () => run.Alice.Units.Count == 1);
 
+                Assert.Single(run.Alice.Units);
                 Assert.DoesNotContain(run.Alice.Units, u => u.Id == unit.Id);
                 Assert.Equal(120, run.Alice.Troops.Pehotinec);
             }
