@@ -84,7 +84,7 @@ namespace Manager.Tests.Commands
         [InlineData(false, false, true)]
         public void MarkAllBattleResultsReadAnswersOnlyWhenNoReportIsLeft(bool signIn, bool reportsRead, bool answered)
         {
-            using (var run = signIn ? new SignedInRun(CommandList.RESULT_MARK_ALL_BATTLE_RESULT_READ) : null)
+            using (var run = signIn ? new SignedInRun() : null)
             using (var alone = signIn ? null : new ProgramRun(ProgramRun.SampleAccounts))
             {
                 var form = run?.Run.Form ?? alone.Form;
