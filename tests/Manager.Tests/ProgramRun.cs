@@ -18,8 +18,6 @@ namespace Manager.Tests
     /// </summary>
     public sealed class ProgramRun : IDisposable
     {
-        private readonly string _accountsPath;
-
         public ProgramRun(string accountsJson, params string[] args)
         {
             // A program that starts has no static data; the sign-in loads the stand-in's, whatever other tests left.
@@ -27,11 +25,11 @@ namespace Manager.Tests
             Server = new GameServerHost(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.json")).Start();
             var settings = Program.Initialize();
             GameServerClient.BaseUrl = Server.Url;
-            _accountsPath = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "gai_" + settings.SocialNetwork + ".dat");
+            AccountsPath = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "gai_" + settings.SocialNetwork + ".dat");
             if (accountsJson == null)
-                File.Delete(_accountsPath);
+                File.Delete(AccountsPath);
             else
-                File.WriteAllText(_accountsPath, accountsJson);
+                File.WriteAllText(AccountsPath, accountsJson);
 
             MainApplication.Instance().Start(args);
             Form = MainApplication.Instance().MainForm;
@@ -43,6 +41,9 @@ namespace Manager.Tests
             File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "accounts.sample.json"));
 
         public GameServerHost Server { get; }
+
+        /// <summary>The accounts file beside the exe, which the program loads and saves.</summary>
+        public string AccountsPath { get; }
 
         public MainForm Form { get; }
 
@@ -72,7 +73,7 @@ namespace Manager.Tests
         {
             Form.Close();
             Server.Dispose();
-            File.Delete(_accountsPath);
+            File.Delete(AccountsPath);
         }
     }
 }

@@ -185,7 +185,7 @@ namespace Manager.Tests.Settings
                 Assert.True(bob.ResetLimitEnabled);
                 ((ISettingsForm)form).ResetLimitMode = ResetLimitResourceMode.GoldMoney;
                 Click(form, "btOk");
-                accountsFile = File.ReadAllText(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "gai_vk.dat"));
+                accountsFile = File.ReadAllText(run.AccountsPath);
             }
             using (var run = new ProgramRun(accountsFile))
             {
@@ -232,7 +232,7 @@ namespace Manager.Tests.Settings
                 Assert.False(Field<LinkLabel>(form, "btBunkerAutoSend").Enabled);
                 Click(form, "btSave");
                 form.Close();
-                accountsFile = File.ReadAllText(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "gai_vk.dat"));
+                accountsFile = File.ReadAllText(run.AccountsPath);
             }
             using (var run = new ProgramRun(accountsFile))
             {
@@ -279,7 +279,7 @@ namespace Manager.Tests.Settings
                 view.Accounts[0].Name = "Alice A";
                 raise("SaveChangesEvent", EventArgs.Empty);
                 Assert.Equal(new[] { "alice", "bob" }, run.Form.GridSource.Cast<AccountItem>().Select(a => a.Login));
-                var saved = File.ReadAllText(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "gai_vk.dat"));
+                var saved = File.ReadAllText(run.AccountsPath);
                 Assert.DoesNotContain("carol", saved);
 
                 raise("ImportAccountEvent", new Manager.Common.ResultEventArgs<string>(exported));

@@ -88,7 +88,7 @@ namespace Manager.Tests.Skills
                 Assert.Empty(bob.SkillsAutoUpdateQueue);
                 Assert.Equal(4, Cell(grid, "alice", "Skill2_new"));
                 Assert.Equal(0, Cell(grid, "bob", "Skill2_new"));
-                Assert.Contains("skillsQueue", File.ReadAllText(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "gai_vk.dat")));
+                Assert.Contains("skillsQueue", File.ReadAllText(run.AccountsPath));
 
                 Select(grid, "alice", "Skill1");
                 Press(form, "btUpdateReset");

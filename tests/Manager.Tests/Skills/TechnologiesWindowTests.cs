@@ -98,7 +98,7 @@ namespace Manager.Tests.Skills
 
                 Assert.Equal(new[] { "Bob Engines" }, Rows(form, "dgvExclude", "Account", "DrawingName"));
                 Assert.Equal(new[] { 1052 }, run.Account("bob").TechnologyExcludeList);
-                Assert.Contains("technologyExclude\":[1052]", File.ReadAllText(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "gai_vk.dat")));
+                Assert.Contains("technologyExclude\":[1052]", File.ReadAllText(run.AccountsPath));
 
                 SelectRow(form, "dgvExclude", "DrawingName", "Engines");
                 Press(form, "btRemoveExclude");
@@ -129,7 +129,7 @@ namespace Manager.Tests.Skills
                 Find<ListBox>(form, "lbAccounts").SelectedIndex = -1;
                 Press(form, "btSave");
                 Assert.Equal(new[] { "00|00|00", "1052" }, new[] { bob.TechnologyAutoUpdateQueue.Single().Key, bob.TechnologyAutoUpdateQueue.Single().Value.ToString() });
-                Assert.Contains("technologyQueue", File.ReadAllText(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "gai_vk.dat")));
+                Assert.Contains("technologyQueue", File.ReadAllText(run.AccountsPath));
                 form.Close();
             }
         }
