@@ -22,9 +22,6 @@ namespace Manager.Tests.Map
         private static T Find<T>(Form form, string name) where T : Control =>
             (T)form.Controls.Find(name, true).Single();
 
-        private static ToolStripItem Tool(Form form, string name) =>
-            form.Controls.OfType<ToolStrip>().Select(s => s.Items[name]).Single(i => i != null);
-
         private static string[] Rows(Form form) =>
             Find<DataGridView>(form, "MapTabSectorsGrid").Rows.Cast<DataGridViewRow>()
                 .Select(r => ((SectorVO)r.DataBoundItem).Name).ToArray();
@@ -41,7 +38,7 @@ namespace Manager.Tests.Map
                 run.Wait();
                 Assert.Contains(": 4000 ", Find<Control>(form, "labelResources").Text);
 
-                Tool(form, "tsbUpdate").PerformClick();
+                MapWindow.Tool(form, "tsbUpdate").PerformClick();
                 Assert.Equal(new[] { "Bravo", "Alpha", "Delta", "Cobalt", "Foxtrot" }, Rows(form));
                 var sectors = ((MapTabSectors)Find<Control>(form, "mapSectors")).Sectors;
                 Assert.Equal(9, sectors.Single(s => s.Name == "Alpha").Distance);
@@ -64,7 +61,7 @@ namespace Manager.Tests.Map
                 filter.Items.Add(group);
                 run.Account("alice").MapSectorsFilter = filter.ToString();
 
-                Tool(form, "tsbUpdate").PerformClick();
+                MapWindow.Tool(form, "tsbUpdate").PerformClick();
                 Assert.Equal(new[] { "Alpha", "Bravo", "Delta" }, Rows(form));
                 Assert.Equal("3", ((StatusStrip)Find<Control>(form, "statusStrip1")).Items["txtSelectedSectorsCount"].Text);
                 form.Close();
@@ -100,7 +97,7 @@ namespace Manager.Tests.Map
                     editor.Controls.OfType<Button>().Single(b => b.Text == "Ok").PerformClick();
                 };
                 timer.Start();
-                Tool(form, "tsbAddFilter").PerformClick();
+                MapWindow.Tool(form, "tsbAddFilter").PerformClick();
 
                 var saved = MapFilterGroup.FromXmlString(run.Account("alice").MapSectorsFilter);
                 var inner = (MapFilterGroup)saved.Items.Single();
@@ -119,7 +116,7 @@ namespace Manager.Tests.Map
             using (var run = new ProgramRun(ProgramRun.SampleAccounts))
             {
                 var form = OpenMap(run);
-                Tool(form, "tsbUpdate").PerformClick();
+                MapWindow.Tool(form, "tsbUpdate").PerformClick();
                 var timer = new Timer { Interval = 100 };
                 timer.Tick += (s, e) =>
                 {
@@ -138,14 +135,14 @@ namespace Manager.Tests.Map
                     Find<Button>(dialog, "btScan").PerformClick();
                 };
                 timer.Start();
-                Tool(form, "tsbAutoScanQuestion").PerformClick();
+                MapWindow.Tool(form, "tsbAutoScanQuestion").PerformClick();
 
                 var choice = ((MapFormMediator)PureMVC.Patterns.Facade.Facade.Instance.RetrieveMediator(MapFormMediator.NAME)).AutoScan;
                 Assert.True(choice.SourceMap && choice.MarksSelected && choice.UseBunkerTroops);
                 Assert.Equal("scout", choice.SelectedMarks.Single().Name);
                 Assert.Equal(new[] { 5, 60 }, new[] { choice.ReconDronsCount, choice.PauseSec });
                 Assert.Equal(3, choice.SelectedTroops.Single().Count);
-                Assert.True(((ToolStripButton)Tool(form, "tsbAutoScanQuestion")).Checked);
+                Assert.True(((ToolStripButton)MapWindow.Tool(form, "tsbAutoScanQuestion")).Checked);
                 form.Close();
             }
         }
@@ -230,16 +227,16 @@ namespace Manager.Tests.Map
             using (var run = new ProgramRun(ProgramRun.SampleAccounts))
             {
                 var form = OpenMap(run);
-                Tool(form, "tsbUpdate").PerformClick();
+                MapWindow.Tool(form, "tsbUpdate").PerformClick();
                 var grid = Find<DataGridView>(form, "MapTabSectorsGrid");
                 grid.ClearSelection();
                 grid.Rows[2].Selected = true;
-                Tool(form, "tsbCopySelected").PerformClick();
+                MapWindow.Tool(form, "tsbCopySelected").PerformClick();
                 var lines = Clipboard.GetText().Split(new[] { Environment.NewLine }, StringSplitOptions.None);
                 Assert.Equal(2, lines.Length);
                 Assert.StartsWith("Name\t", lines[0]);
                 Assert.StartsWith("Cobalt\t", lines[1]);
-                Tool(form, "tsbCopyAll").PerformClick();
+                MapWindow.Tool(form, "tsbCopyAll").PerformClick();
                 Assert.Equal(6, Clipboard.GetText().Split(new[] { Environment.NewLine }, StringSplitOptions.None).Length);
                 form.Close();
             }

@@ -18,7 +18,7 @@ namespace Manager.Tests.Map
                 var alice = run.Account("alice");
                 var form = MapWindow.Open(run, "tabPageStorage", "alice");
                 var tabs = (TabControl)form.Controls.Find("tabControl", true).Single();
-                form.Controls.OfType<ToolStrip>().Single(t => t.Items["tsbUpdate"] != null).Items["tsbUpdate"].PerformClick();
+                MapWindow.Tool(form, "tsbUpdate").PerformClick();
 
                 var tab = (MapTabStorage)tabs.SelectedTab.Controls[0];
                 var rows = tab.MapGrid.Rows.Cast<DataGridViewRow>().Select(r => (LocationVO)r.DataBoundItem).ToList();

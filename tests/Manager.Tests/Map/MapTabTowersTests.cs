@@ -25,7 +25,7 @@ namespace Manager.Tests.Map
 
         private static void Update(MapTabTowers tab)
         {
-            tab.FindForm().Controls.OfType<ToolStrip>().Select(s => s.Items["tsbUpdate"]).Single(i => i != null).PerformClick();
+            MapWindow.Tool(tab.FindForm(), "tsbUpdate").PerformClick();
         }
 
         /// <summary>Raises the menu's Opening; answers whether it was cancelled.</summary>

@@ -28,5 +28,9 @@ namespace Manager.Tests.Map
             run.Wait();
             return form;
         }
+
+        /// <summary>The item of that name on the window's tool strips.</summary>
+        public static ToolStripItem Tool(Form form, string name) =>
+            form.Controls.OfType<ToolStrip>().Select(s => s.Items[name]).Single(i => i != null);
     }
 }
