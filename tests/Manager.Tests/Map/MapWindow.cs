@@ -1,7 +1,6 @@
 using System.Linq;
 using System.Windows.Forms;
 using Manager.Model.Entity;
-using Manager.Tests.Commands;
 using Manager.View.Map;
 
 namespace Manager.Tests.Map
@@ -17,9 +16,7 @@ namespace Manager.Tests.Map
         {
             var accounts = run.Form.GridSource.Cast<AccountItem>().Where(a => logins.Contains(a.Login)).ToArray();
             run.Wait(run.Mediator.SignIn(accounts).ToArray());
-            SignedInRun.Click(run.Form, "miMap");
-            run.Wait();
-            var form = Application.OpenForms.OfType<MapForm>().Single();
+            var form = Skills.SkillsWindowTests.Open<MapForm>(run, "miMap");
             if (tabPage != null)
             {
                 var tabs = (TabControl)form.Controls.Find("tabControl", true).Single();

@@ -1,7 +1,6 @@
 using System.Linq;
 using System.Windows.Forms;
 using Manager.Entity.Users.Troops;
-using Manager.Tests.Commands;
 using Manager.View.Attacks;
 using Manager.View.CustomControls;
 using Xunit;
@@ -11,12 +10,7 @@ namespace Manager.Tests.Send
     [Collection("Program")]
     public class SendTroopsFormTests
     {
-        private static SendTroopsForm Open(SendRun run)
-        {
-            SignedInRun.Click(run.Run.Form, "miSendTroops");
-            run.Run.Wait();
-            return Application.OpenForms.OfType<SendTroopsForm>().Single();
-        }
+        private static SendTroopsForm Open(SendRun run) => Skills.SkillsWindowTests.Open<SendTroopsForm>(run.Run, "miSendTroops");
 
         private static TroopsUnitControl Unit(Form form, string panel, string code) =>
             form.Controls.Find(panel, true).Single().Controls.OfType<TroopsUnitControl>().Single(c => c.Key == code);

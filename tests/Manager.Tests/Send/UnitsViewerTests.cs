@@ -6,7 +6,6 @@ using Manager.Entity.Units;
 using Manager.Entity.Users.Troops;
 using Manager.Model;
 using Manager.Model.Senders;
-using Manager.Tests.Commands;
 using Manager.View.Attacks;
 using Xunit;
 
@@ -15,12 +14,7 @@ namespace Manager.Tests.Send
     [Collection("Program")]
     public class UnitsViewerTests
     {
-        private static UnitsViewerForm Open(SendRun run)
-        {
-            SignedInRun.Click(run.Run.Form, "miUnitsViewer");
-            run.Run.Wait();
-            return Application.OpenForms.OfType<UnitsViewerForm>().Single();
-        }
+        private static UnitsViewerForm Open(SendRun run) => Skills.SkillsWindowTests.Open<UnitsViewerForm>(run.Run, "miUnitsViewer");
 
         /// <summary>
         /// Alice sends troops to the user; with setOut the unit has set out a minute ago.

@@ -19,11 +19,12 @@ namespace Manager.Tests.Skills
             return Open<T>(run, menuItem);
         }
 
+        /// <summary>Opens the window of that item of the main window's menu; it is the only one of its kind.</summary>
         internal static T Open<T>(ProgramRun run, string menuItem) where T : Form
         {
             SignedInRun.Click(run.Form, menuItem);
             run.Wait();
-            return Application.OpenForms.OfType<T>().Last();
+            return Application.OpenForms.OfType<T>().Single();
         }
 
         private static object Cell(DataGridView grid, string login, string column) =>
