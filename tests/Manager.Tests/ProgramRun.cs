@@ -8,6 +8,7 @@ using GameServer;
 using Manager.Model.Entity;
 using Manager.Services.Connection.GameServer;
 using Manager.View;
+using Newtonsoft.Json.Linq;
 
 namespace Manager.Tests
 {
@@ -53,6 +54,9 @@ namespace Manager.Tests
         /// <summary>The account of that login in the main window's list.</summary>
         public AccountItem Account(string login) =>
             Form.GridSource.Cast<AccountItem>().Single(a => a.Login == login);
+
+        /// <summary>The game data of the game server stand-in's user of that login.</summary>
+        public JObject Game(string login) => (JObject)Server.Users.Single(u => (string)u["login"] == login)["user"]["g"];
 
         /// <summary>Waits for the tasks while the window handles its messages.</summary>
         public void Wait(params Task[] tasks)

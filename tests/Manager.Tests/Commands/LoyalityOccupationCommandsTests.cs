@@ -26,8 +26,7 @@ namespace Manager.Tests.Commands
 
                 Assert.Equal(new[] { "The loyalty program is viewed", prizeMessage }.OrderBy(m => m),
                     account.LogMessages.Skip(before).OrderBy(m => m));
-                var user = run.Run.Server.Users.Single(u => (string)u["login"] == login);
-                Assert.Equal(money, (int)user["user"]["g"]["r"]["m"]);
+                Assert.Equal(money, (int)run.Run.Game(login)["r"]["m"]);
                 Assert.Contains(run.Run.Server.World["loyalty"], l => (int)l["u"] == account.UserId && (bool)l["v"]);
             }
         }

@@ -175,7 +175,7 @@ namespace Manager.Tests.Map
                 }
                 // There and back from the map's centre (100, 120) to (97, 99) at the slowest unit's 12 cells an hour, and 5 minutes there.
                 Assert.Equal(3.62, tab.BusyTime);
-                var resources = run.Server.World["users"].Single(u => (string)u["login"] == "alice")["user"]["g"]["r"];
+                var resources = run.Game("alice")["r"];
                 Assert.Equal(new[] { 4900.0, 2950.0 }, new[] { (double)resources["t"], (double)resources["u"] });
                 Assert.Equal(2, tab.ResourceTransferHistoryData.Count);
                 tab.FindForm().Close();

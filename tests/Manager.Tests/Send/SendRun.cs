@@ -31,7 +31,7 @@ namespace Manager.Tests.Send
 
         public AccountItem Account(string login) => Run.Account(login);
 
-        public JObject Game(string login) => (JObject)Server.Users.Single(u => (string)u["login"] == login)["user"]["g"];
+        public JObject Game(string login) => Run.Game(login);
 
         /// <summary>Closes the windows that the test left open, then the program.</summary>
         public void Dispose()

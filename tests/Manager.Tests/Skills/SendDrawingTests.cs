@@ -14,9 +14,8 @@ namespace Manager.Tests.Skills
     [Collection("Program")]
     public class SendDrawingTests
     {
-        internal static int[] Parts(ProgramRun run, int userId, int typeId) =>
-            run.Server.Users.Single(u => (int)u["user"]["i"] == userId)["user"]["g"]["dr"]["d"]
-                .Single(d => (int)d["t"] == typeId)["d"]["p"].Select(p => (int)p).ToArray();
+        internal static int[] Parts(ProgramRun run, string login, int typeId) =>
+            run.Game(login)["dr"]["d"].Single(d => (int)d["t"] == typeId)["d"]["p"].Select(p => (int)p).ToArray();
 
         /// <summary>Alice's first drawing (the Tank blueprint) in the dialog, as the technologies window opens it, sent to bob's sector.</summary>
         private static void SendAlicesTank(SignedInRun run, bool partGoneOnServer)
@@ -30,7 +29,7 @@ namespace Manager.Tests.Skills
             // Bob's sector on the map.
             form.Controls.OfType<ChooseCoordinate>().Single().BaseNote = new BaseNote { MapPos = new MapPos { X = 108, Y = 104 } };
             if (partGoneOnServer)
-                run.Run.Server.Users.Single(u => (int)u["user"]["i"] == 101)["user"]["g"]["dr"]["d"][0]["d"]["p"][0] = 0;
+                run.Run.Game("alice")["dr"]["d"][0]["d"]["p"][0] = 0;
             form.AcceptButton.PerformClick();
             Application.DoEvents();
             form.Close();
@@ -44,8 +43,8 @@ namespace Manager.Tests.Skills
                 SendAlicesTank(run, false);
 
                 Assert.Equal(new[] { Notifications.SEND_DRAWING_DONE }, run.Heard.Select(n => n.Name));
-                Assert.Equal(new[] { 1, 0, 0 }, Parts(run.Run, 101, 1151));
-                Assert.Equal(new[] { 1, 1, 1 }, Parts(run.Run, 102, 1151));
+                Assert.Equal(new[] { 1, 0, 0 }, Parts(run.Run, "alice", 1151));
+                Assert.Equal(new[] { 1, 1, 1 }, Parts(run.Run, "bob", 1151));
                 Assert.Equal(new[] { 1, 0, 0 }, run.Alice.DrawingArchive.Drawings[0].DrawingInfo.DrawingParts);
             }
         }

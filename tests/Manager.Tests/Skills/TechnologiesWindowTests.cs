@@ -146,7 +146,7 @@ namespace Manager.Tests.Skills
                 timer.Interval = 200;
                 timer.AutoReset = false;
                 // On the server alice's Engines research ends at level 2 and she gets the last Tank blueprint part.
-                var alice = run.Server.Users.Single(u => (int)u["user"]["i"] == 101)["user"]["g"];
+                var alice = run.Game("alice");
                 alice["te"][1]["c"] = new Newtonsoft.Json.Linq.JObject { ["l"] = 2 };
                 alice["dr"]["d"][0]["d"]["p"][2] = 1;
 
