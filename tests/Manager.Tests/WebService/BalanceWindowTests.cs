@@ -2,7 +2,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Manager.Model.Entity;
-using Manager.Tests.Commands;
 using Manager.View.Balance;
 using Xunit;
 
@@ -18,9 +17,7 @@ namespace Manager.Tests.WebService
         {
             using (var run = new WebServiceRun())
             {
-                SignedInRun.Click(run.Run.Form, "miBalanceWindow");
-                Application.DoEvents();
-                var form = Application.OpenForms.OfType<BalanceForm>().Single();
+                var form = Skills.SkillsWindowTests.Open<BalanceForm>(run.Run, "miBalanceWindow");
                 var grid = Find<DataGridView>(form, "dgvAccounts");
                 var error = Find<Label>(form, "lblError");
                 Assert.Equal("tpBalance", Find<TabControl>(form, "tabs").SelectedTab.Name);
@@ -42,9 +39,7 @@ namespace Manager.Tests.WebService
                 Find<Button>(form, "btnActivatePincode").PerformClick();
                 Assert.Equal("Error: The pin code 1234-5678 is not valid.", error.Text);
 
-                SignedInRun.Click(run.Run.Form, "miTariffPlanPayment");
-                Application.DoEvents();
-                Assert.Same(form, Application.OpenForms.OfType<BalanceForm>().Single());
+                Assert.Same(form, Skills.SkillsWindowTests.Open<BalanceForm>(run.Run, "miTariffPlanPayment"));
                 Assert.Equal("tpTariffPlanPayment", Find<TabControl>(form, "tabs").SelectedTab.Name);
                 form.Close();
             }
