@@ -5,8 +5,10 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using GameServer;
+using Manager.Model.Entity;
 using Manager.Services.Connection.GameServer;
 using Manager.View;
+using Newtonsoft.Json.Linq;
 
 namespace Manager.Tests
 {
@@ -17,18 +19,18 @@ namespace Manager.Tests
     /// </summary>
     public sealed class ProgramRun : IDisposable
     {
-        private readonly string _accountsPath;
-
         public ProgramRun(string accountsJson, params string[] args)
         {
+            // A program that starts has no static data; the sign-in loads the stand-in's, whatever other tests left.
+            Manager.Entity.StaticDataManager.Data = null;
             Server = new GameServerHost(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.json")).Start();
             var settings = Program.Initialize();
             GameServerClient.BaseUrl = Server.Url;
-            _accountsPath = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "gai_" + settings.SocialNetwork + ".dat");
+            AccountsPath = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "gai_" + settings.SocialNetwork + ".dat");
             if (accountsJson == null)
-                File.Delete(_accountsPath);
+                File.Delete(AccountsPath);
             else
-                File.WriteAllText(_accountsPath, accountsJson);
+                File.WriteAllText(AccountsPath, accountsJson);
 
             MainApplication.Instance().Start(args);
             Form = MainApplication.Instance().MainForm;
@@ -41,10 +43,20 @@ namespace Manager.Tests
 
         public GameServerHost Server { get; }
 
+        /// <summary>The accounts file beside the exe, which the program loads and saves.</summary>
+        public string AccountsPath { get; }
+
         public MainForm Form { get; }
 
         public MainFormMediator Mediator =>
             (MainFormMediator)MainApplication.FacadeInstance().RetrieveMediator(MainFormMediator.NAME);
+
+        /// <summary>The account of that login in the main window's list.</summary>
+        public AccountItem Account(string login) =>
+            Form.GridSource.Cast<AccountItem>().Single(a => a.Login == login);
+
+        /// <summary>The game data of the game server stand-in's user of that login.</summary>
+        public JObject Game(string login) => (JObject)Server.Users.Single(u => (string)u["login"] == login)["user"]["g"];
 
         /// <summary>Waits for the tasks while the window handles its messages.</summary>
         public void Wait(params Task[] tasks)
@@ -65,7 +77,7 @@ namespace Manager.Tests
         {
             Form.Close();
             Server.Dispose();
-            File.Delete(_accountsPath);
+            File.Delete(AccountsPath);
         }
     }
 }

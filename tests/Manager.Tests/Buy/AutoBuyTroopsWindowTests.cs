@@ -15,12 +15,6 @@ namespace Manager.Tests.Buy
     [Collection("Program")]
     public class AutoBuyTroopsWindowTests
     {
-        internal static T OpenSignedIn<T>(ProgramRun run, string menuItem) where T : Form
-        {
-            Skills.SkillsWindowTests.OpenSkills(run).Close();
-            return Skills.SkillsWindowTests.Open<T>(run, menuItem);
-        }
-
         private static T Find<T>(Control form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
 
         private static void Click(Control control) =>
@@ -65,7 +59,7 @@ namespace Manager.Tests.Buy
         {
             using (var run = new ProgramRun(ProgramRun.SampleAccounts))
             {
-                var form = OpenSignedIn<AutoBuyTroopsForm>(run, "miAutoBuyTroops");
+                var form = Skills.SkillsWindowTests.OpenSignedIn<AutoBuyTroopsForm>(run, "miAutoBuyTroops");
                 var alice = ((IAutoBuyTroopsForm)form).SelectedAccount;
                 Assert.Equal("alice", alice.Login);
                 Assert.Equal(new[] { "1", "2", "3" }, ((IAutoBuyTroopsForm)form).TroopsTypes.Select(t => t.Name));
@@ -84,7 +78,7 @@ namespace Manager.Tests.Buy
                 Assert.Null(Press(form, "btSaveForAll"));
                 form.Close();
 
-                var bob = run.Form.GridSource.Cast<AccountItem>().Single(a => a.Login == "bob");
+                var bob = run.Account("bob");
                 var expected = new[] { "099991" + "00500", "099991" + "00500", "099991" + "00500", "099992" + "99999", "099992" + "99999" };
                 Assert.Equal(expected, alice.AutoBuyTroopsQueue);
                 Assert.Equal(expected, bob.AutoBuyTroopsQueue);
@@ -111,7 +105,7 @@ namespace Manager.Tests.Buy
         {
             using (var run = new ProgramRun(ProgramRun.SampleAccounts))
             {
-                var form = OpenSignedIn<AutoBuyTroopsForm>(run, "miAutoBuyTroops");
+                var form = Skills.SkillsWindowTests.OpenSignedIn<AutoBuyTroopsForm>(run, "miAutoBuyTroops");
                 var accounts = run.Form.GridSource.Cast<AccountItem>().ToList();
                 Click(Find<PictureBox>(form, "btAddTroops"));
                 Click(Find<PictureBox>(form, "btAddTroops"));

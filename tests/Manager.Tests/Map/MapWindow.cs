@@ -16,10 +16,7 @@ namespace Manager.Tests.Map
         {
             var accounts = run.Form.GridSource.Cast<AccountItem>().Where(a => logins.Contains(a.Login)).ToArray();
             run.Wait(run.Mediator.SignIn(accounts).ToArray());
-            var windows = (ToolStripMenuItem)run.Form.Controls.OfType<MenuStrip>().Single().Items[1];
-            windows.DropDownItems["miMap"].PerformClick();
-            run.Wait();
-            var form = Application.OpenForms.OfType<MapForm>().Single();
+            var form = Skills.SkillsWindowTests.Open<MapForm>(run, "miMap");
             if (tabPage != null)
             {
                 var tabs = (TabControl)form.Controls.Find("tabControl", true).Single();
@@ -28,5 +25,9 @@ namespace Manager.Tests.Map
             run.Wait();
             return form;
         }
+
+        /// <summary>The item of that name on the window's tool strips.</summary>
+        public static ToolStripItem Tool(Form form, string name) =>
+            form.Controls.OfType<ToolStrip>().Select(s => s.Items[name]).Single(i => i != null);
     }
 }

@@ -17,8 +17,6 @@ namespace Manager.Tests.Send
             Run = new ProgramRun(ProgramRun.SampleAccounts);
             Alice = Account("alice");
             Bob = Account("bob");
-            // Other tests leave their own static data behind; the sign-in loads the stand-in's.
-            Manager.Entity.StaticDataManager.Data = null;
             Run.Wait(Run.Mediator.SignIn(new[] { Alice, Bob }).ToArray());
             DependencyResolver.Resolve<IAccountsService>().SelectedAccount = Alice;
         }
@@ -31,9 +29,9 @@ namespace Manager.Tests.Send
 
         public GameServerHost Server => Run.Server;
 
-        public AccountItem Account(string login) => Run.Form.GridSource.Cast<AccountItem>().Single(a => a.Login == login);
+        public AccountItem Account(string login) => Run.Account(login);
 
-        public JObject Game(string login) => (JObject)Server.Users.Single(u => (string)u["login"] == login)["user"]["g"];
+        public JObject Game(string login) => Run.Game(login);
 
         /// <summary>Closes the windows that the test left open, then the program.</summary>
         public void Dispose()

@@ -10,13 +10,7 @@ namespace Manager.Tests.Send
     [Collection("Program")]
     public class SendTroopsFormTests
     {
-        private static SendTroopsForm Open(SendRun run)
-        {
-            run.Run.Form.Controls.OfType<MenuStrip>().Single().Items.OfType<ToolStripMenuItem>()
-                .SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).Single(i => i.Name == "miSendTroops").PerformClick();
-            run.Run.Wait();
-            return Application.OpenForms.OfType<SendTroopsForm>().Single();
-        }
+        private static SendTroopsForm Open(SendRun run) => Skills.SkillsWindowTests.Open<SendTroopsForm>(run.Run, "miSendTroops");
 
         private static TroopsUnitControl Unit(Form form, string panel, string code) =>
             form.Controls.Find(panel, true).Single().Controls.OfType<TroopsUnitControl>().Single(c => c.Key == code);

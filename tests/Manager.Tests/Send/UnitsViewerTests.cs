@@ -14,13 +14,7 @@ namespace Manager.Tests.Send
     [Collection("Program")]
     public class UnitsViewerTests
     {
-        private static UnitsViewerForm Open(SendRun run)
-        {
-            run.Run.Form.Controls.OfType<MenuStrip>().Single().Items.OfType<ToolStripMenuItem>()
-                .SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).Single(i => i.Name == "miUnitsViewer").PerformClick();
-            run.Run.Wait();
-            return Application.OpenForms.OfType<UnitsViewerForm>().Single();
-        }
+        private static UnitsViewerForm Open(SendRun run) => Skills.SkillsWindowTests.Open<UnitsViewerForm>(run.Run, "miUnitsViewer");
 
         /// <summary>
         /// Alice sends troops to the user; with setOut the unit has set out a minute ago.
@@ -128,6 +122,7 @@ namespace Manager.Tests.Send
 
                 Choose(run, form, unit, "miCancelUnit", () => run.Alice.Units.Count == 1);
 
+                Assert.Single(run.Alice.Units);
                 Assert.DoesNotContain(run.Alice.Units, u => u.Id == unit.Id);
                 Assert.Equal(120, run.Alice.Troops.Pehotinec);
             }

@@ -178,14 +178,14 @@ namespace Manager.Tests.Settings
             {
                 var form = OpenFromMenu<SettingsForm>(run, "Settings");
                 var accounts = Field<AccountsListViewControl>(form, "accountsResetLimit");
-                var bob = run.Form.GridSource.Cast<AccountItem>().Single(a => a.Login == "bob");
+                var bob = run.Account("bob");
                 accounts.CheckedAccounts = new List<AccountItem> { bob };
                 ((ListView)accounts.Controls[0]).Items.Cast<ListViewItem>().First().Checked = true;
                 ((ListView)accounts.Controls[0]).Items.Cast<ListViewItem>().First().Checked = false;
                 Assert.True(bob.ResetLimitEnabled);
                 ((ISettingsForm)form).ResetLimitMode = ResetLimitResourceMode.GoldMoney;
                 Click(form, "btOk");
-                accountsFile = File.ReadAllText(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "gai_vk.dat"));
+                accountsFile = File.ReadAllText(run.AccountsPath);
             }
             using (var run = new ProgramRun(accountsFile))
             {
@@ -219,7 +219,7 @@ namespace Manager.Tests.Settings
             {
                 var form = OpenFromMenu<SetSaveSectorForm>(run, "Save sector");
                 ISetSaveSectorForm view = form;
-                var bob = run.Form.GridSource.Cast<AccountItem>().Single(a => a.Login == "bob");
+                var bob = run.Account("bob");
                 ((ListView)Field<AccountsListViewControl>(form, "accountsChooser").Controls[0]).Items.Cast<ListViewItem>().Single(i => i.Tag == bob).Selected = true;
                 Application.DoEvents();
                 view.AutoSaveEnable = true;
@@ -232,7 +232,7 @@ namespace Manager.Tests.Settings
                 Assert.False(Field<LinkLabel>(form, "btBunkerAutoSend").Enabled);
                 Click(form, "btSave");
                 form.Close();
-                accountsFile = File.ReadAllText(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "gai_vk.dat"));
+                accountsFile = File.ReadAllText(run.AccountsPath);
             }
             using (var run = new ProgramRun(accountsFile))
             {
@@ -279,7 +279,7 @@ namespace Manager.Tests.Settings
                 view.Accounts[0].Name = "Alice A";
                 raise("SaveChangesEvent", EventArgs.Empty);
                 Assert.Equal(new[] { "alice", "bob" }, run.Form.GridSource.Cast<AccountItem>().Select(a => a.Login));
-                var saved = File.ReadAllText(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "gai_vk.dat"));
+                var saved = File.ReadAllText(run.AccountsPath);
                 Assert.DoesNotContain("carol", saved);
 
                 raise("ImportAccountEvent", new Manager.Common.ResultEventArgs<string>(exported));

@@ -2,8 +2,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using Manager.Entity;
 using Manager.Model.Entity;
+using Manager.Tests.Commands;
 using Manager.View.Skills;
 using Xunit;
 
@@ -12,21 +12,19 @@ namespace Manager.Tests.Skills
     [Collection("Program")]
     public class SkillsWindowTests
     {
-        /// <summary>Signs alice and bob in and opens the skills window from the main window's menu.</summary>
-        internal static SkillsForm OpenSkills(ProgramRun run)
+        /// <summary>Signs the enabled accounts (alice and bob) in and opens the window of that item of the main window's menu.</summary>
+        internal static T OpenSignedIn<T>(ProgramRun run, string menuItem) where T : Form
         {
-            // Other tests leave their own static data; the sign-in loads the stand-in's.
-            StaticDataManager.Data = null;
             run.Wait(run.Mediator.SignIn(run.Form.GridSource.Cast<AccountItem>().Where(a => a.Enabled)).ToArray());
-            return Open<SkillsForm>(run, "miSkills");
+            return Open<T>(run, menuItem);
         }
 
+        /// <summary>Opens the window of that item of the main window's menu; it is the only one of its kind.</summary>
         internal static T Open<T>(ProgramRun run, string menuItem) where T : Form
         {
-            var windows = (ToolStripMenuItem)run.Form.Controls.OfType<MenuStrip>().Single().Items[1];
-            windows.DropDownItems[menuItem].PerformClick();
+            SignedInRun.Click(run.Form, menuItem);
             run.Wait();
-            return Application.OpenForms.OfType<T>().Last();
+            return Application.OpenForms.OfType<T>().Single();
         }
 
         private static object Cell(DataGridView grid, string login, string column) =>
@@ -51,7 +49,7 @@ namespace Manager.Tests.Skills
         {
             using (var run = new ProgramRun(ProgramRun.SampleAccounts))
             {
-                var form = OpenSkills(run);
+                var form = OpenSignedIn<SkillsForm>(run, "miSkills");
                 var grid = Grid(form);
 
                 Assert.Equal(new[] { "alice", "bob" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value));
@@ -77,10 +75,10 @@ namespace Manager.Tests.Skills
         {
             using (var run = new ProgramRun(ProgramRun.SampleAccounts))
             {
-                var form = OpenSkills(run);
+                var form = OpenSignedIn<SkillsForm>(run, "miSkills");
                 var grid = Grid(form);
-                var alice = run.Form.GridSource.Cast<AccountItem>().Single(a => a.Login == "alice");
-                var bob = run.Form.GridSource.Cast<AccountItem>().Single(a => a.Login == "bob");
+                var alice = run.Account("alice");
+                var bob = run.Account("bob");
 
                 // Alice's Strength target set to 4: every Characteristics skill below its maximum gets 4.
                 Select(grid, "alice", "Skill1");
@@ -91,7 +89,7 @@ namespace Manager.Tests.Skills
                 Assert.Empty(bob.SkillsAutoUpdateQueue);
                 Assert.Equal(4, Cell(grid, "alice", "Skill2_new"));
                 Assert.Equal(0, Cell(grid, "bob", "Skill2_new"));
-                Assert.Contains("skillsQueue", File.ReadAllText(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "gai_vk.dat")));
+                Assert.Contains("skillsQueue", File.ReadAllText(run.AccountsPath));
 
                 Select(grid, "alice", "Skill1");
                 Press(form, "btUpdateReset");
