@@ -5,9 +5,7 @@
  */
 using System.Collections.Generic;
 using Manager.Controller.Notifications;
-using Manager.Dependency;
-using Manager.Services.Accounts;
-using Manager.Services.Settings;
+using Manager.Model.Proxy;
 using PureMVC.Interfaces;
 
 namespace Manager.Controller.Settings
@@ -20,8 +18,7 @@ namespace Manager.Controller.Settings
             if (queue != null)
                 SendNotification(NotificationNames.SKILLSFORM_SAVE_ON, queue);
 
-            DependencyResolver.Resolve<ISettingsService>().SaveAll(false, DependencyResolver.Resolve<IAccountsService>().Accounts,
-                MainApplication.Instance().Settings?.SocialNetwork);
+            GameDatasProxy.SaveAccounts();
         }
     }
 }

@@ -107,7 +107,7 @@ namespace Manager.Model.Proxy
         }
 
         /// <summary>
-        /// Writes the accounts file, which keeps each account's technology settings.
+        /// Writes the settings and the accounts file, which keeps each account's settings.
         /// </summary>
         internal static void SaveAccounts()
         {
