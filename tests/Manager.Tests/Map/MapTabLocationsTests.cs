@@ -59,6 +59,37 @@ namespace Manager.Tests.Map
             }
         }
 
+        [Fact]
+        public void TheLocationsAndAllianceCityGridsShowThePlacesOfTheAccountAndRadiusOnly()
+        {
+            using (var run = new ProgramRun(ProgramRun.SampleAccounts))
+            {
+                var form = MapWindow.Open(run, "tabPageLocations", "alice", "bob");
+                var tab = (MapTabLocations)form.Controls.Find("mapLocations", true).Single();
+                var city = (MapTabAllianceCity)form.Controls.Find("mapAllianceCity", true).Single();
+                System.Action<int> radius = value =>
+                {
+                    foreach (var control in new Control[] { tab, city })
+                        ((NumericUpDown)control.Controls.Find("nudRadius", true).Single()).Value = value;
+                };
+                // Each row as id:distance, the locations' rows and then the cities'.
+                System.Func<string> rows = () => string.Join(" ", new[] { tab.MapGrid, (DataGridView)city.MapGrid }
+                    .Select(g => string.Join(" ", g.Rows.Cast<DataGridViewRow>().Select(r => r.DataBoundItem)
+                        .Select(r => r is LocationVO l ? l.Id + ":" + l.Distance : ((MapAllianceCityVO)r).Id + ":" + ((MapAllianceCityVO)r).Distance))));
+
+                radius(2);
+                tab.UpdateGrid();
+                run.Wait();
+                Assert.Equal("502:0 512:1 513:1 510:1 501:2 507:0 510:1", rows());
+
+                radius(10);
+                form.AccountsComboBox.SelectedItem = run.Account("bob");
+                run.Wait();
+                Assert.Equal("511:4 501:7 513:9 510:10 503:12 509:0 510:10", rows());
+                form.Close();
+            }
+        }
+
         private class Veto : Mediator
         {
             public Veto() : base("Veto") { }

@@ -169,7 +169,7 @@ namespace Manager.View.Map
 
         private List<MapAllianceCityVO> UpdateItems(List<LocationNote> notes, List<MapAllianceCityVO> from)
         {
-            List<MapAllianceCityVO> result = from.ToList();
+            List<MapAllianceCityVO> result = from.Where(q => notes.Any(n => n.Target == q.Id && n.Title != null)).ToList();
 
             notes.Where(n => from.Any(q => q.Id == n.Target && n.Title != null))
                 .ToList()

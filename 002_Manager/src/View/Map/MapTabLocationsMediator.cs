@@ -168,12 +168,12 @@ namespace Manager.View.Map
             return notes.Select(a => LocationVO.FromItem(a)).ToList();
         }
         /// <summary>
-        /// Copies the existing rows, updates those whose Id matches a note's Target, then appends
-        /// new rows for the other notes.
+        /// Keeps the existing rows that a note names (the places of this account and radius),
+        /// updates them from their note, then appends new rows for the other notes.
         /// </summary>
         private List<LocationVO> UpdateItems(IList<LocationNote> notes, List<LocationVO> from)
         {
-            List<LocationVO> result = from.ToList();
+            List<LocationVO> result = from.Where(q => notes.Any(n => n.Target == q.Id)).ToList();
 
             notes.Where(n => from.Any(q => q.Id == n.Target))
                 .ToList()
