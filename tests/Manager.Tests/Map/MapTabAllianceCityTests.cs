@@ -37,7 +37,19 @@ namespace Manager.Tests.Map
                 Assert.Equal("Current place is unknown.\r\nScan map to continue", tab.MapIndicator.Caption);
                 Assert.Equal("xx:xx:xx Warning Time, xx:xx:xx Abandon Time", tab.MapIndicator.Info);
 
+                // With no units at the cities the tower users' files hold the header line only.
                 var alice = run.Account("alice");
+                alice.Units = new List<Unit>();
+                var export = (ToolStripDropDownButton)((ToolStrip)tab.Controls.Find("tsExport", true).Single()).Items["tsbExport"];
+                foreach (var kind in new[] { "Selected_Tower_User", "All_Tower_Users" })
+                {
+                    var file = Path.Combine(MapTabAllianceCityMediator.ExportFolder, kind.ToLower() + ".csv");
+                    if (File.Exists(file))
+                        File.Delete(file);
+                    export.DropDownItems["mi" + kind].PerformClick();
+                    Assert.Equal(new[] { "Id;Owner;Target;Order" }, File.ReadAllLines(file));
+                }
+
                 alice.Units = new List<Unit> { Unit(1, 510, TroopsOrderId.Attack), Unit(2, 510, TroopsOrderId.Intelligence), Unit(3, 507, TroopsOrderId.Reinforcement) };
                 var users = (ComboBox)tab.Controls.Find("cmbTowerUser", true).Single();
                 users.SelectedIndex = 1;
@@ -47,7 +59,6 @@ namespace Manager.Tests.Map
                 ((CheckBox)tab.Controls.Find("chkOwnUnitsOnly", true).Single()).Checked = true;
                 Assert.Equal(new[] { 507, 510 }, Rows(tab));
 
-                var export = (ToolStripDropDownButton)((ToolStrip)tab.Controls.Find("tsExport", true).Single()).Items["tsbExport"];
                 export.DropDownItems["miAll_Trained_Troops"].PerformClick();
                 var lines = File.ReadAllLines(Path.Combine(MapTabAllianceCityMediator.ExportFolder, "all_trained_troops.csv"));
                 Assert.Equal(new[] { "Id;Owner;Target;Order", "1;101;510;Attack", "2;101;510;Intelligence", "3;101;507;Reinforcement" }, lines);

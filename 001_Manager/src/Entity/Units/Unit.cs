@@ -54,7 +54,7 @@ namespace Manager.Entity.Units
         /// </summary>
         public bool IsReturning => StatePendingArrival != null;
 
-        public string[] GetHeader()
+        public static string[] GetHeader()
         {
             return new[] { "Id", "Owner", "Target", "Order" };
         }

@@ -472,7 +472,7 @@ namespace Manager.View.Map
 
             Unit[] objects = units.ToArray();
 
-            lines.Add(String.Join(delimiter, objects.First().GetHeader()));
+            lines.Add(String.Join(delimiter, Unit.GetHeader()));
 
             foreach (var item in objects)
             {
