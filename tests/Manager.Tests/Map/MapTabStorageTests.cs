@@ -24,6 +24,10 @@ namespace Manager.Tests.Map
                 var rows = tab.MapGrid.Rows.Cast<DataGridViewRow>().Select(r => (LocationVO)r.DataBoundItem).ToList();
                 Assert.Equal(new[] { 508, 511, 512, 513 }, rows.Select(r => r.Id));
                 Assert.Equal(35, tab.MapGrid.Rows[0].Cells[MapTabStorage.TroopsColumn].Value);
+                // A column change on the locations grid leaves the tab's own columns as the tab set them.
+                ((MapTabLocations)form.Controls.Find("mapLocations", true).Single()).MapGrid.ColumnsMenu().Items["Revision"].PerformClick();
+                Assert.False(tab.MapGrid.Columns["Revision"].Visible);
+                Assert.Equal(new[] { true, false, false }, new[] { MapTabStorage.TroopsColumn, "Location", "NoCaptureMessege" }.Select(c => tab.MapGrid.Columns[c].Visible));
                 System.Func<int, ContextMenuStrip> menu = index =>
                 {
                     tab.MapGrid.ClearSelection();

@@ -24,6 +24,11 @@ namespace Manager.View.Map
         /// </summary>
         public const string TroopsColumn = "OwnTroops";
 
+        /// <summary>
+        /// The columns of the rows that the tab hides.
+        /// </summary>
+        private static readonly string[] HiddenColumns = { "Location", "NoCaptureMessege" };
+
         private readonly HashSet<ContextMenuStrip> _joined = new HashSet<ContextMenuStrip>();
 
         public MapTabStorage()
@@ -65,7 +70,7 @@ namespace Manager.View.Map
         public void AddValueList(List<LocationVO> items)
         {
             MapGrid.DataSource = items;
-            foreach (var name in new[] { "Location", "NoCaptureMessege" })
+            foreach (var name in HiddenColumns)
                 if (MapGrid.Columns.Contains(name))
                     MapGrid.Columns[name].Visible = false;
             if (!MapGrid.Columns.Contains(TroopsColumn))
@@ -81,13 +86,14 @@ namespace Manager.View.Map
         }
 
         /// <summary>
-        /// Shows only the columns of the saved map grids' layout that this grid has too.
+        /// Shows only the columns of the saved map grids' layout that this grid has too; the tab's own
+        /// troops column and the columns it hides keep their visibility.
         /// </summary>
         public void RefreshColumns(AccountItem account)
         {
             var saved = (DependencyResolver.Resolve<ISettingsService>().Settings.Main.MapColumns ?? "").Split(',');
             foreach (DataGridViewColumn column in MapGrid.Columns)
-                if (saved.Any(n => n.Length > 0))
+                if (saved.Any(n => n.Length > 0) && column.DataPropertyName.Length > 0 && !HiddenColumns.Contains(column.Name))
                     column.Visible = saved.Contains(column.DataPropertyName);
         }
 
