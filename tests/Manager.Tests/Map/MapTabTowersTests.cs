@@ -153,6 +153,22 @@ namespace Manager.Tests.Map
         }
 
         [Fact]
+        public void TheMobilizerCounterCountsTheAccountsMobilizersWhenItsUnitsArrive()
+        {
+            using (var run = new ProgramRun(ProgramRun.SampleAccounts))
+            {
+                var tab = OpenTowers(run);
+                Assert.Equal(new[] { 3.0, 10 }, new[] { tab.MobilizersCount, tab.MobilizersMaxCount });
+                run.Server.World["towers"]["units"][1]["cn"] = 10;
+                Update(tab);
+                run.Wait();
+                Assert.Equal(10, tab.MobilizersCount);
+                Assert.False(tab.MobilizersEnabled);
+                tab.FindForm().Close();
+            }
+        }
+
+        [Fact]
         public void ResourcesSentFromATowerToAnOwnLocationAreTakenAndKeptInTheHistory()
         {
             using (var run = new ProgramRun(ProgramRun.SampleAccounts))

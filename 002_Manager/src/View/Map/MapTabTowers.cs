@@ -18,7 +18,6 @@ using Manager.Entity.UI;
 using Manager.Entity.Units;
 using Manager.Entity.Users.Cd;
 using Manager.Model.Entity;
-using Manager.Services.Scene.AltarWorlds;
 
 namespace Manager.View.Map
 {
@@ -278,13 +277,6 @@ namespace Manager.View.Map
         }
 
         public bool AllTroopsMode { get; set; }
-
-        /// <summary>
-        /// The units that count for the mobilizers, and the altar worlds with the shown one.
-        /// </summary>
-        public List<Unit> ListUnits { get; set; } = new List<Unit>();
-
-        public Tuple<string, List<AltarWorld>> MapData { get; set; }
 
         public double MobilizersCount { get { return _mobilizersCount; } set { _mobilizersCount = value; ShowMobilizers(); } }
         public int MobilizersMaxCount { get { return _mobilizersMaxCount; } set { _mobilizersMaxCount = value; ShowMobilizers(); } }

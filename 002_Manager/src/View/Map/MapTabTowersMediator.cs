@@ -43,7 +43,6 @@ using PureMVC.Interfaces;
 using ServiceStack.Text;
 using Manager.Entity.Users;
 using Manager.Entity.Units;
-using Manager.Services.Scene.AltarWorlds;
 using Manager.Entity.Users.Cd;
 
 namespace Manager.View.Map
@@ -212,6 +211,7 @@ namespace Manager.View.Map
             if (Component.MapTabTowersTab.Data != null &&
                 Component.MapTabTowersTab.Data.Any())
             {
+                Tab.Data = null;
                 RefreshMobilizers();
             }
         }
@@ -252,26 +252,20 @@ namespace Manager.View.Map
         }
 
         /// <summary>
-        /// Clears the tower rows first, so they must be reloaded. First throws
-        /// InvalidOperationException when no MapData item is selected. The sum treats null counts
-        /// as 0: counts 3, null and 4 give 7, which stays enabled under a cap of 10 and is disabled
-        /// at a cap of 7, because the check is strictly less than.
+        /// Counts the account's mobilizers among its units (Tab.AllTroops, from UpdateAllTroops).
+        /// The sum treats null counts as 0: counts 3, null and 4 give 7, which stays enabled under
+        /// a cap of 10 and is disabled at a cap of 7, because the check is strictly less than.
         /// </summary>
         private void RefreshMobilizers()
         {
-            Tab.Data = null;
-            if (Tab.MapData != null)
-            {
-                var selected = Tab.MapData.Item2.First(a => a.SelectedItem);
-                var units = Tab.ListUnits
-                               .Where(u => u.TypeNo == UnitTypes.Mobilizer.JsonId && u.WorldId == selected.WorldId)
-                               .ToList();
+            var units = (Tab.AllTroops ?? new List<Unit>())
+                           .Where(u => u.TypeNo == UnitTypes.Mobilizer.JsonId)
+                           .ToList();
 
-                Tab.MobilizersCount = units
-                    .Sum(m => m.Count ?? 0.0);
-                Tab.MobilizersMaxCount = (int)_settingsService.GetGlobalConfig().MaxMobilizerCount;
-                Tab.MobilizersEnabled = Tab.MobilizersCount < Tab.MobilizersMaxCount;
-            }
+            Tab.MobilizersCount = units
+                .Sum(m => m.Count ?? 0.0);
+            Tab.MobilizersMaxCount = (int)_settingsService.GetGlobalConfig().MaxMobilizerCount;
+            Tab.MobilizersEnabled = Tab.MobilizersCount < Tab.MobilizersMaxCount;
         }
 
         /// <summary>
@@ -808,6 +802,7 @@ namespace Manager.View.Map
             {
                 Tab.AllTroops = units;
                 _tab.AllTroopsMode = true;
+                RefreshMobilizers();
             }));
         }
 
