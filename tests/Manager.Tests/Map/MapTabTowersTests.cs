@@ -211,11 +211,21 @@ namespace Manager.Tests.Map
                     SelectOwnLocation(run, tab, 503);
                     tab.SelectedTroops = null;
                     Assert.True(Open(tab.MutateTroopsMenu));
+                    // No units in the location (the troops chosen before stay) and units all 0: no units to mutate.
+                    tab.OwnLocationsGrid.ClearSelection();
+                    tab.OwnLocationsGrid.Rows[0].Selected = true;
+                    SelectOwnLocation(run, tab, 507);
+                    Assert.True(Open(tab.MutateTroopsMenu));
+                    run.Server.World["towers"]["units"][3]["cn"] = 0;
+                    SelectOwnLocation(run, tab, 508);
+                    tab.OwnLocationsGrid.Rows[0].Selected = true;
+                    run.Wait();
+                    Assert.True(Open(tab.MutateTroopsMenu));
                     tab.IsExecuting = true;
                     Assert.True(Open(tab.MutateTroopsMenu));
                     run.Wait();
                 }
-                Assert.Equal(3, warnings);
+                Assert.Equal(5, warnings);
                 tab.FindForm().Close();
             }
         }

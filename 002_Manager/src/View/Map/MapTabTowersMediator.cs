@@ -904,9 +904,9 @@ namespace Manager.View.Map
                 return;
             }
 
-            // First throws InvalidOperationException when no matching unit row exists.
+            // No unit row of the choice with units in the location (none, or all 0) gives null.
             var troopsVo = GetSelectedTroopsVO(selectedTroops);
-            if (troopsVo.Count.IsLessThanOrEqual(0))
+            if (troopsVo == null || troopsVo.Count.IsLessThanOrEqual(0))
             {
                 UiHelper.ShowMessage(Component, UiHelper.GetResource("MAPTASK_NOT_UNITS_IN_LOC"));
                 ((CancelEventArgs)e).Cancel = true;
@@ -1060,8 +1060,8 @@ namespace Manager.View.Map
 
         /// <summary>
         /// Returns the first non-mobilizer TroopsData row with a positive count whose UnitId
-        /// matches the first non-mobilizer entity in the selection; either First throws when
-        /// nothing matches.
+        /// matches the first non-mobilizer entity in the selection, or null when nothing matches
+        /// (the location holds no such units, or the selection is left from another location).
         /// </summary>
         private TroopsVO GetSelectedTroopsVO(Troops selectedTroops)
         {
@@ -1072,10 +1072,10 @@ namespace Manager.View.Map
                     TypeNo = u.TypeNo,
                     Name = u.Name
                 })
-                     .First(u =>
+                     .FirstOrDefault(u =>
                          u.TypeNo != UnitTypes.Mobilizer.JsonId && u.Count.IsGreaterThan(0) &&
                          u.UnitId ==
-                         selectedTroops.Entities.First(e => e.TypeNo != UnitTypes.Mobilizer.JsonId).Id);
+                         selectedTroops.Entities.FirstOrDefault(e => e.TypeNo != UnitTypes.Mobilizer.JsonId)?.Id);
         }
 
         /// <summary>
