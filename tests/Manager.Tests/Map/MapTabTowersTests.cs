@@ -107,8 +107,8 @@ namespace Manager.Tests.Map
             run.Wait();
         }
 
-        /// <summary>Chooses the location's first units, mutates 2 of them and answers the questions; gives the dialog's maximum.</summary>
-        private static int Mutate(ProgramRun run, MapTabTowers tab)
+        /// <summary>Chooses the location's first units, mutates that many of them and answers the questions; gives the dialog's maximum.</summary>
+        private static int Mutate(ProgramRun run, MapTabTowers tab, int count = 2)
         {
             tab.OwnLocationsGrid.ClearSelection();
             tab.OwnLocationsGrid.Rows[0].Selected = true;
@@ -119,7 +119,7 @@ namespace Manager.Tests.Map
                 if (f is MutateTroopsForm mutate)
                 {
                     max = (int)((NumericUpDown)mutate.Controls["nudTroopsCount"]).Maximum;
-                    mutate.TroopsCount = 2;
+                    mutate.TroopsCount = count;
                 }
                 f.DialogResult = DialogResult.OK;
             }))
@@ -164,6 +164,23 @@ namespace Manager.Tests.Map
                 run.Wait();
                 Assert.Equal(10, tab.MobilizersCount);
                 Assert.False(tab.MobilizersEnabled);
+                tab.FindForm().Close();
+            }
+        }
+
+        [Fact]
+        public void AMutationTheGameServerRefusesEndsTheOrder()
+        {
+            using (var run = new ProgramRun(ProgramRun.SampleAccounts))
+            {
+                var tab = OpenTowers(run);
+                SelectOwnLocation(run, tab, 503);
+                // A count of 0 accepted in the dialog: the game server refuses it.
+                Mutate(run, tab, 0);
+                run.Wait();
+                Assert.Equal(40, (double)run.Server.World["towers"]["units"][0]["cn"]);
+                Assert.Contains(run.Account("alice").LogMessages, m => m.Contains("the count is not in the unit"));
+                Assert.False(tab.IsExecuting);
                 tab.FindForm().Close();
             }
         }

@@ -4,7 +4,7 @@
  * as Location.Eric), a tower owner's info, the account's own locations with all its units there
  * and the histories, its position, the units in an own location, mutations (with mobilizers or
  * antigen energy) and resources sent from a tower. Answers that go out under the request's own
- * name are told apart by their body.
+ * name are told apart by their body; a refused mutation is answered with no units.
  */
 using System;
 using System.Collections.Generic;
@@ -99,6 +99,9 @@ namespace Manager.Controller.Map
             {
                 Log(ex);
                 account.AddError(ex.Message);
+                // A refused mutation ends the order like its answer.
+                if (notification.Body is ChangeTroopsOfAntigenOrder || notification.Body is AntigenEnergyOrder)
+                    SendNotification(WorldNotes.MutateTroops, new List<Unit>());
             }
         }
 
