@@ -203,7 +203,8 @@ namespace Manager.View.Map
 
         /// <summary>
         /// Resets gridsInited so MapGridColumnsChanged ignores changes until RefreshGridColumns
-        /// runs again. Mobilizer counts are recomputed only when tower rows already exist.
+        /// runs again. Only when tower rows already exist, they are cleared (to be reloaded) and the
+        /// mobilizers counted again.
         /// </summary>
         private void ComponentLoad(object sender, EventArgs e)
         {
