@@ -230,6 +230,8 @@ namespace Manager.Tests.Settings
                 form.GetType().GetMethod("btBunkerAutoSend_LinkClicked", BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(form, new object[] { null, new LinkLabelLinkClickedEventArgs(null) });
                 Assert.False(Field<LinkLabel>(form, "btBunkerAutoSend").Enabled);
+                Assert.Equal(new[] { "На колонну", "Войска не в колонне", "Войска в колонне" },
+                    new[] { Field<LinkLabel>(form, "btBunkerAutoSave").Text, Field<Label>(form, "txtBunkerAutoSave").Text, Field<Label>(form, "txtBunkerAutoSend").Text });
                 Click(form, "btSave");
                 form.Close();
                 accountsFile = File.ReadAllText(run.AccountsPath);

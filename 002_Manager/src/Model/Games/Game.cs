@@ -59,9 +59,10 @@ namespace Manager.Model.Games
         }
 
         /// <summary>
-        /// Gives the default Russian names for the resources and the support label. Every Names
-        /// value without a case, which covers all the interface entries, gets an empty string, so a
-        /// subclass that passes such a value on to base.GetName also gets an empty string.
+        /// Gives the default Russian names for the resources, the support label and the interface
+        /// entries that the windows show (the texts the enum's summaries give). A Names value
+        /// without a case, which no window shows, gets an empty string; the game classes pass
+        /// what they do not name themselves on to this method.
         /// </summary>
         public virtual string GetName(Names value)
         {
@@ -104,6 +105,51 @@ namespace Manager.Model.Games
                     return "Башни";
                 case Names.COMPONENT_MAP_TABALLIANCECITY_NAME:
                     return "Город альянса";
+                // The send-troops window's select-all buttons
+                case Names.COMPONENT_SENDTROOPS_NAME_SECTOR:
+                    return "Сектор";
+                case Names.COMPONENT_SENDTROOPS_NAME_BUNKER:
+                    return "Колонна";
+                // The save-sector window: its help text, its "to shelter" links and their state label
+                case Names.COMPONENT_SETSAVESECTOR_NAME_BUNKER:
+                    return "Колонна";
+                case Names.COMPONENT_SETSAVESECTOR_NAME_TO_BUNKER:
+                    return "На колонну";
+                case Names.COMPONENT_SETSAVESECTOR_IN_FORCE_IN_BUNKER:
+                    return "Войска в колонне";
+                case Names.COMPONENT_SETSAVESECTOR_OUT_FORCE_IN_BUNKER:
+                    return "Войска не в колонне";
+                // The skills window
+                case Names.COMPONENT_SKILLS_TEXT:
+                    return "Развитие {0}";
+                case Names.COMPONENT_SKILLS_SKILLPOINTSNAME:
+                    return "Очки развития";
+                // The send-drawing dialog
+                case Names.COMPONENT_SENDDRAWING_TEXT:
+                    return "Выполнить {0}";
+                case Names.COMPONENT_SENDDRAWING_NUMBEROFDRAWING:
+                    return "создание {0} чертежей";
+                // The auto-attack-monsters window: its layout's texts, and the rarities' names
+                case Names.COMPONENT_AUTO_ATTACK_MONSTERS_TITLE:
+                    return "Монстры";
+                case Names.COMPONENT_AUTO_ATTACK_MONSTERS_UNFREEZE_TITLE:
+                    return "Возрождение генерала";
+                case Names.COMPONENT_AUTO_ATTACK_MONSTERS_ENABLE:
+                    return "Атаковать";
+                case Names.COMPONENT_AUTO_ATTACK_MONSTERS_LOCKED_GENERAL_ENABLE:
+                    return "Использовать заблокированных генералов?";
+                case Names.COMPONENT_AUTO_ATTACK_MONSTERS_USE_ACTIVE_GENERALS:
+                    return "Только генералы из активного состава";
+                case Names.COMPONENT_AUTO_ATTACK_MONSTERS_RARITY1:
+                    return "Первый раритет";
+                case Names.COMPONENT_AUTO_ATTACK_MONSTERS_RARITY2:
+                    return "Второй раритет";
+                case Names.COMPONENT_AUTO_ATTACK_MONSTERS_RARITY3:
+                    return "Третий раритет";
+                case Names.COMPONENT_AUTO_ATTACK_MONSTERS_RARITY4:
+                    return "Четвертый раритет";
+                case Names.COMPONENT_AUTO_ATTACK_MONSTERS_RARITY5:
+                    return "Пятый раритет";
                 default:
                     return "";
             }
@@ -620,9 +666,9 @@ namespace Manager.Model.Games
             /// </summary>
             COMMAND_UPGRADEALLGEMS_MESSAGE_FAULT,
             /// <summary>
-            /// The members below carry no descriptions. Of these, only
-            /// TROOPS_SUPPORT_TYPE_NAME_SHORT is mapped by Game.GetName and the game classes, so
-            /// the rest return an empty string.
+            /// The members below carry no descriptions. Of these, Game.GetName maps
+            /// TROOPS_SUPPORT_TYPE_NAME_SHORT, the auto-attack-monsters window's entries and the
+            /// save-sector window's shelter states; the rest return an empty string.
             /// </summary>
             COMPONENT_MAINWINDOW_MENU_DRAGON,
             COMPONENT_DRAGON_TITLE,

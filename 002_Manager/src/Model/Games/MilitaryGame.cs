@@ -93,7 +93,7 @@ namespace Manager.Model.Games
 
         /// <summary>
         /// Names every resource, uranium included, with this game's own Russian words and shortens
-        /// the support label. Interface entries fall through to Game and come back empty.
+        /// the support label. Interface entries fall through to Game, which names them.
         /// </summary>
         public override string GetName(Names value)
         {

@@ -76,7 +76,7 @@ namespace Manager.Model.Games
 
         /// <summary>
         /// Gives this game's Russian names for every resource, uranium included. The support label
-        /// matches Game's, and interface entries fall through to an empty string.
+        /// matches Game's, and interface entries fall through to Game's names.
         /// </summary>
         public override string GetName(Names value)
         {

@@ -106,8 +106,8 @@ namespace Manager.Model.Games
 
         /// <summary>
         /// Gives English names for titanite, money, biochips, gold and the support label. Uranium
-        /// is not handled here, so its names fall through to Game's Russian values, and interface
-        /// entries fall through to an empty string.
+        /// is not handled here, so its names fall through to Game's Russian values, as do the
+        /// interface entries.
         /// </summary>
         public override string GetName(Names value)
         {
