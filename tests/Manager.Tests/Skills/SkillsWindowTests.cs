@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Manager.Controller.Notifications;
 using Manager.Model.Entity;
 using Manager.Tests.Commands;
 using Manager.View.Skills;
@@ -66,6 +67,24 @@ namespace Manager.Tests.Skills
                 Assert.Equal(new[] { "Mining", "Mining" },
                     grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible && c.Index > 0).Select(c => c.HeaderText));
                 Assert.Equal(1, Cell(grid, "bob", "Skill6"));
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void OpenBeforeTheSignInItFillsOnceTheSignInCompletes()
+        {
+            using (var run = new ProgramRun(ProgramRun.SampleAccounts))
+            {
+                var form = Open<SkillsForm>(run, "miSkills");
+                var heard = new NotificationRecorder(NotificationNames.STATIC_SKILLS_LOADED, Common.NotifcationID.ACCOUNTS_CHANGED);
+                run.Wait(run.Mediator.SignIn(run.Form.GridSource.Cast<AccountItem>().Where(a => a.Enabled)).ToArray());
+
+                // Each of the two sign-ins tells the windows of the static skills and of the accounts.
+                Assert.Equal(4, heard.Heard.Count);
+                Assert.Equal(new[] { "alice", "bob" }, Grid(form).Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value));
+                Assert.Equal(5, Cell(Grid(form), "bob", "Skill1"));
+                Assert.Equal(new[] { "Развитие {0}", "Очки развития" }, new[] { form.Text, Settings.SettingsWindowsTests.Field<Label>(form, "lblSkillPoints").Text });
                 form.Close();
             }
         }

@@ -239,10 +239,10 @@ namespace Manager.View.Skills
             Functional.SideEffect(accounts, delegate (AccountItem account)
             {
                 // Finds the row whose first value equals the account Pseudo. SingleOrDefault
-                // throws if two rows share that value, and an account with no row keeps its
-                // previous entry.
+                // throws if two rows share that value, and an account with no row (as before the
+                // static skills give the table its columns) keeps its previous entry.
                 DataRow dataRow = (from r in table.Rows.Cast<DataRow>()
-                                   where Convert.ToString(r[0]) == account.Pseudo
+                                   where Convert.ToString(r.ItemArray.FirstOrDefault()) == account.Pseudo
                                    select r).SingleOrDefault();
                 if (dataRow != null)
                 {
