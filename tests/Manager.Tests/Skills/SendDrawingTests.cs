@@ -23,7 +23,8 @@ namespace Manager.Tests.Skills
             MainApplication.FacadeInstance().SendNotification(Notifications.MSG_SHOW_SENDDRAWINGFORM,
                 new SendDrawingFormSender { DrawingType = run.Alice.DrawingArchive.Drawings[0].ObjectType, DrawingNumber = 1 });
             Application.DoEvents();
-            var form = Application.OpenForms.OfType<SendDrawingForm>().Last();
+            var form = Application.OpenForms.OfType<SendDrawingForm>().Single();
+            Assert.Equal("Выполнить {0}", form.Text);
             Assert.Contains(form.Controls.Cast<Control>(), c => c.Text == "Tank blueprint");
             Assert.Contains(form.Controls.Cast<Control>(), c => c.Text == "of 1");
             // Bob's sector on the map.
@@ -32,11 +33,10 @@ namespace Manager.Tests.Skills
                 run.Run.Game("alice")["dr"]["d"][0]["d"]["p"][0] = 0;
             form.AcceptButton.PerformClick();
             Application.DoEvents();
-            form.Close();
         }
 
         [Fact]
-        public void OkSendsTheHeldPartsOfTheDrawingToTheOwnerOfTheChosenSector()
+        public void OkSendsTheHeldPartsOfTheDrawingToTheOwnerOfTheChosenSectorAndClosesTheDialog()
         {
             using (var run = new SignedInRun(Notifications.SEND_DRAWING_DONE, Notifications.SEND_DRAWING_FAILED))
             {
@@ -46,6 +46,11 @@ namespace Manager.Tests.Skills
                 Assert.Equal(new[] { 1, 0, 0 }, Parts(run.Run, "alice", 1151));
                 Assert.Equal(new[] { 1, 1, 1 }, Parts(run.Run, "bob", 1151));
                 Assert.Equal(new[] { 1, 0, 0 }, run.Alice.DrawingArchive.Drawings[0].DrawingInfo.DrawingParts);
+
+                // The next dialog of the run sends as the first did.
+                SendAlicesTank(run, false);
+                Assert.Equal(new[] { Notifications.SEND_DRAWING_DONE, Notifications.SEND_DRAWING_DONE }, run.Heard.Select(n => n.Name));
+                Assert.Equal(new[] { 2, 1, 1 }, Parts(run.Run, "bob", 1151));
             }
         }
 

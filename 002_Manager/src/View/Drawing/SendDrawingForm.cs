@@ -57,22 +57,22 @@ namespace Manager.View.Drawing
 
         /// <summary>
         /// DialogResult is set before SendClick is raised, so handlers already see OK; the form is
-        /// then hidden rather than closed.
+        /// then closed, which removes its mediator, so that the next dialog registers its own.
         /// </summary>
         private void btOK_Click(object sender, EventArgs e)
         {
             DialogResult = DialogResult.OK;
             SendClick(sender, e);
-            Hide();
+            Close();
         }
 
         /// <summary>
-        /// Cancel only hides the form. Because btCancel is also the CancelButton, Escape takes the
-        /// same path.
+        /// Cancel closes the form as OK does. Because btCancel is also the CancelButton, Escape
+        /// takes the same path.
         /// </summary>
         private void btCancel_Click(object sender, EventArgs e)
         {
-            Hide();
+            Close();
         }
 
         protected override void Dispose(bool disposing)
