@@ -87,7 +87,7 @@ namespace Manager.Tests.Skills
         }
 
         [Fact]
-        public void ExcludeAddsTheSelectedTechnologyToTheAccountsListAndRemoveTakesItOff()
+        public void ExcludeAddsTheSelectedTechnologyToTheAccountsListAndRemoveTakesItOffTheEntrysAccount()
         {
             using (var run = new ProgramRun(ProgramRun.SampleAccounts))
             {
@@ -100,6 +100,8 @@ namespace Manager.Tests.Skills
                 Assert.Equal(new[] { 1052 }, run.Account("bob").TechnologyExcludeList);
                 Assert.Contains("technologyExclude\":[1052]", File.ReadAllText(run.AccountsPath));
 
+                // The list shows every account's entries: bob's goes while alice is selected.
+                Select(form, "alice");
                 SelectRow(form, "dgvExclude", "DrawingName", "Engines");
                 Press(form, "btRemoveExclude");
                 Assert.Empty(Rows(form, "dgvExclude", "Account"));

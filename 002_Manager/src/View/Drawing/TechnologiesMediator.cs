@@ -408,8 +408,9 @@ namespace Manager.View.Drawing
         }
 
         /// <summary>
-        /// Both exclude-list handlers change the list for the selected account and then call the
-        /// forcing Refresh at once, so they bypass the timer and its cooldown.
+        /// Adding changes the list of the selected account, removing that of the entry's account
+        /// (the list shows every account's entries); both then call the forcing Refresh at once,
+        /// so they bypass the timer and its cooldown.
         /// </summary>
         private void Component_AddToExcludeList(object sender, ResultEventArgs<ResearchTechnologyItem> e)
         {
@@ -420,7 +421,7 @@ namespace Manager.View.Drawing
 
         private void Component_RemoveFromExcludeList(object sender, ResultEventArgs<ResearchTechnologyItem> e)
         {
-            AccountItem account = Component.GetSelectedAccount();
+            AccountItem account = e.Result.Owner;
             ProxyProvider.GameDatasProxy.RemoveTechnologyFromExcludeList(account, e.Result.InfrastructureType);
             Refresh();
         }

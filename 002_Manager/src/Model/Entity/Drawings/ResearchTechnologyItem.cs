@@ -10,6 +10,11 @@ namespace Manager.Model.Entity.Drawings
     {
         public string Account { get; set; }
 
+        /// <summary>
+        /// The account whose exclude list holds the entry; removing the entry acts on it.
+        /// </summary>
+        public AccountItem Owner { get; set; }
+
         public int InfrastructureType { get; set; }
 
         public string DrawingName { get; set; }

@@ -47,7 +47,7 @@ namespace Manager.Services.Game.Technology
         public List<ResearchTechnologyItem> GetExcludeList(List<AccountItem> accounts, List<TechnologyItem> technologies)
         {
             return accounts.SelectMany(a => technologies.Where(t => a.TechnologyExcludeList.Contains(t.InfrastructureType))
-                .Select(t => new ResearchTechnologyItem { Account = a.ToString(), InfrastructureType = t.InfrastructureType, DrawingName = t.Name })).ToList();
+                .Select(t => new ResearchTechnologyItem { Account = a.ToString(), Owner = a, InfrastructureType = t.InfrastructureType, DrawingName = t.Name })).ToList();
         }
 
         public List<TechnologyItem> GetTechnologiesByAccountBaseAmounts(AccountItem account)
