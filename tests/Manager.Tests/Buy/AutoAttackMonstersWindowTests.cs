@@ -69,7 +69,9 @@ namespace Manager.Tests.Buy
                 Assert.Equal(300, form.AutoAttackMonstersPeriodSeconds);
                 Assert.True(form.AutoUnfreezeGeneralUsingTopazesEnable);
                 Assert.True(Find<NumericUpDown>(form, "nudUnfreezeGeneralMaxUnfreezePrice").Enabled);
-                Assert.True(Find<CheckBox>(form, "checkRarity3").Checked);
+                // Carol's Legend1 was shown in between: bob's Epic1 leaves just its box checked.
+                Assert.Equal(new[] { "Третий раритет" }, Enumerable.Range(1, 5).Select(i => Find<CheckBox>(form, "checkRarity" + i)).Where(b => b.Checked).Select(b => b.Text));
+                Assert.Equal(GeneralRarityEnum.Epic1, form.AutoRaiseGeneralMaxRarity);
                 form.Close();
             }
         }

@@ -299,9 +299,11 @@ namespace Manager.View.General
             }
             set
             {
-                // Maps each rarity pair to one box and only ever checks it, never clearing the
-                // others; for example, Rare2 checks checkRarity2 and leaves box 5 as it was.
-                // Values with no case here change nothing.
+                // Maps each rarity pair to one box and leaves just that box checked; for example,
+                // Rare2 checks checkRarity2 and clears box 5. Values with no case here leave every
+                // box clear, which the getter reads as Legend1.
+                foreach (var box in new[] { checkRarity1, checkRarity2, checkRarity3, checkRarity4, checkRarity5 })
+                    box.Checked = false;
                 switch (value)
                 {
                     case GeneralRarityEnum.Common1:
