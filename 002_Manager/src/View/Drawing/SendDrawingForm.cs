@@ -129,7 +129,7 @@ namespace Manager.View.Drawing
             // txtDrawingNumber
             // 
             this.txtDrawingNumber.AutoSize = true;
-            this.txtDrawingNumber.Location = new System.Drawing.Point(130, 108);
+            this.txtDrawingNumber.Location = new System.Drawing.Point(160, 108);
             this.txtDrawingNumber.Name = "txtDrawingNumber";
             this.txtDrawingNumber.Size = new System.Drawing.Size(0, 13);
             this.txtDrawingNumber.TabIndex = 4;
