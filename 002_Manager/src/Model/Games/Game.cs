@@ -94,17 +94,17 @@ namespace Manager.Model.Games
                     return "Смена";
                 // The map window's tabs
                 case Names.COMPONENT_MAP_TABSECTORS_NAME:
-                    return "Секторы";
+                    return "Сектора";
                 case Names.COMPONENT_MAP_TABRAIDLOCATION_NAME:
-                    return "Рейды";
+                    return "Ресурсы";
                 case Names.COMPONENT_MAP_TABLOCATION_NAME:
-                    return "Локации";
+                    return "Колонны";
                 case Names.COMPONENT_MAP_TABSTORAGE_NAME:
                     return "Склады";
                 case Names.COMPONENT_MAP_TABTOWERS_NAME:
-                    return "Башни";
+                    return "Вышки";
                 case Names.COMPONENT_MAP_TABALLIANCECITY_NAME:
-                    return "Город альянса";
+                    return "Союз";
                 // The send-troops window's select-all buttons
                 case Names.COMPONENT_SENDTROOPS_NAME_SECTOR:
                     return "Сектор";
