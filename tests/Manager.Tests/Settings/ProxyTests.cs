@@ -52,13 +52,23 @@ namespace Manager.Tests.Settings
 
                 Assert.Equal("proxied", answer);
                 Assert.StartsWith("GET http://game.example/game.xml?x=1", seen.Result);
-                listener.Stop();
 
-                GameServerClient.BaseUrl = run.Server.Url;
-
+                // Disabled: the request does not take the system proxy either; the host name then cannot be reached.
+                var system = WebRequest.DefaultWebProxy;
+                WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
                 proxy.ProxyEnable = ProxyEnableEnum.ProxyDisable;
-                var direct = Assert.Throws<GameServerException>(() => DependencyResolver.Resolve<GameServerClient>().Get("game.xml?x=1"));
-                Assert.Contains("unknown request", direct.Message);
+                try
+                {
+                    var direct = Assert.Throws<GameServerException>(() => DependencyResolver.Resolve<GameServerClient>().Get("game.xml?x=1"));
+                    Assert.Contains("cannot be reached", direct.Message);
+                    Assert.False(listener.Pending());
+                }
+                finally
+                {
+                    WebRequest.DefaultWebProxy = system;
+                    listener.Stop();
+                    GameServerClient.BaseUrl = run.Server.Url;
+                }
             }
         }
     }

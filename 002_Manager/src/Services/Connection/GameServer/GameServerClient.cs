@@ -3,8 +3,8 @@
  * go as DataContract JSON in a POST to the server's address (a setting) plus the request's path;
  * game.xml calls go as a GET of their built address. A signed-in account's session id travels as
  * the "sid" parameter. A refused request throws GameServerException with the server's message.
- * The proxy of the settings window (user or disabled) is set on each request by IProxyService;
- * with the system choice the request keeps the system proxy.
+ * The proxy of the settings window is set on each request: the user's proxy by IProxyService,
+ * none when it is disabled; with the system choice the request keeps the system proxy.
  */
 using System;
 using System.IO;
@@ -100,7 +100,9 @@ namespace Manager.Services.Connection.GameServer
             var request = (HttpWebRequest)WebRequest.Create(url);
             request.Timeout = 30000;
             var proxy = DependencyResolver.Resolve<ISettingsService>().Settings?.Proxy;
-            if (proxy != null && proxy.ProxyEnable != ProxyEnableEnum.SystemProxyEnable)
+            if (proxy?.ProxyEnable == ProxyEnableEnum.Disabled)
+                request.Proxy = null;
+            else if (proxy != null && proxy.ProxyEnable != ProxyEnableEnum.SystemProxyEnable)
                 DependencyResolver.Resolve<IProxyService>().SetProxyForWebRequest(request, proxy.ProxyEnable, proxy);
             return request;
         }
