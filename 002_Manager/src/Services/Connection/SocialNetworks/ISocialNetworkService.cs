@@ -1,6 +1,6 @@
 /*
- * The social network the accounts sign in through. Written with only what the accounts manager
- * calls (nothing yet); the social-network work fills it.
+ * The social network service with what its callers use: the units viewer opens a player's profile
+ * through it; the accounts manager and the web service hold it.
  */
 namespace Manager.Services.Connection.SocialNetworks
 {

@@ -1,6 +1,7 @@
 /*
- * Placeholder implementation of ISocialNetworkService so that the accounts manager can resolve it
- * until the social-network work brings the real service.
+ * The social network service of the program (sign-in with a social network is not rebuilt; the
+ * accounts sign in to the game server): it opens a player's profile page on the game server in
+ * the browser, as the units viewer asks.
  */
 namespace Manager.Services.Connection.SocialNetworks
 {
