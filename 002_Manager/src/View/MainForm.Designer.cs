@@ -8,7 +8,6 @@ namespace Manager.View
         private MenuStrip menuMain;
         private ToolStripMenuItem miAccounts;
         private ToolStripMenuItem miEnableAccount;
-        private ToolStripMenuItem miRestoreSession;
         private ToolStripMenuItem miWindows;
         private ToolStripMenuItem miActions;
         private ToolStripMenuItem miBalance;
@@ -53,8 +52,7 @@ namespace Manager.View
             components = new System.ComponentModel.Container();
             menuMain = new MenuStrip();
             miAccounts = new ToolStripMenuItem("Accounts");
-            miEnableAccount = new ToolStripMenuItem("Account enabled") { CheckOnClick = true };
-            miRestoreSession = new ToolStripMenuItem("Restore session") { CheckOnClick = true };
+            miEnableAccount = new ToolStripMenuItem("Account enabled") { CheckOnClick = true, Name = "miEnableAccount" };
             miWindows = new ToolStripMenuItem("Windows");
             miActions = new ToolStripMenuItem("Actions");
             gridAccounts = new DataGridView { Name = "gridAccounts" };
@@ -65,12 +63,10 @@ namespace Manager.View
             startUpTimer = new Timer(components) { Interval = 1000 };
 
             miEnableAccount.Click += (s, e) => EnableAccountMenuClicked?.Invoke(this, new Common.ResultEventArgs<bool>(miEnableAccount.Checked));
-            miRestoreSession.Click += (s, e) => RestoreSessionMenuClicked?.Invoke(this, new Common.ResultEventArgs<bool>(miRestoreSession.Checked));
             miAccounts.DropDownOpening += (s, e) => Raise(AccountMenuOpened);
             miAccounts.DropDownItems.Add(new ToolStripMenuItem("Sign in selected accounts", null, (s, e) => Raise(SingInSelectedAccounts)));
             miAccounts.DropDownItems.Add(new ToolStripMenuItem("Sign in again", null, (s, e) => Raise(SingInRefresh)));
             miAccounts.DropDownItems.Add(miEnableAccount);
-            miAccounts.DropDownItems.Add(miRestoreSession);
             miWindows.DropDownItems.Add(new ToolStripMenuItem("Settings", null, (s, e) => Raise(SettingsFormOpen)));
             miWindows.DropDownItems.Add(new ToolStripMenuItem("Save sector", null, (s, e) => Raise(SaveSectorFormOpen)));
             miWindows.DropDownItems.Add(new ToolStripMenuItem("Accounts manager", null, (s, e) => Raise(AccountsManagerOpen)));

@@ -63,7 +63,7 @@ namespace Manager.View
 
         public bool AccountEnable { set { miEnableAccount.Checked = value; } }
 
-        public bool RestoreSession { set { miRestoreSession.Checked = value; } }
+        public bool RestoreSession { set { } }
 
         public string SocialID { set { lblSocialId.Text = value; } }
 

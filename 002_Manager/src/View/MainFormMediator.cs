@@ -52,6 +52,11 @@ namespace Manager.View
             Component.SingInRefresh += (s, e) => SignIn(_accountsService.Accounts.Where(a => a.Enabled));
             RegisterSettingsWindows();
             Component.MapFormOpen += (s, e) => new Map.MapForm().Show();
+            Component.EnableAccountMenuClicked += (s, e) =>
+            {
+                Component.SelectedAccounts.ForEach(a => a.Enabled = e.Result);
+                SendNotification(NotificationNames.DELAYEDSAVE_SET);
+            };
             Component.MarkAllBattleResultRead += (s, e) =>
             {
                 if (Component.SelectedAccount != null)
