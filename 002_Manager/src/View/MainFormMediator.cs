@@ -10,12 +10,14 @@ using System.Threading.Tasks;
 using Manager.Common;
 using Manager.Controller.Notifications;
 using Manager.Dependency;
+using Manager.Enums;
 using Manager.Model;
 using Manager.Model.Entity;
 using Manager.Model.Games;
 using Manager.Model.Proxy;
 using Manager.Services.Accounts;
 using Manager.Services.Settings;
+using Manager.Services.UserServices;
 using Manager.Model.Senders;
 using Manager.View.Attacks;
 using Manager.View.WindowSystem;
@@ -149,6 +151,12 @@ namespace Manager.View
             Component.RobberyCounter = account.RobberyCounter.ToString();
             Component.BuildingWorkers = account.BuildingWorkers.ToString();
             Component.MissileCount = account.MissileCount.ToString();
+            var offer = DependencyResolver.Resolve<IUserService>().GetTodayDataByType(account, ETypeDiscountOffer.OFFER_DAY);
+            Component.DiscountOffer = offer == null ? "-" : offer.Value > 0 ? "Yes" : "No";
+            var note = account.AutoSaveBaseNote;
+            Component.RefreshSaveSectorInfo(!account.AutoSaveEnable ? "-" : account.AutoSaveToBunker ? "Bunker"
+                : note == null ? "-" : (note.SectorName + " (" + note.MapPos + ")").Trim(), note?.ID ?? 0);
+            Component.LicenceExpirationDate = account.License.ExpirationDate?.ToShortDateString() ?? "-";
             Component.RefreshTroops(account.Troops);
         }
     }

@@ -45,5 +45,30 @@ namespace Manager.Tests.Accounts
                 Assert.False((bool)JArray.Parse(File.ReadAllText(run.AccountsPath)).Single(a => (string)a["login"] == "carol")["enabled"]);
             }
         }
+
+        [Fact]
+        public void ThePanelShowsTodaysDiscountOfferAndTheSaveSectorChoice()
+        {
+            using (var run = new ProgramRun(ProgramRun.SampleAccounts))
+            {
+                var alice = run.Account("alice");
+                alice.AutoSaveEnable = alice.AutoSaveToBunker = true;
+                alice.DiscountOffers.Add(new DiscountOfferRecord { Value = 1, Date = DateTime.UtcNow.AddDays(-1) });
+                var bob = run.Account("bob");
+                bob.AutoSaveEnable = true;
+                bob.AutoSaveBaseNote = new BaseNote { ID = 5, SectorName = "Home", MapPos = new MapPos { X = 12, Y = 34 } };
+                bob.DiscountOffers.Add(new DiscountOfferRecord { Value = 1, Date = DateTime.UtcNow });
+                run.Account("carol").DiscountOffers.Add(new DiscountOfferRecord { Value = 0, Date = DateTime.UtcNow });
+                run.Account("carol").AutoSaveBaseNote = bob.AutoSaveBaseNote;
+
+                var shown = new[] { "alice", "bob", "carol" }.Select(login =>
+                {
+                    Select(run, login);
+                    return string.Join("|", new[] { "lblDiscountOffer", "lblSaveSector", "lblLicence" }.Select(l => run.Find<Label>(l).Text));
+                });
+
+                Assert.Equal(new[] { "-|Bunker|-", "Yes|Home (12:34)|-", "No|-|-" }, shown);
+            }
+        }
     }
 }

@@ -1,5 +1,5 @@
 /*
- * The account's licence: the whole days left of its licence certificate, 0 without one.
+ * The account's licence: the end of its licence certificate and the whole days left of it, 0 without one.
  */
 using System;
 using Manager.Dependency;
@@ -16,13 +16,11 @@ namespace Manager.Model.Entity
             _socialId = socialId;
         }
 
-        public int Value
-        {
-            get
-            {
-                var certificate = DependencyResolver.Resolve<ILicenceService>().GetCertificate(_socialId);
-                return certificate == null ? 0 : Math.Max(0, (int)(certificate.NotAfter - DateTime.Now).TotalDays);
-            }
-        }
+        /// <summary>
+        /// The end of the licence certificate, null without one.
+        /// </summary>
+        public DateTime? ExpirationDate => DependencyResolver.Resolve<ILicenceService>().GetCertificate(_socialId)?.NotAfter;
+
+        public int Value => ExpirationDate is DateTime date ? Math.Max(0, (int)(date - DateTime.Now).TotalDays) : 0;
     }
 }
