@@ -99,7 +99,9 @@ namespace Manager.View
             switch (notification.Name)
             {
                 case NotificationNames.ACCOUNTS_LIST_CHANGED:
-                    Component.RefreshAccountsMenu((IList<AccountItem>)notification.Body);
+                    var accounts = (IList<AccountItem>)notification.Body;
+                    Component.RefreshAccountsMenu(accounts);
+                    Component.StatusMessage = accounts.Count + " accounts";
                     var selected = Component.SelectedAccount;
                     if (selected != null)
                         ShowAccount(selected);

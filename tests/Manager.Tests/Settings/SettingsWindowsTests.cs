@@ -279,6 +279,7 @@ namespace Manager.Tests.Settings
                 view.Accounts[0].Name = "Alice A";
                 raise("SaveChangesEvent", EventArgs.Empty);
                 Assert.Equal(new[] { "alice", "bob" }, run.Form.GridSource.Cast<AccountItem>().Select(a => a.Login));
+                Assert.Equal("2 accounts", Field<ToolStripStatusLabel>(run.Form, "statusLabel").Text);
                 var saved = File.ReadAllText(run.AccountsPath);
                 Assert.DoesNotContain("carol", saved);
 

@@ -113,6 +113,7 @@ namespace Manager.View.Accounts
                 _accountsService.Accounts.Add(account);
             SendNotification(NotificationNames.DELAYEDSAVE_SET);
             MainApplication.Instance().MainForm.Accounts = accounts;
+            SendNotification(NotificationNames.ACCOUNTS_LIST_CHANGED, accounts);
             RefreshRules();
         }
     }
