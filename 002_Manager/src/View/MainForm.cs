@@ -17,7 +17,7 @@ namespace Manager.View
 {
     public partial class MainForm : BaseComponent, IMainForm
     {
-        private readonly BindingList<AccountItem> _accounts = new BindingList<AccountItem>();
+        private readonly BindingList<AccountItem> _accounts;
         private Troops _troops;
         private Troops _savedTroops;
         private readonly List<Action<MainForm>> _whenReady = new List<Action<MainForm>>();
@@ -25,6 +25,7 @@ namespace Manager.View
         public MainForm()
         {
             InitializeComponent();
+            _accounts = new AccountsList(this);
             gridAccounts.AutoGenerateColumns = false;
             gridAccounts.DataSource = _accounts;
             gridAccounts.SelectionChanged += (s, e) =>
@@ -280,6 +281,28 @@ namespace Manager.View
         }
 
         private void Raise(EventHandler handler) => handler?.Invoke(this, EventArgs.Empty);
+
+        /// <summary>
+        /// The grid's accounts: a change that an account raises on another thread (a command's
+        /// message) reaches the grid on the window's thread.
+        /// </summary>
+        private sealed class AccountsList : BindingList<AccountItem>
+        {
+            private readonly Control _owner;
+
+            public AccountsList(Control owner)
+            {
+                _owner = owner;
+            }
+
+            protected override void OnListChanged(ListChangedEventArgs e)
+            {
+                if (_owner.InvokeRequired)
+                    _owner.BeginInvoke(new MethodInvoker(() => base.OnListChanged(e)));
+                else
+                    base.OnListChanged(e);
+            }
+        }
 
         #region Events
         public event EventHandler OpenSiteDownloadUrl;

@@ -70,5 +70,22 @@ namespace Manager.Tests.Accounts
                 Assert.Equal(new[] { "-|Bunker|-", "Yes|Home (12:34)|-", "No|-|-" }, shown);
             }
         }
+
+        [Fact]
+        public void AMessageOfACommandReachesTheGridOnTheWindowsThread()
+        {
+            using (var run = new SignedInRun())
+            {
+                var changes = new List<Tuple<ListChangedType, int, string, int>>();
+                run.Run.Form.GridSource.ListChanged += (s, e) =>
+                    changes.Add(Tuple.Create(e.ListChangedType, e.NewIndex, e.PropertyDescriptor?.Name, Thread.CurrentThread.ManagedThreadId));
+
+                run.Run.Wait(Task.Run(() => run.Send(CommandList.ADD_FRIEND, new AddFriendClientCommand { Account = run.Bob, FriendName = "Judy" })));
+                run.Until(() => changes.Any(c => c.Item1 == ListChangedType.ItemChanged));
+
+                Assert.Equal("The friend invitation is sent", run.Bob.StatusText);
+                Assert.Contains(Tuple.Create(ListChangedType.ItemChanged, 1, "StatusText", Thread.CurrentThread.ManagedThreadId), changes);
+            }
+        }
     }
 }

@@ -3,6 +3,7 @@
  * state it has while it is connected to the game server (filled from the sign-in answer).
  */
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using System.Runtime.Serialization;
 using Manager.Entity;
@@ -19,7 +20,7 @@ using CheckState = Manager.Model.WindowsSystem.CheckState;
 namespace Manager.Model.Entity
 {
     [DataContract]
-    public class AccountItem
+    public class AccountItem : INotifyPropertyChanged
     {
         public AccountItem()
         {
@@ -125,7 +126,22 @@ namespace Manager.Model.Entity
 
         public AccountState State { get; set; }
 
-        public string StatusText { get; set; }
+        private string _statusText;
+
+        /// <summary>
+        /// The account's last message; the grid's Status cell follows its change.
+        /// </summary>
+        public string StatusText
+        {
+            get { return _statusText; }
+            set
+            {
+                _statusText = value;
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(StatusText)));
+            }
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
 
         public List<string> LogMessages { get; private set; }
 
