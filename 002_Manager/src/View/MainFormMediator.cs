@@ -10,12 +10,14 @@ using System.Threading.Tasks;
 using Manager.Common;
 using Manager.Controller.Notifications;
 using Manager.Dependency;
+using Manager.Enums;
 using Manager.Model;
 using Manager.Model.Entity;
 using Manager.Model.Games;
 using Manager.Model.Proxy;
 using Manager.Services.Accounts;
 using Manager.Services.Settings;
+using Manager.Services.UserServices;
 using Manager.Model.Senders;
 using Manager.View.Attacks;
 using Manager.View.WindowSystem;
@@ -52,6 +54,11 @@ namespace Manager.View
             Component.SingInRefresh += (s, e) => SignIn(_accountsService.Accounts.Where(a => a.Enabled));
             RegisterSettingsWindows();
             Component.MapFormOpen += (s, e) => new Map.MapForm().Show();
+            Component.EnableAccountMenuClicked += (s, e) =>
+            {
+                Component.SelectedAccounts.ForEach(a => a.Enabled = e.Result);
+                SendNotification(NotificationNames.DELAYEDSAVE_SET);
+            };
             Component.MarkAllBattleResultRead += (s, e) =>
             {
                 if (Component.SelectedAccount != null)
@@ -92,7 +99,9 @@ namespace Manager.View
             switch (notification.Name)
             {
                 case NotificationNames.ACCOUNTS_LIST_CHANGED:
-                    Component.RefreshAccountsMenu((IList<AccountItem>)notification.Body);
+                    var accounts = (IList<AccountItem>)notification.Body;
+                    Component.RefreshAccountsMenu(accounts);
+                    Component.StatusMessage = accounts.Count + " accounts";
                     var selected = Component.SelectedAccount;
                     if (selected != null)
                         ShowAccount(selected);
@@ -144,6 +153,12 @@ namespace Manager.View
             Component.RobberyCounter = account.RobberyCounter.ToString();
             Component.BuildingWorkers = account.BuildingWorkers.ToString();
             Component.MissileCount = account.MissileCount.ToString();
+            var offer = DependencyResolver.Resolve<IUserService>().GetTodayDataByType(account, ETypeDiscountOffer.OFFER_DAY);
+            Component.DiscountOffer = offer == null ? "-" : offer.Value > 0 ? "Yes" : "No";
+            var note = account.AutoSaveBaseNote;
+            Component.RefreshSaveSectorInfo(!account.AutoSaveEnable ? "-" : account.AutoSaveToBunker ? "Bunker"
+                : note == null ? "-" : (note.SectorName + " (" + note.MapPos + ")").Trim(), note?.ID ?? 0);
+            Component.LicenceExpirationDate = account.License.ExpirationDate?.ToShortDateString() ?? "-";
             Component.RefreshTroops(account.Troops);
         }
     }
