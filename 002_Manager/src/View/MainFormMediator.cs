@@ -156,7 +156,7 @@ namespace Manager.View
             var offer = DependencyResolver.Resolve<IUserService>().GetTodayDataByType(account, ETypeDiscountOffer.OFFER_DAY);
             Component.DiscountOffer = offer == null ? "-" : offer.Value > 0 ? "Yes" : "No";
             var note = account.AutoSaveBaseNote;
-            Component.RefreshSaveSectorInfo(!account.AutoSaveEnable ? "-" : account.AutoSaveToBunker ? "Bunker"
+            Component.RefreshSaveSectorInfo(!account.AutoSaveEnable ? "-" : account.AutoSaveToBunker ? Game.Instance.GetName(Game.Names.COMPONENT_SETSAVESECTOR_NAME_BUNKER)
                 : note == null ? "-" : (note.SectorName + " (" + note.MapPos + ")").Trim(), note?.ID ?? 0);
             Component.LicenceExpirationDate = account.License.ExpirationDate?.ToShortDateString() ?? "-";
             Component.RefreshTroops(account.Troops);

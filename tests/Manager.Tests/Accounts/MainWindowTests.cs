@@ -67,7 +67,7 @@ namespace Manager.Tests.Accounts
                     return string.Join("|", new[] { "lblDiscountOffer", "lblSaveSector", "lblLicence" }.Select(l => run.Find<Label>(l).Text));
                 });
 
-                Assert.Equal(new[] { "-|Bunker|-", "Yes|Home (12:34)|-", "No|-|-" }, shown);
+                Assert.Equal(new[] { "-|Колонна|-", "Yes|Home (12:34)|-", "No|-|-" }, shown);
             }
         }
 
