@@ -76,7 +76,7 @@ namespace Manager.Tests.Send
             using (var run = new SendRun())
             {
                 Send(CommandList.SEND_TROOPS, Troops(run, 20, TroopsOrderId.Attack));
-                var order = new CancelUnitOrder { AttackId = run.Alice.Units.Last().Id };
+                var order = new CancelUnitOrder { Account = run.Alice, AttackId = run.Alice.Units.Last().Id };
 
                 Assert.Equal("the order cannot be cancelled", Assert.Throws<GameServerException>(() => order.Send()).Message);
                 Assert.Equal(2, run.Alice.Units.Count);

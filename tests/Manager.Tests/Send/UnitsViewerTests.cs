@@ -14,7 +14,16 @@ namespace Manager.Tests.Send
     [Collection("Program")]
     public class UnitsViewerTests
     {
-        private static UnitsViewerForm Open(SendRun run) => Skills.SkillsWindowTests.Open<UnitsViewerForm>(run.Run, "miUnitsViewer");
+        /// <summary>
+        /// Opens alice's units window, then selects bob in the main window: the window's orders
+        /// stay alice's.
+        /// </summary>
+        private static UnitsViewerForm Open(SendRun run)
+        {
+            var form = Skills.SkillsWindowTests.Open<UnitsViewerForm>(run.Run, "miUnitsViewer");
+            Manager.Dependency.DependencyResolver.Resolve<Manager.Services.Accounts.IAccountsService>().SelectedAccount = run.Bob;
+            return form;
+        }
 
         /// <summary>
         /// Alice sends troops to the user; with setOut the unit has set out a minute ago.
@@ -215,7 +224,7 @@ namespace Manager.Tests.Send
             using (var run = new SendRun())
             {
                 var unit = Send(run, TroopsOrderId.Intelligence);
-                var form = Open(run);
+                var form = Skills.SkillsWindowTests.Open<UnitsViewerForm>(run.Run, "miUnitsViewer");
 
                 Choose(run, form, unit, "miSendReinforcement");
                 run.Run.Wait();

@@ -1,7 +1,8 @@
 /*
- * Removes the selected account's occupation of the tile at a place on the map.
+ * Removes the occupation of the units window's account of the tile at a place on the map.
  */
 using Manager.Controller.Send;
+using Manager.Model.Entity;
 using Manager.Requests;
 using Manager.Requests.Units;
 
@@ -9,6 +10,8 @@ namespace Manager.Model.Senders
 {
     public class OccupationRemoveSender
     {
+        public AccountItem Account { get; set; }
+
         public int TileX { get; set; }
 
         public int TileY { get; set; }
@@ -17,7 +20,7 @@ namespace Manager.Model.Senders
 
         public void Send()
         {
-            GameOrder.Send<BaseResponse>(GameOrder.AccountOf(null), "occupation-remove-tile",
+            GameOrder.Send<BaseResponse>(Account, "occupation-remove-tile",
                 new SectorOrderRequest { Order = new SectorOrder { X = TileX, Y = TileY, DurationIndex = DurationIndex } });
         }
     }

@@ -1,8 +1,9 @@
 /*
- * Extends the selected account's occupation of an original tile to another tile, for one resource
- * type.
+ * Extends the occupation of the units window's account from an original tile to another tile, for
+ * one resource type.
  */
 using Manager.Controller.Send;
+using Manager.Model.Entity;
 using Manager.Requests;
 using Manager.Requests.Units;
 
@@ -10,6 +11,8 @@ namespace Manager.Model.Senders
 {
     public class OccupationUpgradeSixthTypeSender
     {
+        public AccountItem Account { get; set; }
+
         public int TileX { get; set; }
 
         public int TileY { get; set; }
@@ -22,7 +25,7 @@ namespace Manager.Model.Senders
 
         public void Send()
         {
-            GameOrder.Send<BaseResponse>(GameOrder.AccountOf(null), "occupation-upgrade", new SectorOrderRequest
+            GameOrder.Send<BaseResponse>(Account, "occupation-upgrade", new SectorOrderRequest
             {
                 Order = new SectorOrder { X = TileX, Y = TileY, OriginalX = OriginalTileX, OriginalY = OriginalTileY, ResourceType = ResourceType }
             });

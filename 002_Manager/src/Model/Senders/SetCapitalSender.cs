@@ -1,7 +1,8 @@
 /*
- * Makes the sector at a place on the map the selected account's capital.
+ * Makes the sector at a place on the map the capital of the units window's account.
  */
 using Manager.Controller.Send;
+using Manager.Model.Entity;
 using Manager.Requests;
 using Manager.Requests.Units;
 
@@ -9,13 +10,15 @@ namespace Manager.Model.Senders
 {
     public class SetCapitalSender
     {
+        public AccountItem Account { get; set; }
+
         public int TargetX { get; set; }
 
         public int TargetY { get; set; }
 
         public void Send()
         {
-            GameOrder.Send<BaseResponse>(GameOrder.AccountOf(null), "set-capital", new SectorOrderRequest { Order = new SectorOrder { X = TargetX, Y = TargetY } });
+            GameOrder.Send<BaseResponse>(Account, "set-capital", new SectorOrderRequest { Order = new SectorOrder { X = TargetX, Y = TargetY } });
         }
     }
 }

@@ -918,6 +918,7 @@ namespace Manager.View.Attacks
 							// Attack queue callback, not on the pool thread directly.
 							var recallSender = new Model.Senders.RecallSender
 							{
+								Account = accountItem,
 								AttackId = unit.Id
 							};
 
@@ -956,6 +957,7 @@ namespace Manager.View.Attacks
 							// unit from the event.
 							var recallSender = new Model.Senders.RecallSender
 							{
+								Account = accountItem,
 								AttackId = unit.Id
 							};
 
@@ -993,6 +995,7 @@ namespace Manager.View.Attacks
 							// recall.
 							var canceldSender = new Model.Senders.CancelUnitOrder
 							{
+								Account = accountItem,
 								AttackId = unit.Id
 							};
 
@@ -1031,6 +1034,7 @@ namespace Manager.View.Attacks
 							// outside the Int32 range, which the worker logs.
 							var recallSender = new Model.Senders.RecallDispatchSender()
 							{
+								Account = accountItem,
 								TargetX = Convert.ToInt32(unit.Destination.X),
 								TargetY = Convert.ToInt32(unit.Destination.Y)
 							};
@@ -1069,6 +1073,7 @@ namespace Manager.View.Attacks
 							// converted the same way.
 							var leaveSectorSender = new Model.Senders.ExitFromSectorSender
 							{
+								Account = accountItem,
 								TargetX = Convert.ToInt32(unit.Destination.X),
 								TargetY = Convert.ToInt32(unit.Destination.Y)
 							};
@@ -1151,6 +1156,7 @@ namespace Manager.View.Attacks
 						// the resource type.
 						var upgraderSender = new Model.Senders.OccupationUpgradeSixthTypeSender()
 						{
+							Account = accountItem,
 							TileX = currTile.X,
 							TileY = currTile.Y,
 							OriginalTileX = tileOrig.X,
@@ -1188,6 +1194,7 @@ namespace Manager.View.Attacks
 					try {
 						var ocupationRemoveSender = new Model.Senders.OccupationRemoveSender
 						{
+							Account = accountItem,
 							TileX = Convert.ToInt32(unit.Destination.X),
 							TileY = Convert.ToInt32(unit.Destination.Y),
 							DurationIndex = 0
@@ -1224,6 +1231,7 @@ namespace Manager.View.Attacks
 							// coordinates.
 							var saveSectorSender = new Model.Senders.SetCapitalSender
 							{
+								Account = accountItem,
 								TargetX = Convert.ToInt32(unit.Destination.X),
 								TargetY = Convert.ToInt32(unit.Destination.Y)
 							};
