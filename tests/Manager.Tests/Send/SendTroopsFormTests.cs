@@ -18,16 +18,27 @@ namespace Manager.Tests.Send
         private static RadioButton Order(Form form, string name) => (RadioButton)form.Controls.Find(name, true).Single();
 
         [Fact]
-        public void TheMenuOpensTheWindowWithTheAccountsTroopsAndSendSendsTheChosenUnits()
+        public void TheMenuOpensTheWindowWithTheAccountsTroopsAndGeneralsAndSendSendsTheChosenUnitsAndGeneralToTheTypedPlace()
         {
             using (var run = new SendRun())
             {
                 var form = Open(run);
                 Assert.Equal(120, Unit(form, "panelAttack", "1").MaxValue);
                 Assert.Equal(15, Unit(form, "panelDef", "3").MaxValue);
-                Assert.Equal("Bravo (13:14)", form.Controls.Find("cbTargets", true).Single().Text);
+                var targets = (ComboBox)form.Controls.Find("cbTargets", true).Single();
+                Assert.Equal("Bravo (13:14)", targets.Text);
                 Assert.True(Order(form, "rbOccupation").Checked);
+                // Alice's general 4 is dead until 2100; the others are listed by their power.
+                var generals = (ComboBox)form.Controls.Find("cbSelectGeneral", true).Single();
+                Assert.Equal(new[] { "#1, PTS: 150", "#2, PTS: 200", "#3, PTS: 300", "#4, PTS: 100" },
+                    generals.Items.Cast<string>().Select(i => i.Substring(0, i.IndexOf("  ("))));
+                ((CheckBox)form.Controls.Find("checkUseGeneral", true).Single()).Checked = true;
+                generals.SelectedIndex = 1;
 
+                targets.SelectedIndex = 2;
+                ((NumericUpDown)form.Controls.Find("numX", true).Single()).Value = 13;
+                ((NumericUpDown)form.Controls.Find("numY", true).Single()).Value = 14;
+                Assert.Equal("Bravo (13:14)", targets.Text);
                 Order(form, "rbIntelligance").Checked = true;
                 Unit(form, "panelAttack", "2").Value = 10;
                 Assert.Equal("0:10:00", form.Controls.Find("txtSpeed", true).Single().Text);
@@ -38,8 +49,45 @@ namespace Manager.Tests.Send
                 Assert.Equal(TroopsOrderId.Intelligence, unit.TroopsPayload.Order);
                 Assert.Equal(10, unit.TroopsPayload.TroopsSectorEntity.Troops.Ciberdog);
                 Assert.Equal(102, unit.TargetUserID);
+                Assert.Equal(new[] { 2 }, unit.TroopsPayload.GeneralsSquad.GeneralIds);
                 Assert.Equal(30, run.Alice.Troops.Ciberdog);
                 Assert.True(form.IsDisposed);
+            }
+        }
+
+        /// <summary>Selects the map tab's row of the place and clicks the order; the send window opens.</summary>
+        private static SendTroopsForm Order(SendRun run, string tab, System.Func<object, int> id, int place, string order)
+        {
+            var grid = ((Manager.View.Map.MapTabBase)Application.OpenForms.OfType<Manager.View.Map.MapForm>().Single().Controls.Find(tab, true).Single()).MapGrid;
+            grid.ClearSelection();
+            grid.Rows.Cast<DataGridViewRow>().Single(r => id(r.DataBoundItem) == place).Selected = true;
+            grid.ContextMenuStrip.Items[order].PerformClick();
+            run.Run.Wait();
+            return Application.OpenForms.OfType<SendTroopsForm>().Single();
+        }
+
+        [Fact]
+        public void TheMapTabsOrdersOpenTheWindowOnTheirCityOrLocationWithItsOrders()
+        {
+            using (var run = new SendRun())
+            {
+                var map = Map.MapWindow.Open(run.Run, "tabPageAllianceCity");
+                var form = Order(run, "mapAllianceCity", r => ((Manager.Model.Entity.MapAllianceCityVO)r).Id, 509, "miScout");
+                Assert.Equal(" (103:98)", form.Controls.Find("cbTargets", true).Single().Text);
+                Assert.True(Order(form, "rbRobbery").Enabled);
+                Assert.False(Order(form, "rbOccupation").Enabled);
+                Unit(form, "panelAttack", "1").Value = 10;
+                ((Button)form.Controls.Find("btSend", true).Single()).PerformClick();
+                run.Run.Wait();
+                Assert.Equal(509, run.Alice.Units.Last().TargetUserID);
+
+                var tabs = (TabControl)map.Controls.Find("tabControl", true).Single();
+                tabs.SelectedTab = tabs.TabPages["tabPageLocations"];
+                run.Run.Wait();
+                form = Order(run, "mapLocations", r => ((Manager.Model.Entity.LocationVO)r).Id, 502, "miOccupy");
+                Assert.Equal(" (100:100)", form.Controls.Find("cbTargets", true).Single().Text);
+                Assert.True(Order(form, "rbOccupation").Checked);
+                Assert.False(Order(form, "rbRobbery").Enabled);
             }
         }
 

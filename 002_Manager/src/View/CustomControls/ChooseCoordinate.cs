@@ -1,8 +1,9 @@
 /*
  * Chooses a target on the world map: one of the known targets (notes on the map) from the list,
- * or any coordinate typed as X and Y. BaseNote (SelectedItem) is the chosen target, or a note at
- * the typed place, or null while no coordinate is given (both 0). Raises BaseNoteChanged when the
- * user changes it, and shows the origin's and the target's coordinates.
+ * or any coordinate typed as X and Y. BaseNote (SelectedItem) is the chosen target, or the known
+ * target at the typed place, or a new note there, or null while no coordinate is given (both 0).
+ * Raises BaseNoteChanged when the user changes it, and shows the origin's and the target's
+ * coordinates.
  */
 using System;
 using System.Collections.Generic;
@@ -80,12 +81,11 @@ namespace Manager.View.CustomControls
         {
             get
             {
-                if (_targets.SelectedIndex >= 0)
-                {
-                    var note = _notes[_targets.SelectedIndex];
-                    if (note.MapPos != null && note.MapPos.X == (int)_x.Value && note.MapPos.Y == (int)_y.Value)
-                        return note;
-                }
+                if (_targets.SelectedIndex >= 0 && IsAtTypedPlace(_notes[_targets.SelectedIndex]))
+                    return _notes[_targets.SelectedIndex];
+                var known = _notes.Find(IsAtTypedPlace);
+                if (known != null)
+                    return known;
                 if (_x.Value == 0 && _y.Value == 0)
                     return null;
                 return new BaseNote { MapPos = new MapPos { X = (int)_x.Value, Y = (int)_y.Value } };
@@ -100,6 +100,8 @@ namespace Manager.View.CustomControls
             }
         }
 
+        private bool IsAtTypedPlace(BaseNote note) => note.MapPos != null && note.MapPos.X == (int)_x.Value && note.MapPos.Y == (int)_y.Value;
+
         private void Fill(BaseNote note)
         {
             _filling = true;
@@ -109,9 +111,15 @@ namespace Manager.View.CustomControls
             ShowCoordinates();
         }
 
+        /// <summary>
+        /// A typed place where a known target stands chooses that target in the list.
+        /// </summary>
         private void Coordinate_ValueChanged(object sender, EventArgs e)
         {
-            if (!_filling)
+            var known = _notes.FindIndex(IsAtTypedPlace);
+            if (!_filling && known >= 0 && known != _targets.SelectedIndex)
+                _targets.SelectedIndex = known;
+            else if (!_filling)
                 Changed(e);
         }
 

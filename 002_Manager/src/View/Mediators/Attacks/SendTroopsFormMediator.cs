@@ -1,6 +1,7 @@
 /*
  * Joins the send-troops window to the game: it shows the account's troops in both panels, the
- * known targets (the game server's notes on the map) and the account's generals; a change of
+ * known targets (the game server's notes on the map, and the sender's location or alliance city,
+ * placed by the game server) and the account's generals; a change of
  * target switches the orders that the target allows; Send hands a SendTroopsCommandSender to
  * SendTroopsCommand and closes the window; the simulator shows the battle against the target's
  * known troops (the troops of the account there).
@@ -10,15 +11,21 @@ using System.Drawing;
 using System.Linq;
 using Manager.Dependency;
 using Manager.Entity;
+using Manager.Entity.Generals;
+using Manager.Entity.Map;
 using Manager.Entity.Units.Resurrection.Enums;
 using Manager.Entity.Units;
 using Manager.Entity.Users;
 using Manager.Entity.Users.Troops;
+using Manager.Helpers;
 using Manager.Model;
 using Manager.Model.Entity;
+using Manager.Model.Extensions;
 using Manager.Model.Senders;
 using Manager.Model.Simulator;
 using Manager.Services.Accounts;
+using Manager.Requests.Locations;
+using Manager.Requests.Map;
 using Manager.Requests.Units;
 using Manager.Services.Connection.GameServer;
 using Manager.View.Attacks;
@@ -52,12 +59,12 @@ namespace Manager.View.Mediators.Attacks
 
             Component.RobberyCounter = Account.RobberyCounter;
             Component.GeneralEnabled = StaticDataManager.Data?.GeneralsData?.GeneralTypeInfos != null;
-            Component.SetGenerals(new List<GeneralViewModel>());
+            Component.SetGenerals(Generals());
 
-            var notes = DependencyResolver.Resolve<GameServerClient>().Send<GetUserNotesResponse>("user-notes", null, Account).UserNotes
-                .Cast<BaseNote>().ToList();
-            foreach (var note in notes)
-                note.NoteTypeId = TargetObjectTypeId.SECTOR;
+            var notes = Targets(Account);
+            var target = Sender?.TargetUserID ?? 0;
+            if (target != 0 && notes.All(n => n.ID != target))
+                notes.Add(Place(target));
             var home = notes.FirstOrDefault(n => n.ID == Account.UserId)?.MapPos;
             Component.SetTargets(notes, home == null ? Point.Empty : new Point(home.X, home.Y));
             Component.BaseNote = notes.FirstOrDefault(n => n.ID == (Sender?.TargetUserID ?? 0))
@@ -65,6 +72,45 @@ namespace Manager.View.Mediators.Attacks
             if (Sender != null && Sender.TroopsOrderId != TroopsOrderId.None)
                 Component.TroopsType = Sender.TroopsOrderId;
             RefreshTarget();
+        }
+
+        /// <summary>
+        /// The users' sectors that the game server notes on the map for the account.
+        /// </summary>
+        public static List<BaseNote> Targets(AccountItem account)
+        {
+            var notes = DependencyResolver.Resolve<GameServerClient>().Send<GetUserNotesResponse>("user-notes", null, account).UserNotes
+                .Cast<BaseNote>().ToList();
+            foreach (var note in notes)
+                note.NoteTypeId = TargetObjectTypeId.SECTOR;
+            return notes;
+        }
+
+        /// <summary>
+        /// The location or alliance city of that id, as the game server gives it at its position.
+        /// </summary>
+        private BaseNote Place(int id)
+        {
+            var client = DependencyResolver.Resolve<GameServerClient>();
+            var position = client.Send<GetLocationPositionResponse>("location-position", new GetLocationPositionRequest { ID = id }, Account);
+            var at = new List<MapPos> { new MapPos { X = position.X, Y = position.Y } };
+            var note = client.Send<MapResponse>("map/locations", new MapRequest { Coordinate = at }, Account).Locations.Single(l => l.ID == id);
+            note.NoteTypeId = note.IsAllianceCity() ? TargetObjectTypeId.ALLIANCE_CITY : TargetObjectTypeId.MINE;
+            return note;
+        }
+
+        /// <summary>
+        /// The account's generals with their power and the minutes until each is free again.
+        /// </summary>
+        private List<GeneralViewModel> Generals()
+        {
+            var now = DependencyResolver.Resolve<IDateTimeService>().UtcNow;
+            return (Account.GeneralsData?.GeneralCollection ?? new List<UserGeneralInfo>()).Select(g => new GeneralViewModel
+            {
+                Id = g.Id,
+                BonusValue = g.GeneralPower(),
+                RemainMinutes = g.DeadUntil.HasValue ? (DateHelper.TimestampToDateTimeBrowser(g.DeadUntil.Value) - now).TotalMinutes : 0
+            }).ToList();
         }
 
         /// <summary>
