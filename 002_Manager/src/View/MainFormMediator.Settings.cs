@@ -1,13 +1,15 @@
 /*
  * The settings half of MainFormMediator: it opens the settings, save-sector and accounts manager
- * windows from the menu, fills the first two from the settings and the accounts, and stores what
- * they save in the settings and accounts files.
+ * windows from the menu, fills the first two from the settings and the accounts (the save-sector
+ * window's targets from the chosen signed-in account's notes, as the send-troops window's), and
+ * stores what they save in the settings and accounts files.
  */
 using System.Collections.Generic;
 using System.Linq;
 using Manager.Controller.Notifications;
 using Manager.Model.Entity;
 using Manager.View.Accounts;
+using Manager.View.Mediators.Attacks;
 using Manager.View.Settings;
 
 namespace Manager.View
@@ -123,6 +125,8 @@ namespace Manager.View
                 view.EnableSaveButton(account != null);
                 if (account == null)
                     return;
+                if (account.State == AccountState.Connected)
+                    view.CoordinateChooserAutoSave.Notes = view.CoordinateChooserAutoSend.Notes = SendTroopsFormMediator.Targets(account);
                 view.AutoSaveEnable = account.AutoSaveEnable;
                 view.AutoSaveBaseNote = account.AutoSaveBaseNote;
                 view.AutoSaveTroopsKinds = account.AutoSaveTroopsKinds;

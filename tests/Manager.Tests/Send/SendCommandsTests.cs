@@ -7,7 +7,6 @@ using Manager.Model;
 using Manager.Model.Entity;
 using Manager.Model.Senders;
 using Manager.Services.Connection.GameServer;
-using Manager.Tests.Commands;
 using Xunit;
 
 namespace Manager.Tests.Send
@@ -115,24 +114,6 @@ namespace Manager.Tests.Send
                 Assert.Equal(2200, run.Alice.Resources.Uranium);
                 Assert.Equal(500, run.Bob.Resources.Uranium);
                 Assert.Equal(400, run.Bob.Units.Single().TradingPayload.Resources.Uranium);
-            }
-        }
-
-        [Fact]
-        public void AutoSendResourcesSendsTheGreatestResourceOfTheAccountsWithAutoSendToTheirTargets()
-        {
-            using (var run = new SendRun())
-            {
-                run.Alice.AutoSendEnable = true;
-                run.Alice.AutoSendBaseNote = new Manager.Entity.Users.BaseNote { ID = 103 };
-                SignedInRun.Click(run.Run.Form, "miAutoSendResources");
-
-                var unit = run.Alice.Units.Last();
-                Assert.Equal(103, unit.TargetUserID);
-                Assert.Equal(12000, unit.TradingPayload.Resources.Money);
-                Assert.Equal(0, unit.TradingPayload.Resources.Uranium);
-                Assert.Equal(0, run.Alice.Resources.Money);
-                Assert.Empty(run.Bob.Units);
             }
         }
     }

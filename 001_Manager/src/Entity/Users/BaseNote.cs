@@ -7,9 +7,10 @@ using Manager.Entity.Units.Resurrection.Enums;
 namespace Manager.Entity.Users {
     /// <summary>
     /// Single-letter DataMember names are the stored and wire keys. Renaming a key drops data that
-    /// was saved under the old one.
+    /// was saved under the old one. A user's sector chosen from the game server's notes is kept as
+    /// the UserNote it is (an account's save-sector targets).
     /// </summary>
-    [Serializable, DataContract]
+    [Serializable, DataContract, KnownType(typeof(UserNote))]
     public class BaseNote {
         #region inner fields
         [DataMember(Name = "i")] public int ID { get; set; }
