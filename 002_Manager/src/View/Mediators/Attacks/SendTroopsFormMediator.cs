@@ -67,7 +67,7 @@ namespace Manager.View.Mediators.Attacks
                 notes.Add(Place(target));
             var home = notes.FirstOrDefault(n => n.ID == Account.UserId)?.MapPos;
             Component.SetTargets(notes, home == null ? Point.Empty : new Point(home.X, home.Y));
-            Component.BaseNote = notes.FirstOrDefault(n => n.ID == (Sender?.TargetUserID ?? 0))
+            Component.BaseNote = notes.FirstOrDefault(n => n.ID == target)
                 ?? notes.FirstOrDefault(n => n.ID != Account.UserId);
             if (Sender != null && Sender.TroopsOrderId != TroopsOrderId.None)
                 Component.TroopsType = Sender.TroopsOrderId;
