@@ -16,8 +16,6 @@ namespace Manager.Tests.Map
         {
             var form = MapWindow.Open(run, "tabPageTowers", "alice");
             var tab = form.MapTabTowersTab;
-            Open(tab.TowerContextMenu);
-            run.Wait();
             Update(tab);
             run.Wait();
             return tab;
@@ -79,6 +77,25 @@ namespace Manager.Tests.Map
                 Assert.Equal(4, lines.Length);
                 Assert.StartsWith("702,10,10,104,103,8000,South,False,2,Hills,6,2500,No,Bob,", lines[2]);
                 tab.FindForm().Close();
+            }
+        }
+
+        [Fact]
+        public void TheChosenAccountsTowersAreListedWhenTheTabLoadsAndOnUpdate()
+        {
+            using (var run = new ProgramRun(ProgramRun.SampleAccounts))
+            {
+                var form = MapWindow.Open(run, "tabPageTowers", "alice", "bob");
+                var tab = form.MapTabTowersTab;
+                Assert.Equal(new[] { 90, 110, 90, 110 }, new[] { tab.XFrom, tab.XTo, tab.YFrom, tab.YTo });
+                Assert.Equal(new[] { 701, 702, 703 }, tab.Data.Select(t => t.ObjectId));
+
+                form.AccountsComboBox.SelectedItem = run.Account("bob");
+                Update(tab);
+                run.Wait();
+                Assert.Equal(new[] { 98, 118, 94, 114 }, new[] { tab.XFrom, tab.XTo, tab.YFrom, tab.YTo });
+                Assert.Equal(new[] { 702, 703 }, tab.Data.Select(t => t.ObjectId));
+                form.Close();
             }
         }
 

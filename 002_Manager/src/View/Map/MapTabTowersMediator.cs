@@ -204,7 +204,8 @@ namespace Manager.View.Map
         /// <summary>
         /// Resets gridsInited so MapGridColumnsChanged ignores changes until RefreshGridColumns
         /// runs again. Only when tower rows already exist, they are cleared (to be reloaded) and the
-        /// mobilizers counted again.
+        /// mobilizers counted again. Then the chosen account's position is asked, whose answer
+        /// moves the box and loads its towers.
         /// </summary>
         private void ComponentLoad(object sender, EventArgs e)
         {
@@ -215,16 +216,17 @@ namespace Manager.View.Map
                 Tab.Data = null;
                 RefreshMobilizers();
             }
+            SendNotification(WorldNotes.GetLocationPosition, Tab.UuId);
         }
 
         /// <summary>
-        /// Requests own locations and then map towers; both answers come back later as
-        /// notifications, in any order.
+        /// Requests own locations and the chosen account's position, whose answer moves the box
+        /// and loads its towers; the answers come back later as notifications, in any order.
         /// </summary>
         private void InitDataHandler(object sender, ResultEventArgs<bool> e)
         {
             InitOwnLocations();
-            InitMapTowers();
+            SendNotification(WorldNotes.GetLocationPosition, Tab.UuId);
         }
 
         /// <summary>
