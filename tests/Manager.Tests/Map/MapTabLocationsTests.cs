@@ -118,6 +118,33 @@ namespace Manager.Tests.Map
             }
         }
 
+        /// <summary>Sends the grid the message of a right click at that point of it.</summary>
+        private static void RightClick(DataGridView grid, System.Drawing.Point point)
+        {
+            var at = grid.PointToScreen(point);
+            var message = Message.Create(grid.Handle, 0x7B, grid.Handle, (System.IntPtr)(at.X | at.Y << 16));
+            grid.WindowTarget.OnMessage(ref message);
+        }
+
+        [Fact]
+        public void ARightClickOnTheColumnHeadersOpensNotTheRowsMenu()
+        {
+            using (var run = new ProgramRun(ProgramRun.SampleAccounts))
+            {
+                var tab = OpenLocations(run);
+                Select(tab.MapGrid, 0);
+                var menu = tab.MapGrid.ContextMenuStrip;
+                RightClick(tab.MapGrid, tab.MapGrid.GetCellDisplayRectangle(4, -1, false).Location + new System.Drawing.Size(5, 5));
+                Assert.False(menu.Visible);
+                Assert.False(tab.SelectedLocations[0].IsBusy);
+
+                RightClick(tab.MapGrid, tab.MapGrid.GetCellDisplayRectangle(4, 0, false).Location + new System.Drawing.Size(5, 5));
+                Assert.True(menu.Visible);
+                menu.Close();
+                tab.FindForm().Close();
+            }
+        }
+
         [Fact]
         public void OrdersOpenTheSendTroopsWindowAndColumnChangesAreSaved()
         {

@@ -39,6 +39,21 @@ namespace Manager.View.Map
         }
 
         /// <summary>
+        /// The grid's own menu (WM_CONTEXTMENU, at a screen point) opens on the rows only; on the
+        /// column headers the columns' menu is the one shown.
+        /// </summary>
+        protected override void WndProc(ref Message m)
+        {
+            if (m.Msg == 0x7B)
+            {
+                var at = PointToClient(new System.Drawing.Point((short)(long)m.LParam, (short)((long)m.LParam >> 16)));
+                if (HitTest(at.X, at.Y).Type == DataGridViewHitTestType.ColumnHeader)
+                    return;
+            }
+            base.WndProc(ref m);
+        }
+
+        /// <summary>
         /// One item a column: checked when it shows; a click shows or hides it.
         /// </summary>
         public ContextMenuStrip ColumnsMenu()
