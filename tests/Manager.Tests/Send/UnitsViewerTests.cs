@@ -219,18 +219,19 @@ namespace Manager.Tests.Send
         }
 
         [Fact]
-        public void SendOpensTheSendTroopsWindowForTheUnitsTargetWithTheOrder()
+        public void SendOpensTheSendTroopsWindowOfTheWindowsAccountForTheUnitsTargetWithTheOrder()
         {
             using (var run = new SendRun())
             {
                 var unit = Send(run, TroopsOrderId.Intelligence);
-                var form = Skills.SkillsWindowTests.Open<UnitsViewerForm>(run.Run, "miUnitsViewer");
+                var form = Open(run);
 
                 Choose(run, form, unit, "miSendReinforcement");
                 run.Run.Wait();
 
                 var send = Application.OpenForms.OfType<SendTroopsForm>().Single();
                 Assert.False(form.Visible);
+                Assert.Same(run.Alice, send.SelectedAccount);
                 Assert.Equal("Bravo (13:14)", send.Controls.Find("cbTargets", true).Single().Text);
                 Assert.True(((RadioButton)send.Controls.Find("rbReinforcement", true).Single()).Checked);
             }

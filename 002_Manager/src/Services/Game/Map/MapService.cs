@@ -72,9 +72,14 @@ namespace Manager.Services.Game.Map
             callback();
         }
 
+        /// <summary>
+        /// Opens the send window for the account whose base is the source (the selected account
+        /// when there is no source).
+        /// </summary>
         public void InfoWindowShowTroops(TroopsOrderId order, Base source, Base destination, Point point)
         {
-            var account = DependencyResolver.Resolve<IAccountsService>().SelectedAccount;
+            var accounts = DependencyResolver.Resolve<IAccountsService>();
+            var account = accounts.Accounts.FirstOrDefault(a => a.UserId == source?.UserId) ?? accounts.SelectedAccount;
             new SendTroopsForm
             {
                 SelectedAccount = account,
