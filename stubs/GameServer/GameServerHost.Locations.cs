@@ -67,12 +67,13 @@ namespace GameServer
 
         private JArray Locations => (JArray)World["locations"];
 
-        /// <summary>The location as a map note: its mine or alliance city part, who holds it.</summary>
+        /// <summary>The location as a map note: its name (an alliance city's is its title), its mine or alliance city part, who holds it.</summary>
         private static JObject Note(JToken location)
         {
             return new JObject
             {
                 ["i"] = location["i"],
+                ["a"] = location["ti"] == null ? location["n"] : null,
                 ["m"] = location["m"],
                 ["o"] = location["o"],
                 ["c"] = location["c"] ?? 0,

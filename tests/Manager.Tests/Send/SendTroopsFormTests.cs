@@ -67,13 +67,13 @@ namespace Manager.Tests.Send
         }
 
         [Fact]
-        public void TheMapTabsOrdersOpenTheWindowOnTheirCityOrLocationWithItsOrders()
+        public void TheMapTabsOrdersOpenTheWindowOnTheirNamedCityOrLocationWithItsOrders()
         {
             using (var run = new SendRun())
             {
                 var map = Map.MapWindow.Open(run.Run, "tabPageAllianceCity");
                 var form = Order(run, "mapAllianceCity", r => ((Manager.Model.Entity.MapAllianceCityVO)r).Id, 509, "miScout");
-                Assert.Equal(" (103:98)", form.Controls.Find("cbTargets", true).Single().Text);
+                Assert.Equal("Hawk Nest (103:98)", form.Controls.Find("cbTargets", true).Single().Text);
                 Assert.True(Order(form, "rbRobbery").Enabled);
                 Assert.False(Order(form, "rbOccupation").Enabled);
                 Unit(form, "panelAttack", "1").Value = 10;
@@ -85,7 +85,7 @@ namespace Manager.Tests.Send
                 tabs.SelectedTab = tabs.TabPages["tabPageLocations"];
                 run.Run.Wait();
                 form = Order(run, "mapLocations", r => ((Manager.Model.Entity.LocationVO)r).Id, 502, "miOccupy");
-                Assert.Equal(" (100:100)", form.Controls.Find("cbTargets", true).Single().Text);
+                Assert.Equal("Stone Hill (100:100)", form.Controls.Find("cbTargets", true).Single().Text);
                 Assert.True(Order(form, "rbOccupation").Checked);
                 Assert.False(Order(form, "rbRobbery").Enabled);
             }

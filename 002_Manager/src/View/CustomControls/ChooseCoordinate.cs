@@ -66,7 +66,7 @@ namespace Manager.View.CustomControls
                 _notes = value ?? new List<BaseNote>();
                 _targets.Items.Clear();
                 foreach (var note in _notes)
-                    _targets.Items.Add(note.SectorName + " (" + note.MapPos?.X + ":" + note.MapPos?.Y + ")");
+                    _targets.Items.Add(((note as Manager.Entity.Location.LocationNote)?.Title ?? note.SectorName) + " (" + note.MapPos?.X + ":" + note.MapPos?.Y + ")");
                 _targets.Visible = _notes.Count > 0;
             }
         }
