@@ -1,6 +1,7 @@
 /*
  * The game server stand-in's units: sending troops or a caravan (the troops or resources leave
- * the sender, a unit is added to its units with its start and arrival times), cancelling a unit
+ * the sender, a unit is added to its units with its start and arrival times; refused to a user,
+ * location or tower that the world does not hold), cancelling a unit
  * that has not set out, and recalling units (the unit is removed and its troops come home). Each
  * answer carries the user's game data after the order. Travel time is the distance between the
  * two users' positions (seed.units.json) over the slowest troop's speed (static data). The users'
@@ -66,6 +67,8 @@ namespace GameServer
             var order = (JObject)WithoutNulls(request.Json["o"]);
             if ((int)order["o"] != (int)user["user"]["i"])
                 throw new GameServerException(403, "the unit is not the user's own");
+            if (Users.All(u => (int)u["user"]["i"] != (int)order["t"]) && Locations.Concat(Towers["list"]).All(l => (int)l["i"] != (int)order["t"]))
+                throw new GameServerException(404, "no target " + order["t"]);
 
             var troops = new JObject();
             foreach (var part in new[] { order["ti"]?["t"]?["t"], order["bt"]?["t"] }.OfType<JObject>())

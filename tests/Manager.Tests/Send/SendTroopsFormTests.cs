@@ -92,6 +92,24 @@ namespace Manager.Tests.Send
         }
 
         [Fact]
+        public void SendToATypedPlaceWhereNoTargetStandsIsRefusedAndTheAccountShowsIt()
+        {
+            using (var run = new SendRun())
+            {
+                var form = Open(run);
+                ((NumericUpDown)form.Controls.Find("numX", true).Single()).Value = 55;
+                ((NumericUpDown)form.Controls.Find("numY", true).Single()).Value = 55;
+                Unit(form, "panelAttack", "1").Value = 10;
+                ((Button)form.Controls.Find("btSend", true).Single()).PerformClick();
+                run.Run.Wait();
+
+                Assert.Equal("no target 0", run.Alice.StatusText);
+                Assert.Single(run.Alice.Units);
+                Assert.Equal(120, run.Alice.Troops.Pehotinec);
+            }
+        }
+
+        [Fact]
         public void ChoosingTheOwnSectorAllowsOnlyTheReturnAndTheCarryCapacityShows()
         {
             using (var run = new SendRun())
