@@ -2,7 +2,8 @@
  * The settings half of MainFormMediator: it opens the settings, save-sector and accounts manager
  * windows from the menu, fills the first two from the settings and the accounts (the save-sector
  * window's targets from the chosen signed-in account's notes, as the send-troops window's), and
- * stores what they save in the settings and accounts files.
+ * stores what they save in the settings and accounts files (the main window's panel shows the
+ * selected account's saved save-sector choice at once).
  */
 using System.Collections.Generic;
 using System.Linq;
@@ -154,6 +155,8 @@ namespace Manager.View
                     account.AutoSendToBunker = autoSendToBunker;
                 }
                 SendNotification(NotificationNames.DELAYEDSAVE_SET);
+                if (Component.SelectedAccount != null)
+                    ShowAccount(Component.SelectedAccount);
             };
             form.Show();
         }

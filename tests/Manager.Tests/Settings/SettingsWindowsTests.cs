@@ -260,6 +260,66 @@ namespace Manager.Tests.Settings
             }
         }
 
+        /// <summary>Opens the save-sector window from the menu and chooses the account of that login in its list.</summary>
+        private static SetSaveSectorForm OpenSaveSector(ProgramRun run, string login)
+        {
+            var form = OpenFromMenu<SetSaveSectorForm>(run, "Save sector");
+            ((ListView)Field<AccountsListViewControl>(form, "accountsChooser").Controls[0]).Items.Cast<ListViewItem>()
+                .Single(i => ((AccountItem)i.Tag).Login == login).Selected = true;
+            Application.DoEvents();
+            return form;
+        }
+
+        [Fact]
+        public void AMouseClickReachesBothBunkerLinksAndBothChoosersListsAndBoxes()
+        {
+            using (var run = new Commands.SignedInRun())
+            {
+                var form = OpenSaveSector(run.Run, "alice");
+                var controls = new[] { form.CoordinateChooserAutoSave, form.CoordinateChooserAutoSend }
+                    .SelectMany(c => new[] { "cbTargets", "numX", "numY" }.Select(n => c.Controls.Find(n, true).Single()))
+                    .Concat(new[] { Field<LinkLabel>(form, "btBunkerAutoSave"), Field<LinkLabel>(form, "btBunkerAutoSend") });
+                foreach (var control in controls)
+                {
+                    // Where a click at the control's middle lands: the topmost control there, from the window down.
+                    var point = form.PointToClient(control.PointToScreen(new System.Drawing.Point(control.Width / 2, control.Height / 2)));
+                    Control hit = form.ClientRectangle.Contains(point) ? form : null, child;
+                    while (hit != null && (child = hit.GetChildAtPoint(hit.PointToClient(form.PointToScreen(point)))) != null)
+                        hit = child;
+                    Assert.True(hit == control || control.Contains(hit), control.Parent.Parent.Name + "." + control.Name + " lies under " + hit?.Name);
+                }
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void TheMainWindowShowsTheSavedSaveSectorAtOnce()
+        {
+            using (var run = new ProgramRun(ProgramRun.SampleAccounts))
+            {
+                var form = OpenSaveSector(run, "alice");
+                ISetSaveSectorForm view = form;
+                view.AutoSaveEnable = true;
+                view.AutoSaveBaseNote = new Manager.Entity.Users.BaseNote { MapPos = new Manager.Entity.Map.MapPos { X = 12, Y = 34 } };
+                Click(form, "btSave");
+                Assert.Equal("(12:34)", run.Find<Label>("lblSaveSector").Text);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void ASavedTargetIsChosenInTheListWhenTheWindowOpensAgain()
+        {
+            using (var run = new Commands.SignedInRun())
+            {
+                run.Alice.AutoSaveBaseNote = new Manager.Entity.Users.UserNote { ID = 103, SectorName = "Charlie", MapPos = new Manager.Entity.Map.MapPos { X = 40, Y = 2 } };
+                var form = OpenSaveSector(run.Run, "alice");
+                var chooser = form.CoordinateChooserAutoSave;
+                Assert.Equal(chooser.Notes.FindIndex(n => n.ID == 103), ((ComboBox)chooser.Controls.Find("cbTargets", true).Single()).SelectedIndex);
+                form.Close();
+            }
+        }
+
         [Fact]
         public void AccountsManagerShowsSavesExportsAndImportsAccounts()
         {

@@ -17,7 +17,7 @@ namespace Manager.View.CustomControls
 {
     public class ChooseCoordinate : UserControl
     {
-        private readonly ComboBox _targets = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 280, Name = "cbTargets" };
+        private readonly ComboBox _targets = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Name = "cbTargets" };
         private readonly NumericUpDown _x = new NumericUpDown { Maximum = 100000, Width = 55, Name = "numX" };
         private readonly NumericUpDown _y = new NumericUpDown { Maximum = 100000, Width = 55, Name = "numY" };
         private readonly Label _coordinates = new Label { AutoSize = true, Name = "lblCoordinates" };
@@ -77,6 +77,10 @@ namespace Manager.View.CustomControls
             set { SelectedItem = value; }
         }
 
+        /// <summary>
+        /// A note set here is chosen in the list where a known target has its ID (a saved note is a
+        /// copy of the target), else its place is typed.
+        /// </summary>
         public BaseNote SelectedItem
         {
             get
@@ -92,12 +96,24 @@ namespace Manager.View.CustomControls
             }
             set
             {
-                var index = _notes.IndexOf(value);
+                var index = _notes.FindIndex(n => n.ID == value?.ID);
                 if (index >= 0)
                     _targets.SelectedIndex = index;
                 else
                     Fill(value);
             }
+        }
+
+        /// <summary>
+        /// The chooser keeps the size that its window gives it (also when AutoSize): the list
+        /// takes its width, and the X/Y boxes wrap below it.
+        /// </summary>
+        public override Size GetPreferredSize(Size proposedSize) => Size;
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            _targets.Width = ClientSize.Width - _targets.Margin.Horizontal;
+            base.OnLayout(e);
         }
 
         private bool IsAtTypedPlace(BaseNote note) => note.MapPos != null && note.MapPos.X == (int)_x.Value && note.MapPos.Y == (int)_y.Value;

@@ -395,9 +395,9 @@ namespace Manager.View.Settings
             this.troopsTypeAutoSave.TriState = true;
 
             this.coordinateChooserAutoSave.AutoSize = true;
-            this.coordinateChooserAutoSave.Location = new System.Drawing.Point(13, 44);
+            this.coordinateChooserAutoSave.Location = new System.Drawing.Point(3, 44);
             this.coordinateChooserAutoSave.Name = "coordinateChooserAutoSave";
-            this.coordinateChooserAutoSave.Size = new System.Drawing.Size(200, 48);
+            this.coordinateChooserAutoSave.Size = new System.Drawing.Size(158, 48);
             this.coordinateChooserAutoSave.TabIndex = 3;
 
             this.label3.AutoSize = true;
@@ -411,7 +411,7 @@ namespace Manager.View.Settings
             this.label1.TabIndex = 0;
             this.label1.Text = "label1";
 
-            this.btSave.Location = new System.Drawing.Point(6, 140);
+            this.btSave.Location = new System.Drawing.Point(6, 170);
             this.btSave.Name = "btSave";
             this.btSave.Size = new System.Drawing.Size(152, 23);
             this.btSave.TabIndex = 7;
@@ -420,7 +420,7 @@ namespace Manager.View.Settings
             this.btSave.Click += new System.EventHandler(this.btSave_Click);
 
             this.btBunkerAutoSave.AutoSize = true;
-            this.btBunkerAutoSave.Location = new System.Drawing.Point(21, 80);
+            this.btBunkerAutoSave.Location = new System.Drawing.Point(7, 155);
             this.btBunkerAutoSave.Name = "btBunkerAutoSave";
             this.btBunkerAutoSave.Size = new System.Drawing.Size(80, 16);
             this.btBunkerAutoSave.TabIndex = 11;
@@ -431,7 +431,7 @@ namespace Manager.View.Settings
             this.txtBunkerAutoSave.AutoSize = true;
             this.txtBunkerAutoSave.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
             this.txtBunkerAutoSave.ForeColor = System.Drawing.Color.OliveDrab;
-            this.txtBunkerAutoSave.Location = new System.Drawing.Point(7, 80);
+            this.txtBunkerAutoSave.Location = new System.Drawing.Point(7, 141);
             this.txtBunkerAutoSave.Name = "txtBunkerAutoSave";
             this.txtBunkerAutoSave.Size = new System.Drawing.Size(126, 16);
             this.txtBunkerAutoSave.TabIndex = 10;
@@ -473,7 +473,7 @@ namespace Manager.View.Settings
             this.gbAutoSend.Text = "Автоавка";
 
             this.label4.AutoSize = true;
-            this.label4.Location = new System.Drawing.Point(21, 80);
+            this.label4.Location = new System.Drawing.Point(80, 155);
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(51, 13);
             this.label4.TabIndex = 20;
@@ -482,14 +482,14 @@ namespace Manager.View.Settings
             this.txtBunkerAutoSend.AutoSize = true;
             this.txtBunkerAutoSend.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
             this.txtBunkerAutoSend.ForeColor = System.Drawing.Color.OliveDrab;
-            this.txtBunkerAutoSend.Location = new System.Drawing.Point(6, 81);
+            this.txtBunkerAutoSend.Location = new System.Drawing.Point(6, 141);
             this.txtBunkerAutoSend.Name = "txtBunkerAutoSend";
             this.txtBunkerAutoSend.Size = new System.Drawing.Size(126, 16);
             this.txtBunkerAutoSend.TabIndex = 19;
             this.txtBunkerAutoSend.Text = "info рунтур";
 
             this.btBunkerAutoSend.AutoSize = true;
-            this.btBunkerAutoSend.Location = new System.Drawing.Point(20, 79);
+            this.btBunkerAutoSend.Location = new System.Drawing.Point(6, 155);
             this.btBunkerAutoSend.Name = "btBunkerAutoSend";
             this.btBunkerAutoSend.Size = new System.Drawing.Size(0, 13);
             this.btBunkerAutoSend.TabIndex = 18;
@@ -503,10 +503,10 @@ namespace Manager.View.Settings
             this.troopsTypeAutoSend.TriState = true;
 
             this.coordinateChooserAutoSend.BaseNote = null;
-            this.coordinateChooserAutoSend.Location = new System.Drawing.Point(16, 42);
+            this.coordinateChooserAutoSend.Location = new System.Drawing.Point(6, 42);
             this.coordinateChooserAutoSend.Name = "coordinateChooserAutoSend";
             this.coordinateChooserAutoSend.SelectedItem = null;
-            this.coordinateChooserAutoSend.Size = new System.Drawing.Size(194, 48);
+            this.coordinateChooserAutoSend.Size = new System.Drawing.Size(156, 48);
             this.coordinateChooserAutoSend.TabIndex = 16;
 
             this.lblHelp.AutoSize = true;
@@ -534,7 +534,7 @@ namespace Manager.View.Settings
             this.checkAutoSendEnable.UseVisualStyleBackColor = true;
             this.checkAutoSendEnable.CheckedChanged += new System.EventHandler(this.checkAutoSendEnable_CheckedChanged);
 
-            this.Size = new System.Drawing.Size(342, 275);
+            this.Size = new System.Drawing.Size(350, 300);
             this.Controls.Add(this.accountsChooser);
             this.Controls.Add(this.gbAutoSend);
             this.Controls.Add(this.gbAutoSave);
