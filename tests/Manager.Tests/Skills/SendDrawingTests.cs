@@ -24,7 +24,8 @@ namespace Manager.Tests.Skills
                 new SendDrawingFormSender { DrawingType = run.Alice.DrawingArchive.Drawings[0].ObjectType, DrawingNumber = 1 });
             Application.DoEvents();
             var form = Application.OpenForms.OfType<SendDrawingForm>().Single();
-            Assert.Equal("Выполнить {0}", form.Text);
+            Assert.Equal("Выполнить", form.Text);
+            Assert.Contains(form.Controls.Cast<Control>(), c => c.Text == "создание чертежей");
             Assert.Contains(form.Controls.Cast<Control>(), c => c.Text == "Tank blueprint");
             Assert.Contains(form.Controls.Cast<Control>(), c => c.Text == "of 1");
             // Bob's sector on the map.

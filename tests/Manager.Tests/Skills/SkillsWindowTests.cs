@@ -84,7 +84,7 @@ namespace Manager.Tests.Skills
                 Assert.Equal(4, heard.Heard.Count);
                 Assert.Equal(new[] { "alice", "bob" }, Grid(form).Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value));
                 Assert.Equal(5, Cell(Grid(form), "bob", "Skill1"));
-                Assert.Equal(new[] { "Развитие {0}", "Очки развития" }, new[] { form.Text, Settings.SettingsWindowsTests.Field<Label>(form, "lblSkillPoints").Text });
+                Assert.Equal(new[] { "Развитие", "Очки развития" }, new[] { form.Text, Settings.SettingsWindowsTests.Field<Label>(form, "lblSkillPoints").Text });
                 form.Close();
             }
         }

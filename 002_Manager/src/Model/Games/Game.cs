@@ -60,9 +60,9 @@ namespace Manager.Model.Games
 
         /// <summary>
         /// Gives the default Russian names for the resources, the support label and the interface
-        /// entries that the windows show (the texts the enum's summaries give). A Names value
-        /// without a case, which no window shows, gets an empty string; the game classes pass
-        /// what they do not name themselves on to this method.
+        /// entries that the windows show (the texts the enum's summaries give, less a "{0}" that no
+        /// window fills). A Names value without a case, which no window shows, gets an empty
+        /// string; the game classes pass what they do not name themselves on to this method.
         /// </summary>
         public virtual string GetName(Names value)
         {
@@ -121,14 +121,14 @@ namespace Manager.Model.Games
                     return "Войска не в колонне";
                 // The skills window
                 case Names.COMPONENT_SKILLS_TEXT:
-                    return "Развитие {0}";
+                    return "Развитие";
                 case Names.COMPONENT_SKILLS_SKILLPOINTSNAME:
                     return "Очки развития";
                 // The send-drawing dialog
                 case Names.COMPONENT_SENDDRAWING_TEXT:
-                    return "Выполнить {0}";
+                    return "Выполнить";
                 case Names.COMPONENT_SENDDRAWING_NUMBEROFDRAWING:
-                    return "создание {0} чертежей";
+                    return "создание чертежей";
                 // The auto-attack-monsters window: its layout's texts, and the rarities' names
                 case Names.COMPONENT_AUTO_ATTACK_MONSTERS_TITLE:
                     return "Монстры";
