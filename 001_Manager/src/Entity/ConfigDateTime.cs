@@ -13,10 +13,10 @@ namespace Manager.Entity
 		[DataMember(Name = "Month")]
 		public int Month
 		{
-			get { return _month; }
+			get { return _month + 1; }
 			set {
-				// Stored zero-based: assigning 12 reads back as 11, so serializing sends one less
-				// than came in.
+				// Stored zero-based: assigning 12 is held as 11 and reads back as 12, so serializing
+				// sends the same value that came in.
 				_month = value - 1;
 			}
 		}
