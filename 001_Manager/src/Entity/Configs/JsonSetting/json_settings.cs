@@ -293,7 +293,7 @@ namespace Manager.Entity.Configs.JsonSetting
         public Int32 DynamicMineMovingBoost { get; set; }
 
         /// <summary>
-        /// Defaults to -1 through the backing field initializer. A value under "mr" replaces it.
+        /// Defaults to -1 through the backing field initializer and before deserialization. A value under "mr" replaces it.
         /// DefaultValue is only metadata and sets nothing by itself.
         /// </summary>
         [DataMember(Name = "mr")]
@@ -336,5 +336,11 @@ namespace Manager.Entity.Configs.JsonSetting
 	    public bool AnniversaryTroopsEnabled { get; set; }
 
 	    private Int32 _minutesMovingToRaidLocation = -1;
+
+	    [OnDeserializing]
+	    private void OnDeserializingHandler(StreamingContext context)
+	    {
+	        _minutesMovingToRaidLocation = -1;
+	    }
     }
 }
