@@ -11,13 +11,13 @@ namespace Manager.Entity.Generals
 {
 	/// <summary>
 	/// Serialized with one- and two-letter keys. DataContractSerializer does not run the
-	/// constructor, so after deserialization the lists set up there can still be null.
+	/// constructor, so the active lists set up there are set up again after deserialization.
 	/// </summary>
 	[DataContract]
 	public class UserGeneralsData
 	{
 		/// <summary>
-		/// Only objects created in code get the empty active lists.
+		/// Objects created in code get the empty active lists here.
 		/// </summary>
 		public UserGeneralsData()
 		{
@@ -88,6 +88,18 @@ namespace Manager.Entity.Generals
 		
 		[DataMember(Name = "gt")]
 		public Tavern.UserTavernData TavernData { get; set; }
+
+		[OnDeserialized]
+		private void OnDeserialized(StreamingContext context)
+		{
+			if (this.CurrentActiveGenerals == null) {
+				this.CurrentActiveGenerals = new List<int>();
+			}
+
+			if (this.ActiveFutureGenerals == null) {
+				this.ActiveFutureGenerals = new List<int>();
+			}
+		}
 
 		/// <summary>
 		/// The map is created lazily because a deserialized instance may not carry it.
@@ -300,7 +312,8 @@ namespace Manager.Entity.Generals
 				return null;
 			}
 
-			return _attackByMonsterId[monsterId];
+			GeneralsTowerAttack attack;
+			return _attackByMonsterId.TryGetValue(monsterId, out attack) ? attack : null;
 		}
 
 		/// <summary>
@@ -325,7 +338,7 @@ namespace Manager.Entity.Generals
 
 			var result = new Dictionary<int, GeneralsTowerAttack>();
 			foreach (GeneralsTowerAttack attack in this.GeneralsTowerAttacks) {
-				result[attack.GeneralId] = attack;
+				result[attack.MonsterId] = attack;
 			}
 
 			return result;
