@@ -282,7 +282,7 @@ namespace Manager.Entity
 		Raid_CheatGrubNotPass = 1408,
 		Resurrection_WrongTroopsPassed = 2401,
 		Skill_NotEnoughSkillPoints = 2501,
-		Skill_SkillImprovementInProgress = 2501,
+		Skill_SkillImprovementInProgress = 2502,
 		Skill_RequiredSkillMissing,
 		Skill_MaximumLevelReached,
 		Skill_SkillNotFound,
