@@ -24,6 +24,13 @@ namespace Manager.Entity.PeriodicQuests
         /// initializers and the constructor.
         /// </summary>
         private int _troopsGroupId = -1;
+
+        [OnDeserializing]
+        private void OnDeserializing(StreamingContext context)
+        {
+            _troopsGroupId = -1;
+        }
+
         /// <summary>
         /// DefaultValue only informs tools; it does not set the value.
         /// </summary>
