@@ -126,5 +126,32 @@ namespace Manager.Entity.Quests.Completions
 		/// </summary>
 		[DataMember(Name = "tpk")]
 		public Dictionary<int, TroopsKindId> TroopsKindIdByTakenPrizeIndex { get; set; }
+
+		private int[] _positionsBeforeSerializing;
+
+		/// <summary>
+		/// Positions are written in the form the setters expect, so reading them back gives the same values.
+		/// </summary>
+		[OnSerializing]
+		private void OnSerializingPositions(StreamingContext context)
+		{
+			_positionsBeforeSerializing = new[] { _ratingPosition, _superLeagueRatingPosition, _allianceRatingPosition };
+			_ratingPosition = ToStoredPosition(_ratingPosition);
+			_superLeagueRatingPosition = ToStoredPosition(_superLeagueRatingPosition);
+			_allianceRatingPosition = ToStoredPosition(_allianceRatingPosition);
+		}
+
+		[OnSerialized]
+		private void OnSerializedPositions(StreamingContext context)
+		{
+			_ratingPosition = _positionsBeforeSerializing[0];
+			_superLeagueRatingPosition = _positionsBeforeSerializing[1];
+			_allianceRatingPosition = _positionsBeforeSerializing[2];
+		}
+
+		private static int ToStoredPosition(int position)
+		{
+			return position > 0 ? position - 1 : position;
+		}
 	}
 }
