@@ -8,6 +8,7 @@ namespace Manager.Entity.Quests
   [DataContract]
   public enum ScaleFilterType
   {
+    [EnumMember]
     VIP = 1,
   }
 }
