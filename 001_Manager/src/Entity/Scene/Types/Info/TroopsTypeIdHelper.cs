@@ -312,7 +312,7 @@ namespace Manager.Entity.Scene.Types.Info
 		{
 			InitIfNeeded();
 
-			// Gives -1 only for types that were never passed to Add.
+			// Gives -1 for types that have no red variant.
 			if (!ToRedMap.ContainsKey(value))
 				return -1;
 
@@ -413,6 +413,7 @@ namespace Manager.Entity.Scene.Types.Info
 		{
 			bool hasMutant = mutant > 0;
 			bool hasGold = gold > 0;
+			bool hasRed = red > 0;
 
 			// Every regular type maps to itself, so ToRegular of a regular type returns its input.
 			ToRegularMap[regular] = regular;
@@ -423,7 +424,8 @@ namespace Manager.Entity.Scene.Types.Info
 			if (hasMutant)
 				ToRegularMap[mutant] = regular;
 
-			ToRegularMap[red] = regular;
+			if (hasRed)
+				ToRegularMap[red] = regular;
 
 			if (hasGold)
 			{
@@ -433,21 +435,27 @@ namespace Manager.Entity.Scene.Types.Info
 				if (hasMutant)
 					ToGoldMap[mutant] = gold;
 
-				ToGoldMap[red] = gold;
+				if (hasRed)
+					ToGoldMap[red] = gold;
 			}
 
 			if (hasMutant)
 			{
 				ToMutantMap[mutant] = mutant;
 				ToMutantMap[regular] = mutant;
-				ToMutantMap[gold] = mutant;
-				ToMutantMap[red] = mutant;
+				if (hasGold)
+					ToMutantMap[gold] = mutant;
+				if (hasRed)
+					ToMutantMap[red] = mutant;
 			}
 
-			ToRedMap[mutant] = red;
-			ToRedMap[regular] = red;
-			ToRedMap[gold] = red;
-			ToRedMap[red] = red;
+			if (hasRed)
+			{
+				ToRedMap[mutant] = red;
+				ToRedMap[regular] = red;
+				ToRedMap[gold] = red;
+				ToRedMap[red] = red;
+			}
 		}
 
 		public static bool IsPredator(int value)
