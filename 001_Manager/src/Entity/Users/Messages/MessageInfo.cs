@@ -80,6 +80,7 @@ namespace Manager.Entity.Users.Messages
         [DefaultValue(-1)]
         public int ArtifactTypeId { get; set; }
 
+        [DataMember(Name = "ii")]
         public List<MessageInventoryItemData> InventoryItemSlotId { get; set; }
 
         [DataMember(Name = "c")]
