@@ -1187,7 +1187,7 @@ namespace Manager.Entity.Users.Troops
         }
 
         /// <summary>
-        /// True when the other army has a non-zero count for every type this one holds positively,
+        /// True when the other army has a positive count for every type this one holds positively,
         /// and both hold the same number of positively counted types. Only which types are present
         /// is compared, not how many units each holds: {1:3, 2:1} matches {1:9, 2:4}. A null
         /// argument throws.
@@ -1208,7 +1208,7 @@ namespace Manager.Entity.Users.Troops
                     int otherCount = (int)pi.GetValue(troops, null);
                     // Returns at the first type that this army has and the other lacks, before any
                     // counting is finished.
-                    if (otherCount == 0)
+                    if (otherCount <= 0)
                         return false;
                     length++;
                 }
