@@ -11,6 +11,7 @@ namespace Manager.Requests.Map
     [DataContract]
     public class MapRefreshInput
     {
+        [DataMember(Name = "b")]
         public List<MapTrackingBlock> TrackedBlocks { get; set; }
     }
 }
