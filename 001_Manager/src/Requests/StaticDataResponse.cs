@@ -540,9 +540,9 @@ namespace Manager.Requests
             if (VipData != null && VipData.VipLevels != null && VipData.VipLevels.Count != 0)
             {
                 int maxVipLevel = VipData.MaxVipLevel;
-                // The check reads CapacityBonus but adds CaravanCapacityBonus; MaxVipLevel is used
+                // The check and the sum both read CaravanCapacityBonus; MaxVipLevel is used
                 // as a list index.
-                if (VipData.VipLevels[maxVipLevel].CapacityBonus > 0)
+                if (VipData.VipLevels[maxVipLevel].CaravanCapacityBonus > 0)
                 {
                     sum += VipData.VipLevels[maxVipLevel].CaravanCapacityBonus;
                 }
