@@ -70,8 +70,8 @@ namespace Manager.Tests.Commands
 
         [Theory]
         [InlineData("bob", 7, EClanState.Proposed, null, new string[0])]
-        [InlineData("alice", 6, EClanState.HasClan, "The player already has a clan",
-            new[] { "You already have a clan: The player already has a clan" })]
+        [InlineData("alice", 6, EClanState.HasClan, "Wolf Pack",
+            new[] { "You already have a clan: Wolf Pack" })]
         [InlineData("bob", 99, EClanState.NoClan, null, new[] { "unknown clan 99" })]
         public void ClanInviteProposesOrFindsTheClanTheAccountHas(string login, int clanId, EClanState state, string name, string[] messages)
         {

@@ -73,16 +73,13 @@ namespace Manager.Controller.Clan
                 // therefore leaves the state at HasClan even after an error.
                 if (data.AlreadyHasClanMessage != null)
                 {
-                    var errorText = ServerText.Instance.AlreadyHasClanMessage;
+                    var errorText = data.AlreadyHasClanMessage;
 
-                    // The converter extracts a clan name from the fixed localized text, not from
-                    // the server response.
+                    // The converter extracts a clan name from the server response.
                     var clanName = routerService.GetClanNameFromGameMessage(errorText);
 
-                    // If the extracted name differs from the stored one, the stored name becomes
-                    // the whole message text; if they match, it becomes "None". For example,
-                    // stored "A" with extracted "B" sets the name to the message text.
-                    account.Clan.Name = clanName != account.Clan.Name ? errorText : "None";
+                    // The stored name becomes the extracted clan name.
+                    account.Clan.Name = clanName;
 
                     account.AddLogMessage(ServerText.Instance.You_already_have_clan + account.Clan.Name);
 
