@@ -84,8 +84,11 @@ namespace Manager.Model
             // uncached id is requested first.
             this.SendRequestsIfNeed(new List<int> { allianceId }, false, account);
             // If the id still isn't cached, a fresh note is made and stored under that note's own
-            // AllianceId, not under the requested id.
-            return this.allianceHash.ContainsKey(allianceId) ? this.allianceHash[allianceId] : this.GetNewAlliance();
+            // AllianceId when it has one, not under the requested id.
+            lock (this.addLock)
+            {
+                return this.allianceHash.ContainsKey(allianceId) ? this.allianceHash[allianceId] : this.GetNewAlliance();
+            }
         }
 
         /// <summary>
@@ -152,7 +155,11 @@ namespace Manager.Model
         {
             // Non-positive ids are never requested; for example, values 3, -1, 7 with 3 cached
             // give only 7, and with forceUpdate they give 3 and 7.
-            var requestedIds = (from value in values where (forceUpdate || !this.allianceHash.ContainsKey(value)) && (value > 0) select value).ToList();
+            List<int> requestedIds;
+            lock (this.addLock)
+            {
+                requestedIds = (from value in values where (forceUpdate || !this.allianceHash.ContainsKey(value)) && (value > 0) select value).ToList();
+            }
 
             // When nothing needs requesting, GetAllianceNotes and Add are never called.
             if (requestedIds.Count == 0)
@@ -177,9 +184,11 @@ namespace Manager.Model
             var alliance = new AllianceNote();
             lock (this.addLock)
             {
-                // AllianceId.Value needs the new note to carry an id, and Dictionary.Add rejects a
-                // key already present.
-                this.allianceHash.Add(alliance.AllianceId.Value, alliance);
+                // The new note is cached only when it carries an id that isn't already present.
+                if (alliance.AllianceId.HasValue && !this.allianceHash.ContainsKey(alliance.AllianceId.Value))
+                {
+                    this.allianceHash.Add(alliance.AllianceId.Value, alliance);
+                }
             }
 
             return alliance;
