@@ -7,6 +7,7 @@
  * property is added.
  */
 using System;
+using System.Globalization;
 using System.Net;
 using System.Runtime.Serialization;
 
@@ -238,7 +239,7 @@ namespace Manager.Model.Entity.Cookies
         public DateTime TimeToDeath
         {
             get { return CookieItem.ParseDate(this.Expires); }
-            set { this.Expires = value.ToString(); }
+            set { this.Expires = value.ToString("o", CultureInfo.InvariantCulture); }
         }
 
         public CookieItem()
@@ -247,8 +248,8 @@ namespace Manager.Model.Entity.Cookies
 
         /// <summary>
         /// A null comment address becomes an empty string, which ToCookie turns back into null.
-        /// Expires is written in the current culture's default date format, so reading it back
-        /// depends on the same culture being in force. A null cookie argument throws.
+        /// Expires is written in the invariant round-trip date format, so reading it back does not
+        /// depend on the culture in force. A null cookie argument throws.
         /// </summary>
         public static CookieItem FromCookie(Cookie from)
         {
@@ -259,7 +260,7 @@ namespace Manager.Model.Entity.Cookies
                 Discard = from.Discard,
                 Domain = from.Domain,
                 Expired = from.Expired,
-                Expires = from.Expires.ToString(),
+                Expires = from.Expires.ToString("o", CultureInfo.InvariantCulture),
                 HttpOnly = from.HttpOnly,
                 Name = from.Name,
                 Path = from.Path,
@@ -323,7 +324,8 @@ namespace Manager.Model.Entity.Cookies
             DateTime now = DateTime.Now;
             try
             {
-                now = DateTime.Parse(value);
+                DateTime exact;
+                now = DateTime.TryParseExact(value, "o", CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind, out exact) ? exact : DateTime.Parse(value);
             }
             catch
             {
