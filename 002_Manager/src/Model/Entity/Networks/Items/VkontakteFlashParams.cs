@@ -127,7 +127,7 @@ namespace Manager.Model.Entity.Networks.Items
             LcName = lcName;
             Platform = "web";
             Sid = sid;
-            Secret = string.Empty;
+            Secret = secret;
         }
 
 
