@@ -104,7 +104,7 @@ namespace Manager.Model.Games
                 case Game.Names.RESOURCE_NAME_GOLDMONEY:
                     return "Жетоны";
                 case Game.Names.RESOURCE_NAME_GOLDMONEY_SHORT:
-                    return "Мо";
+                    return "Ж";
                 case Names.TROOPS_SUPPORT_TYPE_NAME_SHORT:
                     return "Смена";
                 default:
