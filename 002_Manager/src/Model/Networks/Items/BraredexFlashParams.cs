@@ -5,8 +5,10 @@
  * object to JSON and rewrites the text into key=value pairs, so the DataMember names and orders
  * set both the key names and the order of the pairs.
  */
+using System;
 using System.Runtime.Serialization;
 using System.Collections.Generic;
+using System.Text;
 
 namespace Manager.Model.Networks.Items
 {
@@ -119,14 +121,44 @@ namespace Manager.Model.Networks.Items
             twExport = twExport.Replace("email", "emailsig");
             twExport = twExport.Replace("isValidTS", "valid_ts");
             twExport = twExport.Replace("isFBGame", "IsFBGame");
-            // Colons become = and commas become &, which turns each pair into key=value form. Once
-            // the quotes are removed below, "uid":"42","first_name":"Ann" becomes
+            // Colons and commas between pairs become = and &, and quoted text is escaped, which
+            // turns each pair into key=value form, so "uid":"42","first_name":"Ann" becomes
             // uid=42&first_name=Ann.
-            twExport = twExport.Replace(":", "=");
-            twExport = twExport.Replace(",", "&");
+            twExport = ToPairs(twExport);
             twExport = twExport.Replace("{", @"https://wtw-v53-prt5.braredex.com/flash?");
             twExport = twExport.Replace("\"", "");
             return twExport;
+        }
+
+        private static string ToPairs(string json)
+        {
+            var sb = new StringBuilder();
+            var value = new StringBuilder();
+            bool inString = false;
+            int depth = 0;
+            for (int n = 0; n < json.Length; n++)
+            {
+                char c = json[n];
+                if (inString)
+                {
+                    if (c == '\\' && n + 1 < json.Length)
+                    {
+                        char e = json[++n];
+                        if (e == 'u' && n + 4 < json.Length) { value.Append((char)Convert.ToInt32(json.Substring(n + 1, 4), 16)); n += 4; }
+                        else value.Append(e == 'n' ? '\n' : e == 't' ? '\t' : e == 'r' ? '\r' : e == 'b' ? '\b' : e == 'f' ? '\f' : e);
+                    }
+                    else if (c == '"') { sb.Append(value.ToString().Replace("%", "%25").Replace("&", "%26").Replace("=", "%3D").Replace(",", "%2C")); value.Length = 0; inString = false; }
+                    else value.Append(c);
+                    continue;
+                }
+                if (c == '"') inString = true;
+                else if (c == '[') { depth++; sb.Append(c); }
+                else if (c == ']') { depth--; sb.Append(c); }
+                else if (c == ':' && depth == 0) sb.Append('=');
+                else if (c == ',' && depth == 0) sb.Append('&');
+                else sb.Append(c);
+            }
+            return sb.ToString();
         }
     }
 }
