@@ -60,7 +60,7 @@ namespace Manager.Model.Simulator
             {
                 attakerLooseCoef = 1;
                 if(!defender.IsEmpty())
-                    defenderLooseCoef = defender.Sum(p => p.Value) / (double)defenderLosses.Sum(p => p.Value);
+                    defenderLooseCoef = defenderLosses.Sum(p => p.Value) / (double)request.Defender.Sum(p => p.Value);
                 else
                     defenderLooseCoef = 1;
             }
