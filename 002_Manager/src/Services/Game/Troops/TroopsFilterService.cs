@@ -162,12 +162,13 @@ namespace Manager.Services.Game.Troops
 						// maxCountTroops acts as a running budget across the loop. With a budget
 						// of 10 and requests of 4, 5 and 3, it falls to 6, 1 and -2, so the third
 						// troop gets NULL_I and is dropped.
-						maxCountTroops -= sourceVO.Count;
+						int wantedCount = sourceVO.Count > troop.Count ? troop.Count : sourceVO.Count;
+						maxCountTroops -= wantedCount;
 
 						//->update count for troop
 						if (maxCountTroops >= 0)
 						{
-							tmpUpdatedTroop.Count += sourceVO.Count;
+							tmpUpdatedTroop.Count += wantedCount;
 						}
 						else
 						{
