@@ -121,9 +121,8 @@ namespace Manager.Services.NetworkProxy
                 client.Proxy = null;
             else if (proxy.IpProxyEnable == ProxyEnableEnum.UsesDefaultUrisList)
             {
-                // proxy.Ip must be an absolute URI here, otherwise new Uri throws
-                // UriFormatException.
-                if (!CheckDefaultProxyForRequest(new Uri(proxy.Ip), ref strproxy))
+                // An Ip that is not an absolute URI matches no list entry.
+                if (!Uri.IsWellFormedUriString(proxy.Ip, UriKind.Absolute) || !CheckDefaultProxyForRequest(new Uri(proxy.Ip), ref strproxy))
                     client.Proxy = null;
                 else
                 {
@@ -148,7 +147,7 @@ namespace Manager.Services.NetworkProxy
             // if with early exits.
             while (proxyEnable != ProxyEnableEnum.Disabled)
             {
-                if ((selectedProxy == null || selectedProxy.Equals(proxy) == true) && proxyEnable == ProxyEnableEnum.UsesDefaultUrisList)
+                if (Uri.IsWellFormedUriString(proxy.Ip, UriKind.Absolute) && proxyEnable == ProxyEnableEnum.UsesDefaultUrisList)
                     proxyEnable = ProxyEnableEnum.CustomProxyForUri;
                 else
                     break;
