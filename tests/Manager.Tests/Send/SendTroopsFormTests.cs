@@ -28,6 +28,11 @@ namespace Manager.Tests.Send
                 var targets = (ComboBox)form.Controls.Find("cbTargets", true).Single();
                 Assert.Equal("Bravo (13:14)", targets.Text);
                 Assert.True(Order(form, "rbOccupation").Checked);
+                // Robbery sends the attack panel's troops, so its links take clicks and the defence panel's don't.
+                Assert.False(form.Controls.Find("btAttackSelectAll", true).Single().Enabled);
+                Order(form, "rbRobbery").Checked = true;
+                Assert.True(form.Controls.Find("btAttackSelectAll", true).Single().Enabled);
+                Assert.False(form.Controls.Find("btDefSelectAll", true).Single().Enabled);
                 // Alice's general 4 is dead until 2100; the others are listed by their power.
                 var generals = (ComboBox)form.Controls.Find("cbSelectGeneral", true).Single();
                 Assert.Equal(new[] { "#1, PTS: 150", "#2, PTS: 200", "#3, PTS: 300", "#4, PTS: 100" },
