@@ -79,7 +79,7 @@ namespace Manager.Tests.Send
                 Assert.Equal("Attack", row.SubItems[0].Text);
                 Assert.Equal("(13:14) Ц [Bob]", row.SubItems[1].Text);
                 Assert.Equal(ServerTime.ToLocalTime(unit.Action.Begin).ToString("HH:mm:ss"), row.SubItems[3].Text);
-                Assert.Equal(unit.Action.Arrival.ToString("HH:mm:ss"), row.SubItems[4].Text);
+                Assert.Equal(ServerTime.ToLocalTime(unit.Action.Arrival).ToString("HH:mm:ss"), row.SubItems[4].Text);
             }
         }
 

@@ -333,10 +333,10 @@ namespace Manager.View.Attacks
 			try
 			{
 				// BeginDate and TimeBegin are converted from server time to local time;
-				// TimeArrival formats Action.End as it is, without ToLocalTime.
+				// TimeArrival formats Action.End after the same conversion.
 				model.BeginDate = ServerTime.ToLocalTime(unit.Action.Begin);
 				model.TimeBegin = ServerTime.ToLocalTime(unit.Action.Begin).ToString("HH:mm:ss");
-				model.TimeArrival = unit.Action.End.ToString("HH:mm:ss");
+				model.TimeArrival = ServerTime.ToLocalTime(unit.Action.End).ToString("HH:mm:ss");
 				// Each row gets its own 66x36 progress control built from the action's begin, end
 				// and arrival times, stored as the row's progress panel.
 				TimePloting templeButton = new TimePloting()
