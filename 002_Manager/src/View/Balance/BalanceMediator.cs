@@ -40,8 +40,8 @@ namespace Manager.View.Balance
 
         #region Events handlers
         /// <summary>
-        /// Blocks on the async update. The request carries the account's IsActive flag as it stands
-        /// before the new value is applied locally. On Ok the local flag takes the new value and
+        /// Blocks on the async update. The request carries the new value of the account's IsActive
+        /// flag, before it is applied locally. On Ok the local flag takes the new value and
         /// the first active account in the list is shown. Returning false tells the form the check
         /// failed after the error has been shown.
         /// </summary>
@@ -49,7 +49,7 @@ namespace Manager.View.Balance
         {
             var response = _webService.ExecAsyncResult<UpdateUserPaymentInfoCommand>(
                            new UpdateUserPaymentInfoCommandData($"{account.PaymentAccountId}",
-                               account.IsActive)).GetResult();
+                               value)).GetResult();
             if (response.Status == ExecuteResponseStatus.Ok)
             {
                 account.IsActive = value;
