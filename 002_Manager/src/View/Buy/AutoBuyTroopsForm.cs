@@ -169,7 +169,12 @@ namespace Manager.View.Buy
 			// Layout is suspended so the panel lays out once after all rows are added, not once
 			// per Add.
 			this.pnlQueue.SuspendLayout();
+			Control[] removedControls = this.pnlQueue.Controls.Cast<Control>().ToArray();
 			this.pnlQueue.Controls.Clear();
+			foreach (Control removedControl in removedControls)
+			{
+				removedControl.Dispose();
+			}
 			// The dictionary is cleared with the panel so it holds only the rows built below; two
 			// entities with the same Id leave only the later control in it, though both rows
 			// appear.
@@ -199,7 +204,12 @@ namespace Manager.View.Buy
 			}
 
 			this.pnlFutureTroopsQueue.SuspendLayout();
+			Control[] removedFutureControls = this.pnlFutureTroopsQueue.Controls.Cast<Control>().ToArray();
 			this.pnlFutureTroopsQueue.Controls.Clear();
+			foreach (Control removedControl in removedFutureControls)
+			{
+				removedControl.Dispose();
+			}
 			this._troopsFutureControlsHash.Clear();
 
 			foreach (TroopsCountQueueEntity entity in this.AutoBuyTroopsFutureEntities)
