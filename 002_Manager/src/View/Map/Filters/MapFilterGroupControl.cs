@@ -36,6 +36,8 @@ namespace Manager.View.Map.Filters
             set
             {
                 _mapFilterItem = value;
+                if (value != null)
+                    labelLogicOperator.Text = value.Logic.ToString();
             }
         }
 
