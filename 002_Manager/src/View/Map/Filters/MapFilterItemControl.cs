@@ -78,14 +78,18 @@ namespace Manager.View.Map.Filters
 
                         // A stored DateTime is used directly; any other value, such as text
                         // written by the text box, is parsed from its string form using the
-                        // current culture.
+                        // current culture. An empty or unreadable value leaves the picker as it is.
                         var date = value as DateTime?;
-                        if (date == null)
+                        DateTime parsed;
+                        if (date == null && value != null && DateTime.TryParse(value.ToString(), out parsed))
                         {
-                            date = DateTime.Parse(value.ToString());
+                            date = parsed;
                         }
                         
-                        dtPicker.Value = date.Value;
+                        if (date != null)
+                        {
+                            dtPicker.Value = date.Value;
+                        }
                     }
                     break;
                 default:
@@ -203,10 +207,12 @@ namespace Manager.View.Map.Filters
         /// </summary>
         public bool ValidateFilter()
         {
+            error.SetError(cmbFields, string.Empty);
+            error.SetError(txtValue, string.Empty);
             if (item.MapField == MapFilterItemField.Status)
             {
                 double value;
-                if (!double.TryParse(item.Value.Expression.ToString(), out value))
+                if (!double.TryParse(Convert.ToString(item.Value.Expression), out value))
                 {
                     error.SetError(cmbFields, "Escolha situação");
                     return false;
@@ -216,7 +222,7 @@ namespace Manager.View.Map.Filters
             if (item.MapField == MapFilterItemField.Criticality)
             {
                 double value;
-                if (!double.TryParse(item.Value.Expression.ToString(), out value))
+                if (!double.TryParse(Convert.ToString(item.Value.Expression), out value))
                 {
                     error.SetError(cmbFields, "Escolha segurança");
                     return false;
@@ -228,7 +234,7 @@ namespace Manager.View.Map.Filters
                 item.MapField == MapFilterItemField.Tag)
             {
                 double value;
-                if (double.TryParse(item.Value.Expression.ToString(), out value))
+                if (double.TryParse(Convert.ToString(item.Value.Expression), out value))
                 {
                     error.SetError(txtValue, "Entre com um valor válido");
                     return false;
@@ -236,7 +242,7 @@ namespace Manager.View.Map.Filters
 
                 // Reached only when the text is not numeric, so an empty string, which does not
                 // parse as a number, fails here.
-                if(string.IsNullOrEmpty(item.Value.Expression.ToString()))
+                if(string.IsNullOrEmpty(Convert.ToString(item.Value.Expression)))
                 {
                     error.SetError(txtValue, "Entre com um valor válido");
                     return false;
