@@ -115,6 +115,8 @@ namespace Manager.View.Map
             }
             catch (Exception ex)
             {
+                Log.Error("Could not load map filter file.", ex);
+                MessageBox.Show(this, "Could not load the filter file: " + ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -138,6 +140,8 @@ namespace Manager.View.Map
             }
             catch (Exception ex)
             {
+                Log.Error("Could not save map filter file.", ex);
+                MessageBox.Show(this, "Could not save the filter file: " + ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
