@@ -163,6 +163,7 @@ namespace Manager.View.Map
             }
             catch (Exception ex)
             {
+                Log.Error(ex.Message, ex);
             }
         }
 
@@ -225,6 +226,7 @@ namespace Manager.View.Map
             }
             catch (Exception ex)
             {
+                Log.Error(ex.Message, ex);
             }
         }
 
@@ -243,6 +245,7 @@ namespace Manager.View.Map
             }
             catch (Exception ex)
             {
+                Log.Error(ex.Message, ex);
             }
         }
 
@@ -315,6 +318,7 @@ namespace Manager.View.Map
             }
             catch (Exception ex)
             {
+                Log.Error(ex.Message, ex);
             }
         }
     }
