@@ -186,6 +186,18 @@ namespace Manager.Tests.Map
         }
 
         [Fact]
+        public void TheMaximumLinkOfANegativeMaximumGivesNoUnits()
+        {
+            using (var form = new MutateTroopsForm { TroopsMaxCount = -3 })
+            {
+                var link = (LinkLabel)form.Controls["txtMaxTroopsCount"];
+                typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
+                Assert.Equal(0, form.TroopsCount);
+            }
+        }
+
+        [Fact]
         public void AMutationTheGameServerRefusesEndsTheOrder()
         {
             using (var run = new ProgramRun(ProgramRun.SampleAccounts))

@@ -51,7 +51,7 @@ namespace Manager.View.Map
         private void txtMaxTroopsCount_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             // Parses the label text that TroopsMaxCount wrote.
-            this.nudTroopsCount.Value = int.Parse(this.txtMaxTroopsCount.Text);
+            this.nudTroopsCount.Value = Math.Max(int.Parse(this.txtMaxTroopsCount.Text), 0);
         }
 
         protected override void Dispose(bool disposing)
