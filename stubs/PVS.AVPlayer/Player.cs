@@ -2,7 +2,7 @@
  * Stand-in for the PVS.AVPlayer library (not served by any registry), with only the members the
  * settings window calls. There is no sound device here: Play opens the loaded file, raises
  * MediaStarted, and raises MediaEnded once the file's play time (from a WAV header, else at once)
- * has passed, on the thread that called Play. Stop ends the play early.
+ * has passed, on the thread that called Play. Stop ends the play early; Dispose ends it without MediaEnded.
  */
 using System;
 using System.IO;
@@ -10,7 +10,7 @@ using System.Threading;
 
 namespace PVS.AVPlayer
 {
-    public class Player
+    public class Player : IDisposable
     {
         public enum States
         {
@@ -62,6 +62,12 @@ namespace PVS.AVPlayer
             _timer?.Dispose();
             PlayState = States.Stopped;
             MediaEnded?.Invoke(this, EventArgs.Empty);
+        }
+
+        public void Dispose()
+        {
+            _timer?.Dispose();
+            PlayState = States.Stopped;
         }
 
         /// <summary>

@@ -107,6 +107,11 @@ namespace Manager.Tests.Settings
                 Assert.False(name.Enabled);
                 ((ISettingsForm)form).ProxyEnable = ProxyEnableEnum.ProxyDisable;
                 Assert.False(name.Enabled);
+                // An empty port is no port, and Ok saves it.
+                Field<TextBox>(form, "txtProxyPort").Text = "";
+                Assert.Equal(0, ((ISettingsForm)form).ProxyPort);
+                Click(form, "btOk");
+                Assert.False(form.Visible);
                 form.Close();
             }
         }

@@ -250,7 +250,11 @@ namespace Manager.View.Settings
 
         public int ProxyPort
         {
-            get { return Convert.ToInt32(txtProxyPort.Text); }
+            get
+            {
+                int port;
+                return int.TryParse(txtProxyPort.Text, out port) ? port : 0;
+            }
             set { txtProxyPort.Text = value.ToString(); }
         }
 
@@ -500,6 +504,18 @@ namespace Manager.View.Settings
 
         private void btPlay_Click(object sender, EventArgs e)
         {
+            if (player != null)
+            {
+                bool wasPlaying = player.PlayState == Player.States.Playing;
+                player.MediaStarted -= player_MediaStarted;
+                player.MediaEnded -= player_MediaEnded;
+                player.Dispose();
+                player = null;
+                btPlay.Text = Lang.i.Test;
+                if (wasPlaying)
+                    return;
+            }
+
             player = new Player(trackBarSoundVolume.Value/500.0f);
 
             player.MediaStarted += player_MediaStarted;
