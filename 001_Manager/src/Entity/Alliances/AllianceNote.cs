@@ -62,6 +62,12 @@ namespace Manager.Entity.Alliances
             }
         }
 
+        [OnDeserializing]
+        private void OnDeserializing(StreamingContext context)
+        {
+            _requiredMemberLevel = -1;
+        }
+
         /// <summary>
         /// Ids of achievement types this alliance completed.
         /// </summary>

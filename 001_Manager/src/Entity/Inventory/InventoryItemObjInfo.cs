@@ -51,5 +51,11 @@ namespace Manager.Entity.Inventory {
         [DataMember(Name = "s")]
         [DefaultValue(-1)]
         public int SlotId { get; set; } = -1;
+
+        [OnDeserializing]
+        private void OnDeserializing(StreamingContext context)
+        {
+            SlotId = -1;
+        }
     }
 }

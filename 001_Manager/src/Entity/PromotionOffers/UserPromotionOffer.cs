@@ -75,6 +75,12 @@ namespace Manager.Entity.PromotionOffers
         [DataMember(Name = "z")]
         public int PriceId { get; set; } = -1;
 
+        [OnDeserializing]
+        private void OnDeserializing(StreamingContext context)
+        {
+            PriceId = -1;
+        }
+
         /** * Содержат ли данные предложения сеттинги для PromotionOfferView[Before|After]RaidReport */
         [DataMember(Name = "isj")]
         public PromotionOfferInterfaceSettings Settings { get; set; }

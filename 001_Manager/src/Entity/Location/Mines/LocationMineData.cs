@@ -35,5 +35,13 @@ namespace Manager.Entity.Location.Mines {
         [DataMember(Name = "x")]
         [DefaultValue(-1)]
         public int AttackersMaximalLevel { get; set; } = -1;
+
+        [OnDeserializing]
+        private void OnDeserializing(StreamingContext context)
+        {
+            ResourceTypeId = -1;
+            AttackersMinimalLevel = -1;
+            AttackersMaximalLevel = -1;
+        }
     }
 }

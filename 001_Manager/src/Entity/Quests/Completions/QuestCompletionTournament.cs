@@ -17,12 +17,18 @@ namespace Manager.Entity.Quests.Completions
 		public int UserLeague { get; set; }
 
 		/// <summary>
-		/// Minus one is both the initializer and the declared default, so an absent group stays
-		/// minus one.
+		/// Minus one is the initializer, the declared default and the value before deserialization,
+		/// so an absent group stays minus one.
 		/// </summary>
 		[DataMember(Name = "g")]
 		[DefaultValue(-1)]
 		public int UserGroup { get; set; } = -1;
+
+		[OnDeserializing]
+		private void OnDeserializingGroup(StreamingContext context)
+		{
+			UserGroup = -1;
+		}
 
 		[DataMember(Name = "gp")]
 		public List<GatheredUserPointsItem> GatheredUserPoints { get; set; }

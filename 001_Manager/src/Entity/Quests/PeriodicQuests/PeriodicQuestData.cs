@@ -46,7 +46,13 @@ namespace Manager.Entity.Quests.PeriodicQuests
         /// </summary>
         [DataMember(Name = "t")]
         [DefaultValue(-1)]
-        public int TroopsGroupId { get; set; }
+        public int TroopsGroupId { get; set; } = -1;
+
+        [OnDeserializing]
+        private void OnDeserializing(StreamingContext context)
+        {
+            TroopsGroupId = -1;
+        }
 
         /// <summary>
         /// Список типов войск

@@ -30,9 +30,8 @@ namespace Manager.Entity.Static.BlackMarket
     public class AbTestData
     {
         /// <summary>
-        /// Defaults to -1 so that a message without the "i" key leaves AbTestGroupId at -1: the
-        /// data contract serializer skips field initializers and constructors, but a missing member
-        /// only leaves the field untouched.
+        /// Defaults to -1, also before deserialization, so that a message without the "i" key leaves
+        /// AbTestGroupId at -1.
         /// </summary>
         private int _abTestGroupId = -1;
 
@@ -41,6 +40,12 @@ namespace Manager.Entity.Static.BlackMarket
         {
             get { return _abTestGroupId; }
             set { _abTestGroupId = value; }
+        }
+
+        [OnDeserializing]
+        private void OnDeserializing(StreamingContext context)
+        {
+            _abTestGroupId = -1;
         }
     }
 
