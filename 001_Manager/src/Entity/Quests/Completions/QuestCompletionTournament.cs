@@ -17,12 +17,18 @@ namespace Manager.Entity.Quests.Completions
 		public int UserLeague { get; set; }
 
 		/// <summary>
-		/// Minus one is both the initializer and the declared default, so an absent group stays
-		/// minus one.
+		/// Minus one is the initializer, the declared default and the value before deserialization,
+		/// so an absent group stays minus one.
 		/// </summary>
 		[DataMember(Name = "g")]
 		[DefaultValue(-1)]
 		public int UserGroup { get; set; } = -1;
+
+		[OnDeserializing]
+		private void OnDeserializingGroup(StreamingContext context)
+		{
+			UserGroup = -1;
+		}
 
 		[DataMember(Name = "gp")]
 		public List<GatheredUserPointsItem> GatheredUserPoints { get; set; }
@@ -126,5 +132,32 @@ namespace Manager.Entity.Quests.Completions
 		/// </summary>
 		[DataMember(Name = "tpk")]
 		public Dictionary<int, TroopsKindId> TroopsKindIdByTakenPrizeIndex { get; set; }
+
+		private int[] _positionsBeforeSerializing;
+
+		/// <summary>
+		/// Positions are written in the form the setters expect, so reading them back gives the same values.
+		/// </summary>
+		[OnSerializing]
+		private void OnSerializingPositions(StreamingContext context)
+		{
+			_positionsBeforeSerializing = new[] { _ratingPosition, _superLeagueRatingPosition, _allianceRatingPosition };
+			_ratingPosition = ToStoredPosition(_ratingPosition);
+			_superLeagueRatingPosition = ToStoredPosition(_superLeagueRatingPosition);
+			_allianceRatingPosition = ToStoredPosition(_allianceRatingPosition);
+		}
+
+		[OnSerialized]
+		private void OnSerializedPositions(StreamingContext context)
+		{
+			_ratingPosition = _positionsBeforeSerializing[0];
+			_superLeagueRatingPosition = _positionsBeforeSerializing[1];
+			_allianceRatingPosition = _positionsBeforeSerializing[2];
+		}
+
+		private static int ToStoredPosition(int position)
+		{
+			return position > 0 ? position - 1 : position;
+		}
 	}
 }
