@@ -37,10 +37,10 @@ namespace Manager.Services.Game.Locations
 
 			try
 			{
-				int elemenstStatue = account.Gem2 != null ? (int)account.Gem2.TroopsStatus : 0;
+				int elementsStatus = account.Gem2 != null ? (int)account.Gem2.TroopsStatus : 0;
 				// Once UpdateDateTicks plus RemainingTime minutes (as ticks) lies before the current UTC ticks,
 				// the status is taken as Element3 instead of the stored value.
-				int lastElements = account.Gem2 != null && account.Gem2.UpdateDateTicks + TimeSpan.TicksPerMinute * account.Gem2.RemainingTime < DateTime.UtcNow.Ticks ? (int)Manager.Model.Entity.Gem2TroopsStatus.Element3 : elemenstStatue;
+				int lastElements = account.Gem2 != null && account.Gem2.UpdateDateTicks + TimeSpan.TicksPerMinute * account.Gem2.RemainingTime < DateTime.UtcNow.Ticks ? (int)Manager.Model.Entity.Gem2TroopsStatus.Element3 : elementsStatus;
 				int elementsAlive = account.Gem2 != null ? lastElements - (int)Manager.Model.Entity.Gem2TroopsStatus.Normal : 0;
 				// Offsets above 4 lose one, so an offset of 5 gives a bonus of 4 and a max of 8.
 				int elementsBonus = elementsAlive > 4 ? elementsAlive - 1 : elementsAlive;
