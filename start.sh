@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Builds and starts the program together with the stand-ins it needs (the game server stand-in
 # on 127.0.0.1:8181 and the manager's web service stand-in on 127.0.0.1:8182, as
-# 002_Manager/appsettings.json names them). With no accounts file beside the
+# appsettings.json names them). With no accounts file beside the
 # exe, the sample accounts that match the stand-in's seed are copied there. Arguments go to the
 # program (e.g. "autologin"). Without a display it runs under xvfb-run -a.
 set -u
