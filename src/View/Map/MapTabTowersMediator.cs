@@ -1089,14 +1089,14 @@ namespace Manager.View.Map
         /// </summary>
         private double OneUnitCost(AccountItem account, int typeId)
         {
-            var char1 = UnitTypes.GetUnitTypeByTypeId(typeId);
-            var char2 = _settingsService.GetCharacteristicsConfig()
+            var unitType = UnitTypes.GetUnitTypeByTypeId(typeId);
+            var characteristic = _settingsService.GetCharacteristicsConfig()
                                         .Characteristics.Where(g => g.Type == GroupType.Char2)
-                                        .First(g => g.Unit == (int)char1);
-            var Value1 = (1 + (account.Country.SkillPlus.MobilizerLevel * 1.0 / 100)) * 0.8;
+                                        .First(g => g.Unit == unitType);
+            var mobilizerFactor = (1 + (account.Country.SkillPlus.MobilizerLevel * 1.0 / 100)) * 0.8;
 
-            return (Value1 * (account.Science.Mobilizer.DynamicUpgradParam / 100.0))
-                   * (1 + (char2.Level * char2.ConfigValues[0])) * char2.ConfigValues[1];
+            return (mobilizerFactor * (account.Science.Mobilizer.DynamicUpgradParam / 100.0))
+                   * (1 + (characteristic.Level * characteristic.ConfigValues[0])) * characteristic.ConfigValues[1];
         }
 
         /// <summary>
@@ -1288,7 +1288,7 @@ namespace Manager.View.Map
                         break;
                 }
 
-                var done1 = Component.BeginInvoke(new MethodInvoker(() =>
+                var invokeResult = Component.BeginInvoke(new MethodInvoker(() =>
                 {
                     for (int i = 0; i < grid.Columns.Count; i++)
                     {
@@ -1302,7 +1302,7 @@ namespace Manager.View.Map
 
                 // Waits for each grid's update to finish before the next grid and before
                 // SaveSettings.
-                Component.EndInvoke(done1);
+                Component.EndInvoke(invokeResult);
             }
 
             SaveSettings();
