@@ -47,7 +47,7 @@ namespace Manager.Controller.Map
                             Client.Send<MapTower.TowerOwner>("tower-info", new TowerRequest { OwnerId = (int)notification.Body }, account));
                         break;
                     case WorldNotes.GetOwnLocations when notification.Body is string:
-                        Service.Loction.LoadOwn2(account.Id, locations => SendNotification(WorldNotes.GetOwnLocations, locations));
+                        Service.Location.LoadOwn(account.Id, locations => SendNotification(WorldNotes.GetOwnLocations, locations));
                         SendNotification(UserNotes.GetAllOwnTroops, Units(new TowerRequest { OwnUnits = true }, account));
                         SendHistories(Client.Send<TowerHistoryResponse>("tower-history", new TowerRequest(), account));
                         break;

@@ -98,11 +98,11 @@ namespace Manager.Controller.User
 
             // The roulette timing check runs first. The database lookup for today's OFFER_DAY
             // record happens only when the timing allows a sale.
-            return IsSaleAvailable_MK(account) &&
+            return IsSaleAvailable(account) &&
                    userService.GetTodayDataByType(account, ETypeDiscountOffer.OFFER_DAY) == null;
         }
 
-        private bool IsSaleAvailable_MK(AccountItem account)
+        private bool IsSaleAvailable(AccountItem account)
         {
             var userService = DependencyResolver.Resolve<IUserService>();
 

@@ -42,16 +42,16 @@ namespace Manager.Controller.Utility
 
             // Environment.WorkingSet is the physical memory mapped to the process, in bytes. For
             // example, 838,860,800 bytes logs 800.0 megabytes.
-            var processPrivateMemorySize64 = Environment.WorkingSet;
+            var workingSet = Environment.WorkingSet;
 
-            if (processPrivateMemorySize64 < MEMORY_LIMIT)
+            if (workingSet < MEMORY_LIMIT)
                 return;
 
             logger.Log(new
             {
                 MemoryStatistics = new
                 {
-                    PrivateMemorySizeMegabytes = processPrivateMemorySize64/(double) MB_1
+                    PrivateMemorySizeMegabytes = workingSet/(double) MB_1
                 }
             });
         }

@@ -117,10 +117,10 @@ namespace Manager.Model.Entity {
             };
 
             int id;
-            int unitss;
+            int sortYaderka;
 
             id = 100001;
-            unitss = 10011;
+            sortYaderka = 10011;
             FieldInfo[] fields = typeof(YaderkaUnits).GetFields(BindingFlags.Public | BindingFlags.Static);
             foreach (FieldInfo pi in fields) {
                 if (pi.Name == "Luk1") {
@@ -129,8 +129,8 @@ namespace Manager.Model.Entity {
 
                 // The same sort value is passed to the dynamic-table check and to the constructor,
                 // then incremented.
-                bool addToDynamicTable = TroopsVO.AddUnitToDynamicUnitTable(unitss);
-                TroopsVO vo = new TroopsVO(pi.Name, id, "Яйцеголовые", f(pi.GetValue(null) as string), YaderkaUnits.IsAttack(pi), unitss++, addToDynamicTable);
+                bool addToDynamicTable = TroopsVO.AddUnitToDynamicUnitTable(sortYaderka);
+                TroopsVO vo = new TroopsVO(pi.Name, id, "Яйцеголовые", f(pi.GetValue(null) as string), YaderkaUnits.IsAttack(pi), sortYaderka++, addToDynamicTable);
                 // Dictionary.Add throws on a repeated field name or id, so field names must be
                 // unique across all factions and Init can run only once.
                 _troopsVOHashByFieldName.Add(pi.Name, vo);
@@ -140,7 +140,7 @@ namespace Manager.Model.Entity {
                 id += 1;
                 if (id == 104000) {
                     id = 100001;
-                    unitss = 10021;
+                    sortYaderka = 10021;
                 }
             }
         }

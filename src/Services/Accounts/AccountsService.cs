@@ -252,7 +252,7 @@ Accounts = new ObservableCollection<AccountItem>();
         /// <returns>
         /// Account object
         /// </returns>
-        public AccountItem GetRandomAccount(List<AccountItem> exceptAccounts)
+        public AccountItem GetFirstAccountExcept(List<AccountItem> exceptAccounts)
         {
             // Picks the first account, in list order, whose ID matches no ID in exceptAccounts, so
             // the result is not random; for example, with accounts 1, 2, 3 and exceptAccounts

@@ -43,7 +43,7 @@ namespace Manager.Services.Accounts
 
         void ClearAccounts();
 
-        AccountItem GetRandomAccount(List<AccountItem> exceptAccounts);
+        AccountItem GetFirstAccountExcept(List<AccountItem> exceptAccounts);
 
         AccountItem GetAccountByID(string socialId);
 

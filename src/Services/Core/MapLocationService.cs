@@ -28,7 +28,7 @@ namespace Manager.Services.Core
         /// <summary>
         /// Asks for every map position within the radius of the coordinate.
         /// </summary>
-        public void Load2(int accountId, MapPos coordinate, int radius, Action<ResultEventArgs<List<LocationNote>>> callback)
+        public void LoadAround(int accountId, MapPos coordinate, int radius, Action<ResultEventArgs<List<LocationNote>>> callback)
         {
             var account = Account(accountId);
             var notes = new List<LocationNote>();
@@ -48,7 +48,7 @@ namespace Manager.Services.Core
             callback(new ResultEventArgs<List<LocationNote>>(notes));
         }
 
-        public void LoadOwn2(int accountId, Action<List<Location>> callback)
+        public void LoadOwn(int accountId, Action<List<Location>> callback)
         {
             callback(LoadOwn(accountId));
         }

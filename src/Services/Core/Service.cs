@@ -5,7 +5,7 @@ namespace Manager.Services.Core
 {
     public static class Service
     {
-        public static MapLocationService Loction { get; } = new MapLocationService();
+        public static MapLocationService Location { get; } = new MapLocationService();
 
         public static FieldSurveyService FieldSurvey { get; } = new FieldSurveyService();
 

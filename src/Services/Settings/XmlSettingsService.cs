@@ -73,8 +73,8 @@ namespace Manager.Services.Settings
 
                 // The file is read line by line, and the Join extension turns the lines back into
                 // one string before parsing.
-                var xmlString = File.ReadAllLines(settingsPath);
-                var result = _jsonService.Deserialize<List<AccountItem>>(xmlString.Join());
+                var lines = File.ReadAllLines(settingsPath);
+                var result = _jsonService.Deserialize<List<AccountItem>>(lines.Join());
                 return result;
             }
             catch (Exception e)

@@ -85,7 +85,7 @@ namespace Manager.View.Map
         /// </summary>
         private void UpdateOwnLocations()
         {
-            Service.Loction.UpdateMainLocation(Component.Context.Account);
+            Service.Location.UpdateMainLocation(Component.Context.Account);
         }
 
         private int MapRadius => Tab.MapRadius;
@@ -129,7 +129,7 @@ namespace Manager.View.Map
             UpdateOwnLocations();
             CoreLogger.LogDebug(NAME, "InitMapTowers");
 
-            Service.Loction.Load2(Component.Context.Account.Id, Component.MapCurrentCoordinate, MapRadius, rs => MapTowersReceived(rs.Result));
+            Service.Location.LoadAround(Component.Context.Account.Id, Component.MapCurrentCoordinate, MapRadius, rs => MapTowersReceived(rs.Result));
             
         }
 
@@ -321,7 +321,7 @@ namespace Manager.View.Map
             }
 
             CoreLogger.LogDebug(NAME, "InitOwnAllianceCity");
-            Service.Loction.LoadOwnAllianceCity(Component.Context.Account.Id, list => RefreshOwnAllianceCity(list.OrderBy(i => i.Name).FirstOrDefault()));
+            Service.Location.LoadOwnAllianceCity(Component.Context.Account.Id, list => RefreshOwnAllianceCity(list.OrderBy(i => i.Name).FirstOrDefault()));
         }
 
         private void RefreshOwnAllianceCity(Location location)

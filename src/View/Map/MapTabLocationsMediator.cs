@@ -99,7 +99,7 @@ namespace Manager.View.Map
         /// </summary>
         private void UpdateOwnLocations()
         {
-            Service.Loction.UpdateMainLocation(Component.Context.Account);
+            Service.Location.UpdateMainLocation(Component.Context.Account);
         }
 
         private int MapRadius => Tab.MapRadius;
@@ -128,7 +128,7 @@ namespace Manager.View.Map
             // Own locations are refreshed before the surrounding area is requested.
             UpdateOwnLocations();
             CoreLogger.LogDebug(NAME, "InitLocations");
-            Service.Loction.Load2(
+            Service.Location.LoadAround(
                 Component.Context.Account.Id,
                 Component.MapCurrentCoordinate,
                 MapRadius, rs =>
@@ -357,7 +357,7 @@ namespace Manager.View.Map
             }
 
             CoreLogger.LogDebug(NAME, "InitOwnLocations");
-            Service.Loction.LoadOwn2(Component.Context.Account.Id, OwnLocationsReceived);
+            Service.Location.LoadOwn(Component.Context.Account.Id, OwnLocationsReceived);
         }
 
         private void OwnLocationsReceived(List<Location> list)

@@ -15,7 +15,7 @@ namespace Manager.Services.Game.Storages
         {
             var account = Contexts.Current.Account.Current.Model;
             if (account != null)
-                Service.Loction.LoadOwn2(account.ID, callback);
+                Service.Location.LoadOwn(account.ID, callback);
         }
     }
 }

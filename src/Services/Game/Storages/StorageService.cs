@@ -27,8 +27,8 @@ namespace Manager.Services.Game.Storages
             if (account == null)
                 return;
             if (account.MainLocation == null)
-                Service.Loction.UpdateMainLocation(account);
-            Service.Loction.Load2(account.ID, account.MainLocation.Coordinate, 10, rs => callback(_locations = rs.Result));
+                Service.Location.UpdateMainLocation(account);
+            Service.Location.LoadAround(account.ID, account.MainLocation.Coordinate, 10, rs => callback(_locations = rs.Result));
         }
 
         public Manager.Entity.Users.Troops.Troops StorageTroopsInLocation(int x, int y, string uuid)
