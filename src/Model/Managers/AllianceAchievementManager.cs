@@ -21,17 +21,17 @@ namespace Manager.Model.Managers
         /// </summary>
         public static double GetAntigenBonus(AccountItem account)
         {
-            return AllianceAchievementManager.SumBonus(account, (AlianceAchievementBonusInfo a) => (double)a.GetBonusAntigen());
+            return AllianceAchievementManager.SumBonus(account, (AlianceAchievementBonusInfo a) => a.GetBonusAntigen());
         }
 
         public static double GetAttackBonus(AccountItem account)
         {
-            return AllianceAchievementManager.SumBonus(account, (AlianceAchievementBonusInfo a) => (double)a.GetBonusAttack());
+            return AllianceAchievementManager.SumBonus(account, (AlianceAchievementBonusInfo a) => a.GetBonusAttack());
         }
 
         public static double GetDefenseBonus(AccountItem account)
         {
-            return AllianceAchievementManager.SumBonus(account, (AlianceAchievementBonusInfo a) => (double)a.GetBonusDefense());
+            return AllianceAchievementManager.SumBonus(account, (AlianceAchievementBonusInfo a) => a.GetBonusDefense());
         }
 
         /// <summary>
@@ -43,7 +43,7 @@ namespace Manager.Model.Managers
             double num = 0;
             // The time comes from the account's server rather than the local clock, so activity is
             // judged on the game's own time.
-            double date = (double)ServerTime.ServerNow.ToUnixTime();
+            double date = ServerTime.ServerNow.ToUnixTime();
             foreach (GetAllianceAchievementLevelNetworkResponse response in account.GetAllianceAchievemetLevelResponse())
             {
                 foreach (AllianceAchievementLevelInfo info in response.Levels)

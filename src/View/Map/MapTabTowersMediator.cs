@@ -1045,13 +1045,13 @@ namespace Manager.View.Map
                                    .SelectMany(t => t.Entities)
                                    .Where(u => u.TypeNo == UnitTypes.Mobilizer.JsonId)
                                    .Sum(u => u.Count ?? 0);
-            int mobsLeft = (int)_tab.MobilizersMaxCount - mobsOccupied;
+            int mobsLeft = _tab.MobilizersMaxCount - mobsOccupied;
 
             int unitsOccupied = (int)_tab.MutateTroopsMenu.Items.OfType<Troops>()
                                     .SelectMany(t => t.Entities)
                                     .Where(t => t.Id == troopsVo.UnitId)
                                     .Sum(u => u.Count ?? 0);
-            int unitsLeft = (int)troopsVo.Count - unitsOccupied;
+            int unitsLeft = troopsVo.Count - unitsOccupied;
 
             double mobsPerUnit = 1.0 / OneUnitCost(selectedTroops.Account, troopsVo.TypeNo);
 

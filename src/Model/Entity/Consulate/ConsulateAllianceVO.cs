@@ -171,7 +171,7 @@ namespace Manager.Model.Entity.Consulate
                 SectorName = note.SectorName,
                 OccupantAllianceId = note.OccupantAllianceID,
                 OccupantAllianceName = note.OccupantAllianceName,
-                Level = (int) note.SectorLevel,
+                Level = note.SectorLevel,
                 Plutonium = note.Resources.Pl,
                 UnitsView = note.Units.View > 0 ? note.Units.View.ToString() : string.Empty,
                 ConsumptionStartTime = note.LastConsumptionStartTime,

@@ -33,12 +33,11 @@ namespace Manager.Model.Entity.Filters.Fields {
         {
             try
             {
-                return Convert.ToInt32(Convert.ToDouble(item.Coord.X));
+                return item.Coord.X;
             }
             catch (Exception exception)
             {
-                // A null sector or Coord, or an X that cannot be converted, yields null instead of
-                // an exception.
+                // A null sector or Coord yields null instead of an exception.
                 return null;
             }
         }

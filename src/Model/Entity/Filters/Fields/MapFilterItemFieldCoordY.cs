@@ -33,11 +33,11 @@ namespace Manager.Model.Entity.Filters.Fields {
         {
             try
             {
-                return Convert.ToInt32(Convert.ToDouble(item.Coord.Y));
+                return item.Coord.Y;
             }
             catch (Exception exception)
             {
-                // A missing sector or Coord, or an unconvertible Y, gives null.
+                // A missing sector or Coord gives null.
                 return null;
             }
         }
