@@ -175,8 +175,7 @@ namespace Manager.Model
 
         private AllianceNoteCollection GetAllianceNotes(List<int> requestedIds, AccountItem account)
         {
-            var allianceCollection = new AllianceNoteCollection();
-            return allianceCollection;
+            return new AllianceNoteCollection();
         }
 
         private AllianceNote GetNewAlliance()

@@ -69,9 +69,7 @@ namespace Manager.Controller.Send
                 typeof(Resources).GetProperties().OrderBy(pi => pi.GetValue(resource, null).ToInt())
                     .SkipWhile(pi => except.Contains(pi))
                     .ToList();
-            var first = fields.FirstOrDefault();
-
-            return first;
+            return fields.FirstOrDefault();
 
         }
 
@@ -80,9 +78,7 @@ namespace Manager.Controller.Send
         /// </summary>
         private PropertyInfo FindGreatestResource(Resources resource)
         {
-            var result = this.FindGreatestResource(resource, false);
-
-            return result;
+            return this.FindGreatestResource(resource, false);
         }
 
         private PropertyInfo FindGreatestResource(Resources resource, bool all)

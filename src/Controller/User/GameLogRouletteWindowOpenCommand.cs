@@ -117,9 +117,7 @@ namespace Manager.Controller.User
 
             // The gap must strictly exceed 22 hours. For example, a last entry 23 hours ago gives
             // 82,800,000 > 79,200,000 and returns true, while exactly 22 hours returns false.
-            var isAvailable = dateTimeService.UtcNow.ToMilliseconds() - last > TimeToNextSale;
-
-            return isAvailable;
+            return dateTimeService.UtcNow.ToMilliseconds() - last > TimeToNextSale;
         }
     }
 }

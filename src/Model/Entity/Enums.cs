@@ -299,13 +299,11 @@ namespace Manager.Model.Entity {
         /// first, as the queue parser does.
         /// </summary>
         public static TroopsVO GetTroopsVO(string troopsField) {
-            TroopsVO tvo = _troopsVOHashByFieldName[ troopsField ];
-            return tvo;
+            return _troopsVOHashByFieldName[ troopsField ];
         }
 
         public static TroopsVO GetTroopsVO(int id) {
-            TroopsVO tvo = _troopsVOHashById[ id ];
-            return tvo;
+            return _troopsVOHashById[ id ];
         }
 
         public static List<TroopsVO> TroopsVOList => _troopsVOList;

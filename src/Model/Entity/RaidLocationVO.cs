@@ -46,8 +46,7 @@ namespace Manager.Model.Entity {
         }
 
         public static RaidLocationVO Create(RaidLocation note) {
-            RaidLocationVO vo = Update(new RaidLocationVO(), note);
-            return vo;
+            return Update(new RaidLocationVO(), note);
         }
 
         /// <summary>

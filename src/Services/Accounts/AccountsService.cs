@@ -258,9 +258,7 @@ Accounts = new ObservableCollection<AccountItem>();
             // the result is not random; for example, with accounts 1, 2, 3 and exceptAccounts
             // holding 1, it returns account 2, and it returns null once every ID is excluded. The
             // list is scanned once per account.
-            var acc = this.Accounts.FirstOrDefault(a => exceptAccounts.Count(b => b.ID == a.ID) == 0);
-
-            return acc;
+            return this.Accounts.FirstOrDefault(a => exceptAccounts.Count(b => b.ID == a.ID) == 0);
         }
 
         /// <summary>

@@ -74,8 +74,7 @@ namespace Manager.Services.Settings
                 // The file is read line by line, and the Join extension turns the lines back into
                 // one string before parsing.
                 var lines = File.ReadAllLines(settingsPath);
-                var result = _jsonService.Deserialize<List<AccountItem>>(lines.Join());
-                return result;
+                return _jsonService.Deserialize<List<AccountItem>>(lines.Join());
             }
             catch (Exception e)
             {

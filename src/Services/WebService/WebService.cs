@@ -287,8 +287,7 @@ namespace Manager.Services.WebService
         public string GetStaticData(BaseServerRequest request)
         {
             AddHash(request);
-            var response = SendRequest("get-static-data", new JavaScriptSerializer().Serialize(request));
-            return response;
+            return SendRequest("get-static-data", new JavaScriptSerializer().Serialize(request));
         }
 
         public void AddSectorsForUpdate(List<SectorInfo> sectors)

@@ -189,9 +189,7 @@ namespace Manager.View.Map
         {
             // Passing null makes UpdateItems return a fresh list instead of merging into an
             // existing one.
-            var item = UpdateItems(notes, null);
-
-            return item;
+            return UpdateItems(notes, null);
         }
 
         private List<LocationVO> UpdateItems(IList<LocationNote> notes, List<LocationVO> from)
@@ -438,8 +436,7 @@ namespace Manager.View.Map
         /// </summary>
         private Troops FindLocationTroops(AccountItem account, Location location)
         {
-            var t = _storageService.StorageTroopsInLocation(location.Position.X, location.Position.Y, account.Uuid);
-            return t;
+            return _storageService.StorageTroopsInLocation(location.Position.X, location.Position.Y, account.Uuid);
         }
 
         /// <summary>

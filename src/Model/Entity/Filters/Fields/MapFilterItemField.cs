@@ -52,10 +52,9 @@ namespace Manager.Model.Entity.Filters.Fields {
         /// </summary>
         protected bool ValidateInt(String value)
         {
-            int tempValue;
             try
             {
-                tempValue = Convert.ToInt32(value);
+                Convert.ToInt32(value);
                 return true;
             }
             catch (Exception exception)
