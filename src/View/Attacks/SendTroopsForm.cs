@@ -476,30 +476,7 @@ namespace Manager.View.Attacks
         {
             TroopsTypeChanged?.Invoke(sender, e);
 
-            if (!this.rbIntelligance.Checked) return;
-
-            this.btDefClear.Enabled = false;
-            this.btDefSelectAll.Enabled = false;
-            this.btDefClearAllInBunker.Enabled = false;
-            this.btDefClearAllInSector.Enabled = false;
-            this.btDefSelectAllInBunker.Enabled = false;
-            this.btDefSelectAllInSector.Enabled = false;
-
-            this.btAttackClear.Enabled = true;
-            this.btAttackSelectAll.Enabled = true;
-            this.btClearAll.Enabled = true;
-            this.btSelectAll.Enabled = true;
-            this.btAttackClearAllInBunker.Enabled = true;
-            this.btAttackClearAllInSector.Enabled = true;
-            this.btAttackSelectAllInBunker.Enabled = true;
-            this.btAttackSelectAllInSector.Enabled = true;
-        }
-
-        private void rbRobbery_CheckedChanged(object sender, EventArgs e)
-        {
-            TroopsTypeChanged?.Invoke(sender, e);
-
-            if (!this.rbRobbery.Checked) return;
+            if (!((RadioButton)sender).Checked) return;
 
             this.btDefClear.Enabled = false;
             this.btDefSelectAll.Enabled = false;
@@ -1190,7 +1167,7 @@ namespace Manager.View.Attacks
 			this.rbRobbery.TabStop = true;
 			this.rbRobbery.Text = "rbRobb";
 			this.rbRobbery.UseVisualStyleBackColor = true;
-			this.rbRobbery.CheckedChanged += new System.EventHandler(this.rbRobbery_CheckedChanged);
+			this.rbRobbery.CheckedChanged += new System.EventHandler(this.rbIntelligance_CheckedChanged);
 			// 
 			// btSend
 			// 
