@@ -24,7 +24,7 @@ namespace Manager.Entity.Users.Troops
         /// </summary>
         public int GetCountByPropertyInfo(PropertyInfo pi)
         {
-            return ((int)pi.GetValue((object)this, null));
+            return ((int)pi.GetValue(this, null));
         }
 
         /// <summary>
@@ -33,7 +33,7 @@ namespace Manager.Entity.Users.Troops
         /// </summary>
         public void SetCountByPropertyInfo(PropertyInfo propertyInfo, int value)
         {
-            propertyInfo.SetValue((object)this, (object)value, null);
+            propertyInfo.SetValue(this, value, null);
         }
 
         /// <summary>
@@ -42,7 +42,7 @@ namespace Manager.Entity.Users.Troops
         /// </summary>
         public int Count()
         {
-            var Xx = 0;
+            var total = 0;
 
             PropertyInfo[] properties;
 
@@ -53,10 +53,10 @@ namespace Manager.Entity.Users.Troops
 
             foreach (var property in properties)
             {
-                Xx += ((int)property.GetValue((object)this, null));
+                total += ((int)property.GetValue(this, null));
             }
 
-            return Xx;
+            return total;
         }
 
         /// <summary>
@@ -65,7 +65,7 @@ namespace Manager.Entity.Users.Troops
         /// </summary>
         public static Troops operator -(Troops tr1, Troops tr2)
         {
-            var Xx = new Troops();
+            var result = new Troops();
 
             PropertyInfo[] properties;
 
@@ -74,14 +74,14 @@ namespace Manager.Entity.Users.Troops
 
             foreach (var property in properties)
             {
-                int something1 = (int)property.GetValue(tr1, null);
-                int something2 = (int)property.GetValue(tr2, null);
+                int count1 = (int)property.GetValue(tr1, null);
+                int count2 = (int)property.GetValue(tr2, null);
                 // The result starts from a fresh instance, so every property is written on each
                 // pass and no value from tr1 carries over by reference.
-                property.SetValue(Xx, something1 - something2, null);
+                property.SetValue(result, count1 - count2, null);
             }
 
-            return Xx;
+            return result;
         }
 
         /// <summary>
@@ -90,7 +90,7 @@ namespace Manager.Entity.Users.Troops
         /// </summary>
         public static Troops operator +(Troops tr1, Troops tr2)
         {
-            var Xx = new Troops();
+            var result = new Troops();
 
             PropertyInfo[] properties;
 
@@ -99,12 +99,12 @@ namespace Manager.Entity.Users.Troops
 
             foreach (var property in properties)
             {
-                int something1 = (int)property.GetValue(tr1, null);
-                int something2 = (int)property.GetValue(tr2, null);
-                property.SetValue(Xx, something1 + something2, null);
+                int count1 = (int)property.GetValue(tr1, null);
+                int count2 = (int)property.GetValue(tr2, null);
+                property.SetValue(result, count1 + count2, null);
             }
 
-            return Xx;
+            return result;
         }
 
         /// <summary>
@@ -113,7 +113,7 @@ namespace Manager.Entity.Users.Troops
         /// </summary>
         public static Troops operator *(Troops tr1, int value)
         {
-            var Xx = new Troops();
+            var result = new Troops();
 
             PropertyInfo[] properties;
 
@@ -122,11 +122,11 @@ namespace Manager.Entity.Users.Troops
 
             foreach (var property in properties)
             {
-                int something1 = (int)property.GetValue(tr1, null);
-                property.SetValue(Xx, something1 * value, null);
+                int count1 = (int)property.GetValue(tr1, null);
+                property.SetValue(result, count1 * value, null);
             }
 
-            return Xx;
+            return result;
         }
 
         /// <summary>
@@ -1060,13 +1060,13 @@ namespace Manager.Entity.Users.Troops
                     object[] attrs = pi.GetCustomAttributes(typeof(DataMemberAttribute), true);
                     if (attrs.Length > 0)
                     {
-                        int test = 0;
-                        // A name that does not parse as an int leaves test at 0, and that entry is
+                        int code = 0;
+                        // A name that does not parse as an int leaves code at 0, and that entry is
                         // then skipped. Every name declared here is numeric, so each positive
                         // count is listed.
-                        Int32.TryParse((attrs[0] as DataMemberAttribute).Name, out test);
-                        if (test != 0)
-                            str += string.Format("{0}:{1}, ", test, count);
+                        Int32.TryParse((attrs[0] as DataMemberAttribute).Name, out code);
+                        if (code != 0)
+                            str += string.Format("{0}:{1}, ", code, count);
                     }
                 }
             }
