@@ -72,20 +72,20 @@ namespace Manager.Entity.Generals {
             return new Angelmon { Rarity = rarity, Rank = rank, Level = level };
         }
 
-        public static int GetRankById(int param1)
+        public static int GetRankById(int id)
         {
             // For example, 203000015 % 100000000 = 3000015, and 3000015 / 1000000 = 3.
-            return param1 % RarityCode / RankCode;
+            return id % RarityCode / RankCode;
         }
 
-        public static int GetRarityById(int param1)
+        public static int GetRarityById(int id)
         {
-            return param1 / RarityCode;
+            return id / RarityCode;
         }
 
-        public static int GetLevelById(int param1)
+        public static int GetLevelById(int id)
         {
-            return param1 % RarityCode % RankCode;
+            return id % RarityCode % RankCode;
         }
 
     }
