@@ -82,12 +82,12 @@ namespace Manager.Entity.BattlePass
         /// <summary>
         /// Matches exact point thresholds only. Points between two thresholds return null.
         /// </summary>
-        public BattlePassLevelType LevelTypeByPoints(int param1)
+        public BattlePassLevelType LevelTypeByPoints(int points)
         {
-            if(!_pointToLevel.ContainsKey(param1))
+            if(!_pointToLevel.ContainsKey(points))
                 return null;
 
-            return _pointToLevel[param1];
+            return _pointToLevel[points];
         }
 
         /// <summary>
@@ -174,9 +174,9 @@ namespace Manager.Entity.BattlePass
                 if(BattlePasses.Count == 0)
                     return null;
 
-                var xx = BattlePasses[0];
-                if(xx != null)
-                    return xx;
+                var firstPass = BattlePasses[0];
+                if(firstPass != null)
+                    return firstPass;
 
                 return null;
             }
