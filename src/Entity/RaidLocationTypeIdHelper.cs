@@ -63,22 +63,22 @@ namespace Manager.Entity
 		/// True for any of the four bands from 200 to 271; the gaps 212–219, 232–239 and 252–259
 		/// match none.
 		/// </summary>
-		public static bool IsAvp(int param1)
+		public static bool IsAvp(int value)
 		{
-			return IsAlienAttacking(param1) || IsAlienDefensive(param1) || IsPredatorAttacking(param1) ||
-				IsPredatorDefensive(param1);
+			return IsAlienAttacking(value) || IsAlienDefensive(value) || IsPredatorAttacking(value) ||
+				IsPredatorDefensive(value);
 		}
 
 		public static int TypeBySpecialUnitsLocationLevel(int level, bool isDefense)
 		{
-			var defenseType = isDefense ? (int) RaidLocationTypeId.SpecialUnitsEventDefensive1 :
+			var baseType = isDefense ? (int) RaidLocationTypeId.SpecialUnitsEventDefensive1 :
 				(int) RaidLocationTypeId.SpecialUnitsEventAttacking1;
 
 			// Levels cycle every three: level 5 gives (4 % 3) * 2 = 2 above the base, and level 0
 			// gives −2.
-			var firstPadawanLvl = (level - 1) % 3;
+			var levelInCycle = (level - 1) % 3;
 
-			return firstPadawanLvl * 2 + defenseType;
+			return levelInCycle * 2 + baseType;
 		}
 	}
 }
