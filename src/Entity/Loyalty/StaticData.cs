@@ -17,10 +17,10 @@ namespace Manager.Entity.Loyalty
         public List<LoyalityProgramDay> SeasonRewardData { get; set; }
 
         /// <summary>
-        /// param1 is the start of the next season. The season runs from its own start, inclusive,
+        /// nextSeasonStartDate is the start of the next season. The season runs from its own start, inclusive,
         /// up to that date, exclusive.
         /// </summary>
-        public bool IsCurrentSeason(SeasonStartDateTime param1, DateTime serverDateTime)
+        public bool IsCurrentSeason(SeasonStartDateTime nextSeasonStartDate, DateTime serverDateTime)
         {
             // Adding one gives a month in the range 2 to 13, so start dates must be stored in the
             // same shifted numbering.
@@ -29,13 +29,13 @@ namespace Manager.Entity.Loyalty
 
             // When the start comes before the next start, both bounds apply. Otherwise the season
             // wraps past year end, and either bound is enough.
-            if (SeasonStartDate.IsLessThan(param1.Month, param1.Day))
+            if (SeasonStartDate.IsLessThan(nextSeasonStartDate.Month, nextSeasonStartDate.Day))
             {
                 return SeasonStartDate.IsLessOrEqual(currentServerMonth, currentServerDay)
-                    && param1.IsMoreThan(currentServerMonth, currentServerDay);
+                    && nextSeasonStartDate.IsMoreThan(currentServerMonth, currentServerDay);
             }
             return SeasonStartDate.IsLessOrEqual(currentServerMonth, currentServerDay)
-                            || param1.IsMoreThan(currentServerMonth, currentServerDay);
+                            || nextSeasonStartDate.IsMoreThan(currentServerMonth, currentServerDay);
         }
     }
 
