@@ -13,7 +13,7 @@ namespace Manager.Entity.Scene.Types.Info
         /// </summary>
         private static List<BuildingTypeId> _buildingIdsRepairRobot;
         private static List<BuildingTypeId> _buildingIdsTurrets;
-        private static List<BuildingTypeId> _future_gun_turret;
+        private static List<BuildingTypeId> _futureGunTurrets;
         private static List<BuildingTypeId> _buildingIdsMissileTurrets;
         private static List<BuildingTypeId> _buildingsIdsTowers;
         private static List<BuildingTypeId> _futureTowers;
@@ -52,7 +52,7 @@ namespace Manager.Entity.Scene.Types.Info
                 BuildingTypeId.FutureGunTurrets4
             });
 
-        public static List<BuildingTypeId> FutureGunTurrets => _future_gun_turret ?? (_future_gun_turret =
+        public static List<BuildingTypeId> FutureGunTurrets => _futureGunTurrets ?? (_futureGunTurrets =
             new List<BuildingTypeId>
             {
                 BuildingTypeId.FutureGunTurrets,
