@@ -234,26 +234,26 @@ namespace Manager.Entity.BlackMarket
 
         BlackMarketItemsNode CreateNodeItem(BlackMarketItem item, int id)
         {
-            var e = new BlackMarketItemsNode();
+            var node = new BlackMarketItemsNode();
 
-            e.PaidCount = item.PaidCount;
-            e.ID = id;
+            node.PaidCount = item.PaidCount;
+            node.ID = id;
 
             // Items with no static entry or with LifeTime 0 get no expiration records, only
             // counts.
             var raw = StaticDataManager.Data.GetBlackMarketItem(id);
-            e.Raw = raw;
+            node.Raw = raw;
             if (item.ExpireDates != null && raw != null && raw.LifeTime > 0)
             {
                 foreach(var x in item.ExpireDates)
                 {
-                    if (e.ConcreteItems == null)
-                        e.ConcreteItems = new List<BlackMarketItemExpirationData>();
+                    if (node.ConcreteItems == null)
+                        node.ConcreteItems = new List<BlackMarketItemExpirationData>();
 
                     // Each expire date yields one record with ConcreteItemId -1. Its start time is
                     // derived from the date, e.g. expire 5000 with LifeTime 3600 gives TimeAdded
                     // 1400.
-                    e.ConcreteItems.Add(new BlackMarketItemExpirationData
+                    node.ConcreteItems.Add(new BlackMarketItemExpirationData
                     {
                         ConcreteItemId = -1,
                         TimeAdded = x - raw.LifeTime,
@@ -263,11 +263,11 @@ namespace Manager.Entity.BlackMarket
                     // Setting TimeAdded triggers TryCreateConcreteItem, but "e" is still false
                     // here, so no extra record is added. After the loop the node keeps the start
                     // time of the last date.
-                    e.TimeAdded = (x - raw.LifeTime);
+                    node.TimeAdded = (x - raw.LifeTime);
                 }
             }
 
-            return e;
+            return node;
         }
         
         /// <summary>
