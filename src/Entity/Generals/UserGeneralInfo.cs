@@ -62,13 +62,11 @@ namespace Manager.Entity.Generals {
       /// </summary>
       public double GeneralPower() {
          var general = StaticDataManager.Data.GeneralsData.GeneralTypeInfos[TypeId];
-         var maxPower =
-             general.SkillTypes.Select(delegate (GeneralSkillTypeIdEnum ti) {
-                var power = GeneralPowerBySkillType(ti);
-                return power;
+         return
+             general.SkillTypes.Select(delegate (GeneralSkillTypeIdEnum skillType) {
+                return GeneralPowerBySkillType(skillType);
              })
              .Max();
-         return maxPower;
       }
    }
 }
