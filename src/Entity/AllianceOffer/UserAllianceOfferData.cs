@@ -11,9 +11,9 @@ namespace Manager.Entity.AllianceOffer
     {
         public List<AllianceOfferInboxItem> Items { get; set; }
 
-        public void SetItems(List<AllianceOfferInboxItem> array)
+        public void SetItems(List<AllianceOfferInboxItem> items)
         {
-            Items = array;
+            Items = items;
         }
     }
 }
