@@ -38,10 +38,10 @@ namespace Manager.Entity.Alliances
         /// Requires a positive AllianceId and a rank below 1000; ranks of 1000 or more count as
         /// outside the alliance.
         /// </summary>
-        public bool IsInAlliance => AllianceId > 0 && RankId < 1000;
+        public bool IsInAlliance => AllianceId > 0 && RankId < (int)AllianceMemberRankId.INVITED;
         /// <summary>
         /// Rank 10 is treated as leader only while AllianceId is positive.
         /// </summary>
-        public bool IsIamLeader => AllianceId > 0 && RankId == 10;
+        public bool IsIamLeader => AllianceId > 0 && RankId == (int)AllianceMemberRankId.LEADER;
     }
 }

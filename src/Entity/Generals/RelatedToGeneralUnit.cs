@@ -26,7 +26,7 @@ namespace Manager.Entity.Generals {
          if (_relatedUnit != null) {
             return (int) _relatedUnit.TargetTypeID;
          } else if (_relatedTowerAttack != null) {
-            return 222;
+            return (int)MapObjectTypeId.GENERAL_TOWER_MONSTER;
          }
          return 0;
       }

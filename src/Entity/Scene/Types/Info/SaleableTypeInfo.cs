@@ -2,6 +2,7 @@ using System.Runtime.Serialization;
 using System.Collections.Generic;
 using System.Linq;
 using System;
+using Manager.Entity.Static.BlackMarket.Enums;
 
 namespace Manager.Entity.Scene.Types.Info
 {
@@ -91,7 +92,7 @@ namespace Manager.Entity.Scene.Types.Info
 			// TypeId 101 marks the high-level variant; any other id counts as not high level.
 			return new TechnologyUpgradeRequirement
 			{
-				IsHighLevel = requiredObject.TypeId == 101,
+				IsHighLevel = requiredObject.TypeId == (int)BlackMarketPackType.UPGRADE_TECHNOLOGY_02,
 				RequiredItemsCount = requiredObject.Count
 			};
 		}
