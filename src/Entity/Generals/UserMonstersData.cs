@@ -26,7 +26,7 @@ namespace Manager.Entity.Generals
 		/// </summary>
 		public void SubtractEnergy()
 		{
-			this.EnergyPoints -= (int)StaticDataManager.Data.MonsterData.MonsterHitPrice;
+			this.EnergyPoints -= StaticDataManager.Data.MonsterData.MonsterHitPrice;
 		}
 
 		/// <summary>
