@@ -94,7 +94,7 @@ namespace Manager.Entity.Units
 
         public UnitAction Action => new UnitAction(StateMovingForward ?? StatePendingArrival);
 
-        public UnitType Type => TradingPayload != null ? UnitType.Caravan : (UnitType)(int)(TroopsPayload?.Order ?? TroopsOrderId.None);
+        public UnitType Type => TradingPayload != null ? UnitType.Caravan : (UnitType)(TroopsPayload?.Order ?? TroopsOrderId.None);
 
         public int Mission => (int)Type;
 
