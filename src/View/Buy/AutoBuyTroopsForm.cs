@@ -169,12 +169,7 @@ namespace Manager.View.Buy
 			// Layout is suspended so the panel lays out once after all rows are added, not once
 			// per Add.
 			this.pnlQueue.SuspendLayout();
-			Control[] removedControls = this.pnlQueue.Controls.Cast<Control>().ToArray();
-			this.pnlQueue.Controls.Clear();
-			foreach (Control removedControl in removedControls)
-			{
-				removedControl.Dispose();
-			}
+			ClearRows(this.pnlQueue);
 			// The dictionary is cleared with the panel so it holds only the rows built below; two
 			// entities with the same Id leave only the later control in it, though both rows
 			// appear.
@@ -204,12 +199,7 @@ namespace Manager.View.Buy
 			}
 
 			this.pnlFutureTroopsQueue.SuspendLayout();
-			Control[] removedFutureControls = this.pnlFutureTroopsQueue.Controls.Cast<Control>().ToArray();
-			this.pnlFutureTroopsQueue.Controls.Clear();
-			foreach (Control removedControl in removedFutureControls)
-			{
-				removedControl.Dispose();
-			}
+			ClearRows(this.pnlFutureTroopsQueue);
 			this._troopsFutureControlsHash.Clear();
 
 			foreach (TroopsCountQueueEntity entity in this.AutoBuyTroopsFutureEntities)
@@ -425,6 +415,19 @@ namespace Manager.View.Buy
 			// control class shows different choices per tab.
 			ctrl.Init(this.TroopsTypes, entity);
 			return ctrl;
+		}
+
+		/// <summary>
+		/// Empties a queue panel and disposes the rows it held, so no refresh leaves their handles behind.
+		/// </summary>
+		private static void ClearRows(Control panel)
+		{
+			Control[] removedControls = panel.Controls.Cast<Control>().ToArray();
+			panel.Controls.Clear();
+			foreach (Control removedControl in removedControls)
+			{
+				removedControl.Dispose();
+			}
 		}
 
 		private SelectTroopsTypeCountControl GetTroopsFutureControl(TroopsCountQueueEntity entity)
