@@ -11,8 +11,20 @@ cp -r ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/. "$out/"
 runner=$out/xunit.console.exe
 rm -f "$out/TestResults.xml"
 export MONO_IOMAP=all
-xvfb-run -a mono "$runner" "$out/Manager.Tests.dll" -noshadow -xml "$out/TestResults.xml"
+run() {
+  xvfb-run -a -e "$out/xvfb.log" mono "$runner" "$out/Manager.Tests.dll" -noshadow -xml "$out/TestResults.xml" 2>&1 | tee "$out/tests.log"
+  return "${PIPESTATUS[0]}"
+}
+run
 code=$?
+# Mono keeps a failed first connection to the display for the whole run, so a display that could not
+# be opened fails every window test; the run is repeated once, after the server's own messages.
+if grep -q "Could not open display" "$out/tests.log"; then
+  cat "$out/xvfb.log"
+  echo "The display could not be opened; the tests run once more."
+  run
+  code=$?
+fi
 passed=$(grep -o 'passed="[0-9]*"' "$out/TestResults.xml" 2>/dev/null | head -1 | grep -o '[0-9]*')
 failed=$(grep -o 'failed="[0-9]*"' "$out/TestResults.xml" 2>/dev/null | head -1 | grep -o '[0-9]*')
 echo "${passed:-0} passed, ${failed:-1} failed"
