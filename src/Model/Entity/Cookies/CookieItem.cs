@@ -248,8 +248,8 @@ namespace Manager.Model.Entity.Cookies
 
         /// <summary>
         /// A null comment address becomes an empty string, which ToCookie turns back into null.
-        /// Expires is written in the invariant round-trip date format, so reading it back does not
-        /// depend on the culture in force. A null cookie argument throws.
+        /// Expires is written through TimeToDeath, in the invariant round-trip date format, so reading
+        /// it back does not depend on the culture in force. A null cookie argument throws.
         /// </summary>
         public static CookieItem FromCookie(Cookie from)
         {
@@ -260,7 +260,7 @@ namespace Manager.Model.Entity.Cookies
                 Discard = from.Discard,
                 Domain = from.Domain,
                 Expired = from.Expired,
-                Expires = from.Expires.ToString("o", CultureInfo.InvariantCulture),
+                TimeToDeath = from.Expires,
                 HttpOnly = from.HttpOnly,
                 Name = from.Name,
                 Path = from.Path,
