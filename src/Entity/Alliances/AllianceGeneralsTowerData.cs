@@ -42,9 +42,6 @@ namespace Manager.Entity.Alliances
         [DataMember(Name = "u")]
         public List<GeneralsTowerAttack> AttacksMoving { get; set; }
 
-        /// <summary>
-        /// Holds the value already divided during deserialization.
-        /// </summary>
         private int _highestLevelEver;
         [DataMember(Name = "h")]
         public int HighestLevelEver
@@ -55,10 +52,7 @@ namespace Manager.Entity.Alliances
             }
             set
             {
-                // The incoming value is divided by 1000000000 with integer truncation, e.g.
-                // 7500000000 stores 7. Setting the property again divides again, so assign only
-                // wire values.
-                _highestLevelEver = (int)(((Int64)value) / 1000000000);
+                _highestLevelEver = value;
             }
         }
 

@@ -22,9 +22,7 @@ namespace Manager.Entity.Loyalty
         /// </summary>
         public bool IsCurrentSeason(SeasonStartDateTime nextSeasonStartDate, DateTime serverDateTime)
         {
-            // Adding one gives a month in the range 2 to 13, so start dates must be stored in the
-            // same shifted numbering.
-            int currentServerMonth = serverDateTime.Month + 1;
+            int currentServerMonth = serverDateTime.Month;
             int currentServerDay = serverDateTime.Day;
 
             // When the start comes before the next start, both bounds apply. Otherwise the season

@@ -41,7 +41,7 @@ namespace Manager.Entity.Quests
         public bool HasCompletedMineQuest
         {
             get { return _hasCompletedMineQuest; }
-            set { _hasCompletedMineQuest = true; }
+            set { _hasCompletedMineQuest = value; }
         }
 
         [DataMember(Name = "b")] public UserQuestDataRobbery DataRobbery { get; set; }

@@ -10,15 +10,15 @@ namespace Manager.Entity.Raids
     public class GlobalMissionUIData
     {
         /// <summary>
-        /// These are int properties. DefaultValue has no effect on DataContractSerializer.
+        /// DefaultValue has no effect on DataContractSerializer.
         /// </summary>
         [DataMember(Name = "n"), DefaultValue("")]
-        public int ObjectName { get; set; }
+        public string ObjectName { get; set; }
 
         [DataMember(Name = "d"), DefaultValue("")]
-        public int ObjectDescription { get; set; }
+        public string ObjectDescription { get; set; }
 
         [DataMember(Name = "u"), DefaultValue("")]
-        public int ObjectPictureUrl { get; set; }
+        public string ObjectPictureUrl { get; set; }
     }
 }

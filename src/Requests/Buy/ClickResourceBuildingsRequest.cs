@@ -10,7 +10,7 @@ namespace Manager.Requests.Buy
     [DataContract]
     public class ClickedBuildingItem
     {
-        [DataMember(Name = "с")]
+        [DataMember(Name = "c")]
         public int LastClickId { get; set; }
         [DataMember(Name = "i")]
         public int ID { get; set; }

@@ -53,5 +53,31 @@ namespace Manager.Tests.Entity
             }
             Assert.True(failures.Count == 0, string.Join(Environment.NewLine, failures));
         }
+
+        private static T RoundTrip<T>(string json, out string written)
+        {
+            var serializer = new DataContractJsonSerializer(typeof(T));
+            var read = (T)serializer.ReadObject(new MemoryStream(System.Text.Encoding.UTF8.GetBytes(json)));
+            using (var stream = new MemoryStream())
+            {
+                serializer.WriteObject(stream, read);
+                written = System.Text.Encoding.UTF8.GetString(stream.ToArray());
+                stream.Position = 0;
+                return (T)serializer.ReadObject(stream);
+            }
+        }
+
+        [Fact]
+        public void ContractsKeepTheirValuesAndWireNamesThroughARoundTrip()
+        {
+            string written;
+            Assert.Equal(7, RoundTrip<Manager.Entity.Alliances.AllianceGeneralsTowerData>("{\"h\":7}", out written).HighestLevelEver);
+            Assert.Equal(300000, RoundTrip<Manager.Entity.Quests.Completions.QuestCompletionDaily>("{\"d\":5}", out written).Duration);
+            var mission = RoundTrip<Manager.Entity.Raids.GlobalMissionUIData>("{\"n\":\"Raid\",\"d\":\"Take it\",\"u\":\"http://x/p.png\"}", out written);
+            Assert.Equal(new[] { "Raid", "Take it", "http://x/p.png" }, new[] { mission.ObjectName, mission.ObjectDescription, mission.ObjectPictureUrl });
+            Assert.False(RoundTrip<Manager.Entity.Quests.UserQuestData>("{\"f\":false}", out written).HasCompletedMineQuest);
+            Assert.Equal(9, RoundTrip<Manager.Requests.Buy.ClickedBuildingItem>("{\"c\":9}", out written).LastClickId);
+            Assert.Contains("\"c\":9", written);
+        }
     }
 }

@@ -94,6 +94,19 @@ namespace Manager.Tests.Entity
         }
 
         [Fact]
+        public void TypeIdsAndSeasonsTellTheirCasesApart()
+        {
+            Assert.True(Manager.Entity.Scene.Types.Info.BuildingTypeIdHelper.IsTower(Manager.Entity.Scene.Types.Info.BuildingTypeId.WallLevel1Tower));
+            Assert.False(Manager.Entity.Scene.Types.Info.BuildingTypeIdHelper.IsTower(Manager.Entity.Scene.Types.Info.BuildingTypeId.GunTurrets));
+            Assert.NotEqual((int)Manager.Entity.Scene.Types.Info.BlackMarketItemsTypeId.BOOST_RESOURCES_MONEY, (int)Manager.Entity.Scene.Types.Info.BlackMarketItemsTypeId.BOOST_RESOURCES_FUTURE_PLASMA);
+            Assert.NotEqual((int)Manager.Entity.Quests.Completions.QuestCompletionByServer.Codes.BeatMonster, (int)Manager.Entity.Quests.Completions.QuestCompletionByServer.Codes.CompleteResourceConversionJob);
+            var spring = new Manager.Entity.Loyalty.LoyaltyProgramSeasonData { SeasonStartDate = new Manager.Entity.Loyalty.SeasonStartDateTime { Month = 3, Day = 1 } };
+            var summer = new Manager.Entity.Loyalty.SeasonStartDateTime { Month = 6, Day = 1 };
+            Assert.False(spring.IsCurrentSeason(summer, new DateTime(2026, 2, 15)));
+            Assert.True(spring.IsCurrentSeason(summer, new DateTime(2026, 5, 15)));
+        }
+
+        [Fact]
         public void MonsterLevelInfoIsOneBased()
         {
             var monsters = StaticDataSample.Load().MonsterData;

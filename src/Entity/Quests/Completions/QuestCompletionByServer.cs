@@ -41,11 +41,7 @@ namespace Manager.Entity.Quests.Completions
 		    BeatMonster = 41,
 			ActivateDragon = 42,
 			ChangeDragonName = 43,
-            /// <summary>
-            /// Shares the value 41 with BeatMonster, so the two cannot be told apart once
-            /// serialized.
-            /// </summary>
-            CompleteResourceConversionJob = 41
+            CompleteResourceConversionJob = 44
         }
 
         [DataMember(Name = "c")]

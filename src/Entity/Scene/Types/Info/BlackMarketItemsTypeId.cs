@@ -13,7 +13,7 @@ namespace Manager.Entity.Scene.Types.Info
         BOOST_RESOURCES_URAN = 203,
         BOOST_RESOURCES_TITAN = 204,
         BOOST_RESOURCES_MONEY = 205,
-        BOOST_RESOURCES_FUTURE_PLASMA = 205,
+        BOOST_RESOURCES_FUTURE_PLASMA = 206,
 
         ResourceBoostUTM25D1 = 250,
         ResourceBoostUTM25D3 = 251,

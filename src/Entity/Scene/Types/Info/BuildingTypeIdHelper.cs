@@ -136,12 +136,12 @@ namespace Manager.Entity.Scene.Types.Info
                                                                        });
 
         /// <summary>
-        /// Membership test against BuildingIdsTurrets. The lookup is a linear search, and reading
+        /// Membership test against BuildingsIdsTowers. The lookup is a linear search, and reading
         /// the property builds the list on first use.
         /// </summary>
         public static bool IsTower(BuildingTypeId value)
         {
-            return BuildingIdsTurrets.IndexOf(value) > -1;
+            return BuildingsIdsTowers.IndexOf(value) > -1;
         }
 
         /// <summary>
