@@ -239,13 +239,13 @@ namespace Manager.Services.Game.Troops
 				//we filter only troops that are needed
 				filteredTroops.ForEach(troop =>
 				{
-					// Every matched troop gets an entry in the result, added before its count is
-					// set, so entries with a count of zero or below are kept too.
+					// Every matched troop gets an entry in the result, added once its count, kind
+					// and type are set.
 					var sourceVO = troopsVOList.First(vo => vo.Type.Id == troop.Type.Id);
 					Manager.Entity.Users.Troops.Troop tmpUpdatedTroop;
 
 					//create new object
-					tmpUpdatedTroops.Add(tmpUpdatedTroop = new Manager.Entity.Users.Troops.Troop());
+					tmpUpdatedTroop = new Manager.Entity.Users.Troops.Troop();
 
 
 					//bulk filter troops
@@ -267,8 +267,9 @@ namespace Manager.Services.Game.Troops
 							}
 						});
 
-						int manyMax = maxCountTroops;
-						int manyMin = minCountTroops;
+						// A limit whose flag is not set caps nothing: it takes the other limit.
+						int manyMax = isMaxCountTroops ? maxCountTroops : minCountTroops;
+						int manyMin = isMinCountTroops ? minCountTroops : maxCountTroops;
 
 						//many MAX
 						if (isMaxCountTroops)
@@ -359,6 +360,7 @@ namespace Manager.Services.Game.Troops
 					tmpUpdatedTroop.Kind = troop.Kind;
 					//->set ID type
 					tmpUpdatedTroop.Type = new Manager.Entity.Scene.Types.Info.TroopsTypeInfo(sourceVO.Type);
+					tmpUpdatedTroops.Add(tmpUpdatedTroop);
 				});
 
 
