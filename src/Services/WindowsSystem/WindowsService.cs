@@ -53,9 +53,7 @@ namespace Manager.Services.WindowsSystem
                 return null;
 
             var components = _windowsHash[wnd.GetType().ToString()];
-            // == compares references, so this returns wnd itself when it is registered and null
-            // otherwise.
-            return components.Find(c => c == wnd);
+            return components.Find(c => c.ComponentID == wnd.ComponentID);
         }
 
         public IBaseComponent FindWindowByParameters(IBaseComponent wnd)
@@ -64,7 +62,7 @@ namespace Manager.Services.WindowsSystem
             if (!_windowsHash.TryGetValue(wnd.GetType().ToString(), out components))
                 return null;
 
-            return components.Find(c => c == wnd);
+            return components.Find(c => Equals(c.LoadParameters, wnd.LoadParameters));
         }
 
         #region Database and accounts windows

@@ -28,6 +28,25 @@ namespace Manager.Tests.Accounts
         }
 
         [Fact]
+        public void OpenWindowsAreFoundByTheirIdAndByTheirParameters()
+        {
+            var service = new Manager.Services.WindowsSystem.WindowsService();
+            var account = new AccountItem();
+            using (var open = new Manager.View.Core.BaseComponent { LoadParameters = account })
+            using (var sameId = new Manager.View.Core.BaseComponent { ComponentID = open.ComponentID })
+            using (var sameParameters = new Manager.View.Core.BaseComponent { LoadParameters = account })
+            using (var other = new Manager.View.Core.BaseComponent { LoadParameters = new AccountItem() })
+            {
+                service.RegisterWindow(open);
+
+                Assert.Same(open, service.FindWindow(sameId));
+                Assert.Null(service.FindWindow(other));
+                Assert.Same(open, service.FindWindowByParameters(sameParameters));
+                Assert.Null(service.FindWindowByParameters(other));
+            }
+        }
+
+        [Fact]
         public void AccountEnabledSetsTheSelectedAccountAndSavesItAndRestoreSessionIsNotOffered()
         {
             using (var run = new ProgramRun(ProgramRun.SampleAccounts))
