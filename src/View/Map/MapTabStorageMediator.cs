@@ -312,7 +312,7 @@ namespace Manager.View.Map
             {
                 if (item.IsMyLocation)
                 {
-                    Tab.ContextMenuStrip = LocationVO.WildVillageMenuStrip;
+                    Tab.ContextMenuStrip = LocationVO.MyVillageMenuStrip;
                 }
                 else if (TroopsService.IsCurrentPlayer(item.PlayerId))
                 {

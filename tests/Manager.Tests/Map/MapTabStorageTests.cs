@@ -36,7 +36,7 @@ namespace Manager.Tests.Map
                     ((System.EventHandler)opening.GetValue(tab))(tab.SelectedLocation, System.EventArgs.Empty);
                     return tab.ContextMenuStrip;
                 };
-                Assert.Same(LocationVO.WildVillageMenuStrip, menu(0));
+                Assert.Same(LocationVO.MyVillageMenuStrip, menu(0));
                 Assert.Same(LocationVO.FriendlyMenuStrip, menu(2));
                 Assert.Same(LocationVO.NeighbourVillageMenuStrip, menu(3));
                 Assert.Same(LocationVO.WildVillageMenuStrip, menu(1));
