@@ -3,7 +3,7 @@
  * and site links) as plain settable properties, plus an in-memory list of game accounts with one
  * of them selected. Every lookup scans that list in order with FirstOrDefault and returns null
  * when nothing matches. ClearAccounts empties the list and resets AccountsLoaded on a background
- * task, so callers can't assume either has changed when the call returns.
+ * task and waits for it.
  */
 namespace Manager.Services.Accounts
 {
@@ -234,13 +234,13 @@ Accounts = new ObservableCollection<AccountItem>();
 
         public void ClearAccounts()
         {
-            // The task is started but not awaited, so the method returns at once and a read of
-            // Accounts or AccountsLoaded right afterwards may still see the old values.
+            // The task is awaited, so an account added or loaded afterwards is not cleared with
+            // the old ones.
             Task.Factory.StartNew(() =>
              {
                  this.Accounts.Clear();
                  this.AccountsLoaded = false;
-             });
+             }).Wait();
         }
 
         /// <summary>
