@@ -2,8 +2,8 @@
  * Holds the user's session details (session id, email, expiry, balance, server messages, tariffs
  * and site links) as plain settable properties, plus an in-memory list of game accounts with one
  * of them selected. Every lookup scans that list in order with FirstOrDefault and returns null
- * when nothing matches. ClearAccounts empties the list and resets AccountsLoaded on a background
- * task and waits for it.
+ * when nothing matches. ClearAccounts empties the list and resets AccountsLoaded before it
+ * returns.
  */
 namespace Manager.Services.Accounts
 {
@@ -14,7 +14,6 @@ namespace Manager.Services.Accounts
     using System.Collections.Generic;
     using System.Collections.ObjectModel;
     using System.Linq;
-    using System.Threading.Tasks;
     using Domain.WebService.Balance;
     using Domain.WebService.Messages;
 
@@ -234,13 +233,10 @@ Accounts = new ObservableCollection<AccountItem>();
 
         public void ClearAccounts()
         {
-            // The task is awaited, so an account added or loaded afterwards is not cleared with
-            // the old ones.
-            Task.Factory.StartNew(() =>
-             {
-                 this.Accounts.Clear();
-                 this.AccountsLoaded = false;
-             }).Wait();
+            // Done on the caller's thread before returning, so an account added or loaded
+            // afterwards is not cleared with the old ones.
+            this.Accounts.Clear();
+            this.AccountsLoaded = false;
         }
 
         /// <summary>
