@@ -12,16 +12,17 @@ runner=$out/xunit.console.exe
 rm -f "$out/TestResults.xml"
 export MONO_IOMAP=all
 run() {
-  xvfb-run -a -e "$out/xvfb.log" mono "$runner" "$out/Manager.Tests.dll" -noshadow -xml "$out/TestResults.xml" 2>&1 | tee "$out/tests.log"
+  xvfb-run -a -e "$out/xvfb.log" timeout -s KILL 900 mono "$runner" "$out/Manager.Tests.dll" -noshadow -xml "$out/TestResults.xml" 2>&1 | tee "$out/tests.log"
   return "${PIPESTATUS[0]}"
 }
 run
 code=$?
 # Mono keeps a failed first connection to the display for the whole run, so a display that could not
-# be opened fails every window test; the run is repeated once, after the server's own messages.
-if grep -q "Could not open display" "$out/tests.log"; then
+# be opened fails every window test; a rare native crash in libgdiplus's text layout leaves Mono
+# hanging in its crash report until the timeout ends it. Either way the run is repeated once.
+if grep -q "Could not open display\|Native Crash" "$out/tests.log"; then
   cat "$out/xvfb.log"
-  echo "The display could not be opened; the tests run once more."
+  echo "The display could not be opened or Mono crashed; the tests run once more."
   run
   code=$?
 fi

@@ -736,7 +736,7 @@ namespace Manager.View.General
 						// 
 						// btnSave
 						// 
-						this.btnSave.Location = new System.Drawing.Point(12, 270);
+						this.btnSave.Location = new System.Drawing.Point(12, 471);
 						this.btnSave.Name = "btnSave";
 						this.btnSave.Size = new System.Drawing.Size(157, 33);
 						this.btnSave.TabIndex = 5;

@@ -344,7 +344,7 @@ namespace Manager.View.Map
 
         /// <summary>
         /// True when the location's player is the current player or its castle id matches one of
-        /// the account's castles; account must not be null because Castles is read directly.
+        /// the account's castles; with no account only the first test counts.
         /// </summary>
         private bool IsMyLocation(LocationVO location, AccountItem account)
         {
@@ -353,7 +353,7 @@ namespace Manager.View.Map
             {
                 return true;
             }
-            result = account.Castles.Any(c => c.Id == location.CastleId);
+            result = account != null && account.Castles.Any(c => c.Id == location.CastleId);
             return result;
         }
 

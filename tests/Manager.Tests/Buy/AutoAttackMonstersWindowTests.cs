@@ -47,6 +47,10 @@ namespace Manager.Tests.Buy
                 Find<NumericUpDown>(form, "nudUnfreezeGeneralMaxUnfreezePrice").Value = 50;
                 Find<CheckBox>(form, "checkBoxRestoreEnergy").Checked = true;
                 Find<CheckBox>(form, "checkBoxRefillEnergy").Checked = true;
+                // A click on the active-generals box lands in its group, not on the Save button.
+                var activeGenerals = Find<CheckBox>(form, "checkAutoAttackMostersUserActiveGenerals");
+                var panel = activeGenerals.Parent.Parent;
+                Assert.Same(activeGenerals.Parent, panel.GetChildAtPoint(panel.PointToClient(activeGenerals.PointToScreen(new System.Drawing.Point(activeGenerals.Width / 2, activeGenerals.Height / 2)))));
                 Item(form, "Alice").Checked = true;
                 Item(form, "Bob").Checked = true;
                 Find<Button>(form, "btnSave").PerformClick();

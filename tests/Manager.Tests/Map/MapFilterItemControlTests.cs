@@ -1,3 +1,4 @@
+using System.Linq;
 using Manager.Model.Entity.Filters;
 using Manager.View.Map.Filters;
 using Xunit;
@@ -23,6 +24,17 @@ namespace Manager.Tests.Map
             {
                 control.MapFilterItem = new MapFilterItem { MapField = field, Value = { Expression = value } };
                 Assert.Equal(valid, control.ValidateFilter());
+            }
+        }
+
+        [Fact]
+        public void AStatusPickedInTheListPassesTheCheck()
+        {
+            using (var control = new MapFilterItemControl())
+            {
+                control.MapFilterItem = new MapFilterItem { MapField = MapFilterItemFieldType.Criticality };
+                ((System.Windows.Forms.ComboBox)control.Controls.Find("cmbFields", true).Single()).SelectedIndex = (int)MapFilterItemFieldType.Status;
+                Assert.True(control.ValidateFilter());
             }
         }
     }

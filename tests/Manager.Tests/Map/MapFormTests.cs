@@ -205,6 +205,25 @@ namespace Manager.Tests.Map
         }
 
         [Fact]
+        public void EachRowOfTheFilterEditorHasAPlaceOfItsOwnWithinTheScrolledPanel()
+        {
+            var filter = new MapFilterGroup();
+            filter.Items.Add(new MapFilterGroup());
+            for (var i = 0; i < 14; i++)
+                filter.Items.Add(new MapFilterItem());
+            using (var run = new ProgramRun(null))
+            using (var editor = new MapEditFilterForm { Filter = filter })
+            {
+                editor.Show();
+                Application.DoEvents();
+                var box = editor.Controls.Find("pnlBox", true).Single();
+                var rows = box.Controls.Cast<Control>().ToList();
+                Assert.Equal(rows.Count, rows.Select(r => r.Location).Distinct().Count());
+                Assert.True(rows.Max(r => r.Bottom) <= box.Height, "the last row ends at " + rows.Max(r => r.Bottom) + ", the panel at " + box.Height);
+            }
+        }
+
+        [Fact]
         public void TheSaveHistorySwitchIsSavedThroughTheAccountService()
         {
             using (var run = new ProgramRun(ProgramRun.SampleAccounts))

@@ -45,6 +45,11 @@ namespace Manager.Tests.Map
                 Assert.Contains(alice.Units, u => u.TargetUserID == 512 && u.TroopsPayload.Order == TroopsOrderId.Reinforcement);
                 menu(1).Items["miAttack"].PerformClick();
                 Assert.Contains(alice.Units, u => u.TargetUserID == 511 && u.TroopsPayload.Order == TroopsOrderId.Attack);
+
+                // With no account chosen, the listed villages stay and their menus still open.
+                form.AccountsComboBox.SelectedIndex = -1;
+                Assert.Null(form.SelectedAccount);
+                Assert.Same(LocationVO.FriendlyMenuStrip, menu(2));
                 form.Close();
             }
         }

@@ -76,9 +76,9 @@ namespace Manager.View.Map.Filters
         /// <summary>
         /// Adds a row for the group at the current Y, then walks its items. Nested groups recurse,
         /// indented 15 pixels further. Leaf items get a row at locationX + 15 and push locationY
-        /// down by 25; a group row does not advance locationY itself. Example: a root with two
-        /// items puts the root at (0,0) and the items at (15,0) and (15,25), leaving locationY at
-        /// 50.
+        /// down by 25; a group row advances locationY itself only when the group is empty, so the
+        /// next row goes below it. Example: a root with two items puts the root at (0,0) and the
+        /// items at (15,0) and (15,25), leaving locationY at 50.
         /// </summary>
         private void _init(MapFilterGroup filter, int locationX)
         {
@@ -109,6 +109,8 @@ namespace Manager.View.Map.Filters
                         this.locationY += diff.Y;
                     }
                 }
+                if (filter.Items.Count == 0)
+                    this.locationY += diff.Y;
                 groupCtrl.AddItemClick += new EventHandler(groupCtrl_AddItemClick);
                 groupCtrl.AddGroupClick += new EventHandler(groupCtrl_AddGroupClick);
                 groupCtrl.DeleteGroupClick += new EventHandler(groupCtrl_DeleteGroupClick);
@@ -251,6 +253,7 @@ namespace Manager.View.Map.Filters
                 // 
                 // pnlBox
                 // 
+                this.pnlBox.AutoSize = true;
                 this.pnlBox.Location = new System.Drawing.Point(0, 0);
                 this.pnlBox.Name = "pnlBox";
                 this.pnlBox.Size = new System.Drawing.Size(818, 282);

@@ -159,10 +159,10 @@ namespace Manager.View.Map.Filters
             if (!lockChanges)
             {
                 // The combo position is cast straight to the enum, relying on the order that
-                // InitFields produced.
+                // InitFields produced; the expression keeps its number, which ValidateFilter reads.
                 MapFilterItemField map = (MapFilterItemField)cmbFields.SelectedIndex;
                 item.MapField = map;
-                item.Value.Expression = map.ToString();
+                item.Value.Expression = (int)map;
             }
         }
 
